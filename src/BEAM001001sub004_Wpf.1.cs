@@ -1,0 +1,20 @@
+using System.Windows;
+using System.Windows.Controls;
+
+using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Structure;
+using Autodesk.Revit.Attributes;
+using RevitDBExcel;
+using RevitAPI_Pub;
+using ProjectPub_EB;
+
+namespace BeamDe_EB
+{
+    /// <summary>
+    /// BEAM001001sub004_Wpf.xaml 的交互逻辑
+    /// </summary>
+    public partial class BEAM001001sub004_Wpf : Window
+    {
+     
+    }
+}

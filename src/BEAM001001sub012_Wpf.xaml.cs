@@ -1,0 +1,31 @@
+using System.Windows;
+using System.Windows.Controls;
+
+using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Structure;
+using Autodesk.Revit.Attributes;
+using RevitDBExcel;
+using RevitAPI_Pub;
+using ProjectPub_EB;
+
+namespace BeamDe_EB
+{
+    /// <summary>
+    /// BEAM001001sub012_Wpf.xaml 的交互逻辑
+    /// </summary>
+    public partial class BEAM001001sub012_Wpf : Window
+    {
+        BEAM001001 beam_001001 = new BEAM001001();
+        /// <summary>
+        /// Bindings in this window resolve against the caller's BEAM001001 object, not the default
+        /// one created with the field.
+        /// </summary>
+        public BEAM001001sub012_Wpf(ref BEAM001001 beam001001)
+        {
+            InitializeComponent();
+            beam_001001 = beam001001;
+            this.DataContext = beam_001001;
+        }
+
+    }
+}
