@@ -1,9 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
-using GuiDB_EB;
 
 using ProjectPub_EB;
-using EBCore_EB;
 
 namespace BeamDe_EB
 {
@@ -12,6 +10,7 @@ namespace BeamDe_EB
     /// </summary>
     public partial class BEAM001001sub001_Wpf : Window
     {
+        private bool _contentLoaded;
         /// <summary>
         /// The _contentLoaded guard stops a second call from adding the controls and handlers
         /// twice.

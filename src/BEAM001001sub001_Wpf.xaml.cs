@@ -2,15 +2,10 @@ using System.Windows;
 using System.Windows.Controls;
 
 using RevitAPI_Pub;
-using static RevitAPI_Pub.RevitConstructions;
 
 using MyClass;
-using ProjectPub_EB.Tools;
 
-using static ProjectPub_EB.Tools.XElementTool;
-using ProjectPub_EB.Common_Info;
 
-using static ProjectPub_EB.Common_Info.AiXmlDoc;
 
 
 namespace BeamDe_EB

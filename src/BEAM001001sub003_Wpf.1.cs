@@ -1,10 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Structure;
-using Autodesk.Revit.Attributes;
-using RevitDBExcel;
 using RevitAPI_Pub;
 using ProjectPub_EB;
 

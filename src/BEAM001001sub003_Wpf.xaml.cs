@@ -2,10 +2,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
-using GuiDB_EB;
 
 using ProjectPub_EB;
-using EBCore_EB;
 
 namespace BeamDe_EB
 {

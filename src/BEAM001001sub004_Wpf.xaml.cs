@@ -1,9 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
-using GuiDB_EB;
 
 using ProjectPub_EB;
-using EBCore_EB;
 
 namespace BeamDe_EB
 {

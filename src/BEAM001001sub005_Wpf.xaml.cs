@@ -1,10 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.ComponentModel;
-using GuiDB_EB;
 
 using ProjectPub_EB;
-using EBCore_EB;
 
 namespace BeamDe_EB
 {

@@ -24,6 +24,8 @@ using ComboBox = System.Windows.Controls.ComboBox;
 using MenuItem = System.Windows.Controls.MenuItem;
 using MessageBox = System.Windows.Forms.MessageBox;
 using Point = System.Windows.Point;
+using TaskDialog = RevitAPI_Pub.TaskDialog;
+using TaskDialogResult = RevitAPI_Pub.TaskDialogResult;
 
 namespace BeamDe_EB
 {

@@ -71,7 +71,7 @@ namespace BeamDe_EB
             CSimProject_Rev cSimProject_Rev = new CSimProject_Rev(commandData);
             // The progress window is owned by the main window of the host process, so it stays
             // above that window while the work runs.
-            cSimProject_Rev.MyWinPro = new RevitAPI_Pub.TheWindows(theWindowRectangle);//进度条线程
+            cSimProject_Rev.MyWinPro = new MyClass.TheWindows(theWindowRectangle);//进度条线程
             IntPtr intPtr = System.Diagnostics.Process.GetCurrentProcess().MainWindowHandle;
             MyClass.WindowWrapper parantWindow = new MyClass.WindowWrapper(intPtr);
             cSimProject_Rev.MyWinPro.Show(parantWindow);
@@ -267,7 +267,7 @@ namespace BeamDe_EB
             for (int index = 0; index < targetViewPlan.Count; index++)
             {
                 CSimProject_Rev targetSourceProject_Rev = new CSimProject_Rev(commandData);
-                targetSourceProject_Rev.MyWinPro = new RevitAPI_Pub.TheWindows(theWindowRectangle);//进度条线程
+                targetSourceProject_Rev.MyWinPro = new MyClass.TheWindows(theWindowRectangle);//进度条线程
                 IntPtr intPtr1 = System.Diagnostics.Process.GetCurrentProcess().MainWindowHandle;
                 MyClass.WindowWrapper parantWindow1 = new MyClass.WindowWrapper(intPtr1);
                 targetSourceProject_Rev.MyWinPro.Show(parantWindow1);

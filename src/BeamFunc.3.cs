@@ -11,7 +11,7 @@ namespace BeamDe_EB
     /// <summary>
     /// 绘制传递平法梁图
     /// </summary>
-    public static class BeamFunc
+    public static partial class BeamFunc
     {
         /// <summary>
         /// 创建传递平法梁图
@@ -53,7 +53,7 @@ namespace BeamDe_EB
             document.ActiveView.Scale = (int)theSourceView.ViewScale;
 
             CSimProject_Rev theSourcePro = new CSimProject_Rev();
-            theSourcePro.MyWinPro = new RevitAPI_Pub.TheWindows();
+            theSourcePro.MyWinPro = new MyClass.TheWindows();
 
             // If no floor matches the view's floor UniqueId, the index stays 0 and the first floor
             // is used.
@@ -106,7 +106,7 @@ namespace BeamDe_EB
             {
                 //form each beam component of each target floor
                 CSimProject_Rev theTargetPro = new CSimProject_Rev();
-                theTargetPro.MyWinPro = new RevitAPI_Pub.TheWindows();
+                theTargetPro.MyWinPro = new MyClass.TheWindows();
 
                 // The same fallback applies to each target view: with no matching floor it reads
                 // floor 0.

@@ -21,7 +21,7 @@ namespace BeamDe_EB
     /// Static helpers for beam focus highlighting, ordering of picked beams, calculation text
     /// placement and reinforcement scheme files.
     /// </summary>
-    public static class BeamFunc
+    public static partial class BeamFunc
     {
         /// <summary>
         /// 修改构件选择模式下相关梁的颜色

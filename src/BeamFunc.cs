@@ -1,21 +1,19 @@
-using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Structure;
-using Autodesk.Revit.UI;
+using RevitAPI_Pub;
 using MyClass;
 using MyFunction;
 using ProjectPub_EB;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ElementId = Autodesk.Revit.DB.ElementId;
-using Rectangle = Autodesk.Revit.DB.Rectangle;
-using ViewPlan = Autodesk.Revit.DB.ViewPlan;
+using ElementId = RevitAPI_Pub.ElementId;
+using Rectangle = RevitAPI_Pub.Rectangle;
+using ViewPlan = RevitAPI_Pub.ViewPlan;
 namespace BeamDe_EB
 {
     /// <summary>
     /// 梁平法模块功能（本文件包含不属于梁平法类CSimProject_Rev的功能）
     /// </summary>
-    public static class BeamFunc
+    public static partial class BeamFunc
     {
         /// <summary>
         /// 修改视图（根据平面索引号修改视图）
@@ -24,7 +22,7 @@ namespace BeamDe_EB
         /// <param name="uidoc"></param>
         /// <param name="beam_001002"></param>
         /// <param name="SelectedIndex"></param>
-        public static void ChangeView(Autodesk.Revit.DB.Document doc, UIDocument uidoc, BEAM001002 beam_001002, int SelectedIndex)
+        public static void ChangeView(RevitAPI_Pub.Document doc, UIDocument uidoc, BEAM001002 beam_001002, int SelectedIndex)
         {
             // A negative index means no storey is selected, so nothing is switched or created.
             if (SelectedIndex >= 0)
@@ -63,7 +61,7 @@ namespace BeamDe_EB
                     FilteredElementCollector collector_1 = new FilteredElementCollector(doc);
                     List<Element> elem = new List<Element>();
                     ElementId moban = null;
-                    var w2 = collector_1.OfClass(typeof(Autodesk.Revit.DB.ViewPlan)).ToElements();
+                    var w2 = collector_1.OfClass(typeof(RevitAPI_Pub.ViewPlan)).ToElements();
                     foreach (Element f in w2)
                     {
                         // The view template is found by its exact name. If no plan has that name,
@@ -155,7 +153,7 @@ namespace BeamDe_EB
         /// <param name="doc"></param>
         /// <param name="beam_001002"></param>
         /// <param name="ifShow">各梁段类型是否显示</param>
-        public static void ShowBeamSpan(ExternalCommandData commandData, Autodesk.Revit.DB.Document doc, BEAM001002 beam_001002, int SelectedIndex , FamilySymbol faSym1, FamilySymbol faSym2, bool[] ifShow)
+        public static void ShowBeamSpan(ExternalCommandData commandData, RevitAPI_Pub.Document doc, BEAM001002 beam_001002, int SelectedIndex , FamilySymbol faSym1, FamilySymbol faSym2, bool[] ifShow)
         {
             // GenLevel is null for views that are not tied to a level, such as sections or sheets.
             // Only plan-like views can be drawn in.
@@ -338,7 +336,7 @@ namespace BeamDe_EB
         /// </summary>
         /// <param name="doc"></param>
         /// <param name="TheView"></param>
-        public static void ClearBeamSpanSeat(Autodesk.Revit.DB.Document doc, ViewPlan TheView=null)
+        public static void ClearBeamSpanSeat(RevitAPI_Pub.Document doc, ViewPlan TheView=null)
         {
             FilteredElementCollector col = new FilteredElementCollector(doc);
             ElementClassFilter ecf = new ElementClassFilter(typeof(FamilyInstance));
@@ -384,7 +382,7 @@ namespace BeamDe_EB
         /// </summary>
         /// <param name="doc"></param>
         /// <param name="TheView"></param>
-        public static void ClearBeamSpanPj(Autodesk.Revit.DB.Document doc,  ViewPlan TheView=null)
+        public static void ClearBeamSpanPj(RevitAPI_Pub.Document doc,  ViewPlan TheView=null)
         {
             FilteredElementCollector col = new FilteredElementCollector(doc);
             ElementClassFilter ecf = new ElementClassFilter(typeof(FamilyInstance));
@@ -431,7 +429,7 @@ namespace BeamDe_EB
         /// </summary>
         /// <param name="doc"></param>
         /// <param name="TheView"></param>
-        public static void clearBeamTag(Autodesk.Revit.DB.Document doc, ViewPlan TheView = null)
+        public static void clearBeamTag(RevitAPI_Pub.Document doc, ViewPlan TheView = null)
         {
             FilteredElementCollector col = new FilteredElementCollector(doc);
             ElementClassFilter ecf = new ElementClassFilter(typeof(RevisionCloud));
@@ -487,7 +485,7 @@ namespace BeamDe_EB
         /// <param name="thePt">断点</param>
         /// <param name="id1">被断开的梁段</param>
         /// <param name="id2">新梁段</param>
-        public static void BeamSpanBreak(Autodesk.Revit.DB.Document doc, ElementId theEleId, XYZ thePt, ref ElementId id1, ref ElementId id2)
+        public static void BeamSpanBreak(RevitAPI_Pub.Document doc, ElementId theEleId, XYZ thePt, ref ElementId id1, ref ElementId id2)
         {
             //获取被断开梁段
             FamilyInstance elem = doc.GetElement(theEleId) as FamilyInstance;

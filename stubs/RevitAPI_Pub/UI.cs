@@ -1,0 +1,178 @@
+// Stand-in for the Revit host's API (RevitAPI_Pub): the host's user interface. What a person does in
+// the host (picking, pressing Esc, answering a dialog) is answered from queues that the caller fills
+// before the call; an empty queue is Esc, which the host reports as OperationCanceledException.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace RevitAPI_Pub
+{
+    public class ExternalCommandData
+    {
+        public ExternalCommandData(UIApplication application) { Application = application; }
+        public UIApplication Application { get; }
+    }
+
+    public enum Result { Succeeded, Failed, Cancelled }
+
+    public class ElementSet : List<Element>
+    {
+    }
+
+    /// <summary>A command the host runs when the user picks it (named in the .addin manifest).</summary>
+    public interface IExternalCommand
+    {
+        Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements);
+    }
+
+    public class Rectangle
+    {
+        public Rectangle(int left, int top, int right, int bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
+        public int Left { get; }
+        public int Top { get; }
+        public int Right { get; }
+        public int Bottom { get; }
+    }
+
+    public class UIApplication
+    {
+        public UIApplication(Document document) { ActiveUIDocument = new UIDocument(document); }
+        public UIDocument ActiveUIDocument { get; }
+        /// <summary>Screen rectangle of the host's main window.</summary>
+        public Rectangle MainWindowExtents { get; set; } = new Rectangle(0, 0, 1920, 1080);
+
+        /// <summary>The host's idle loop: runs the external events raised since the last call.</summary>
+        public int RunExternalEvents()
+        {
+            List<IExternalEventHandler> handlers = ExternalEvent.pending.ToList();
+            ExternalEvent.pending.Clear();
+            foreach (IExternalEventHandler h in handlers) h.Execute(this);
+            return handlers.Count;
+        }
+    }
+
+    public class UIDocument
+    {
+        readonly List<UIView> openViews = new List<UIView>();
+        public UIDocument(Document document) { Document = document; Selection = new Selection(document); }
+        public Document Document { get; }
+        public Selection Selection { get; }
+        /// <summary>Setting it opens the view, if not open yet, and makes it the document's active view.</summary>
+        public View ActiveView
+        {
+            get { return Document.ActiveView; }
+            set
+            {
+                if (!openViews.Any(v => v.ViewId == value.Id)) openViews.Add(new UIView(value.Id));
+                Document.ActiveView = value;
+            }
+        }
+        public IList<UIView> GetOpenUIViews()
+        {
+            if (Document.ActiveView != null && !openViews.Any(v => v.ViewId == Document.ActiveView.Id)) openViews.Add(new UIView(Document.ActiveView.Id));
+            return openViews.ToList();
+        }
+    }
+
+    /// <summary>A view's window; it remembers how it was last zoomed.</summary>
+    public class UIView
+    {
+        internal UIView(ElementId viewId) { ViewId = viewId; }
+        public ElementId ViewId { get; }
+        public int ZoomToFitCount { get; private set; }
+        public XYZ[] ZoomCorners { get; private set; }
+        public void ZoomToFit() { ZoomToFitCount++; }
+        public void ZoomAndCenterRectangle(XYZ viewCorner1, XYZ viewCorner2) { ZoomCorners = new[] { viewCorner1, viewCorner2 }; }
+        public IList<XYZ> GetZoomCorners() { return ZoomCorners; }
+    }
+
+    public enum ObjectType { Nothing, Element, PointOnElement }
+
+    public class Reference
+    {
+        public Reference(Element element) { ElementId = element.Id; }
+        public ElementId ElementId { get; }
+    }
+
+    public interface ISelectionFilter
+    {
+        bool AllowElement(Element elem);
+        bool AllowReference(Reference reference, XYZ position);
+    }
+
+    /// <summary>
+    /// Picking in the host. Answers come from the queue in order: an Element for PickObject, an XYZ
+    /// for PickPoint, a list of elements for PickElementsByRectangle. An element the filter refuses
+    /// could not have been picked, so it is a mistake of the caller.
+    /// </summary>
+    public class Selection
+    {
+        readonly Document doc;
+        internal Selection(Document document) { doc = document; }
+        public Queue<object> Answers { get; } = new Queue<object>();
+        /// <summary>Every prompt shown in the status bar, in order.</summary>
+        public List<string> Prompts { get; } = new List<string>();
+
+        object Next(string prompt)
+        {
+            Prompts.Add(prompt);
+            if (Answers.Count == 0) throw new OperationCanceledException("Esc");
+            return Answers.Dequeue();
+        }
+        public Reference PickObject(ObjectType objectType, ISelectionFilter selectionFilter, string statusPrompt)
+        {
+            Element e = (Element)Next(statusPrompt);
+            if (!selectionFilter.AllowElement(e) || !selectionFilter.AllowReference(new Reference(e), null)) throw new InvalidOperationException("The filter does not let this element be picked.");
+            return new Reference(e);
+        }
+        public Reference PickObject(ObjectType objectType, string statusPrompt)
+        {
+            return new Reference((Element)Next(statusPrompt));
+        }
+        public XYZ PickPoint(string statusPrompt) { return (XYZ)Next(statusPrompt); }
+        public IList<Element> PickElementsByRectangle(ISelectionFilter selectionFilter, string statusPrompt)
+        {
+            return ((IEnumerable<Element>)Next(statusPrompt)).Where(selectionFilter.AllowElement).ToList();
+        }
+    }
+
+    public interface IExternalEventHandler
+    {
+        void Execute(UIApplication app);
+        string GetName();
+    }
+
+    public enum ExternalEventRequest { Accepted, Pending, Denied, TimedOut }
+
+    /// <summary>A request to run a handler in the host's API context; the host runs it later.</summary>
+    public class ExternalEvent
+    {
+        internal static readonly List<IExternalEventHandler> pending = new List<IExternalEventHandler>();
+        readonly IExternalEventHandler handler;
+        ExternalEvent(IExternalEventHandler handler) { this.handler = handler; }
+        public static ExternalEvent Create(IExternalEventHandler handler) { return new ExternalEvent(handler); }
+        public ExternalEventRequest Raise()
+        {
+            if (pending.Contains(handler)) return ExternalEventRequest.Pending;
+            pending.Add(handler);
+            return ExternalEventRequest.Accepted;
+        }
+        public bool IsPending { get { return pending.Contains(handler); } }
+    }
+
+    public enum TaskDialogCommandLinkId { CommandLink1, CommandLink2, CommandLink3, CommandLink4 }
+
+    public enum TaskDialogResult { None, Ok, Cancel, Close, Yes, No, CommandLink1, CommandLink2, CommandLink3, CommandLink4 }
+
+    /// <summary>The host's dialog. The user's answer is taken from Answers; with none the dialog is closed.</summary>
+    public class TaskDialog
+    {
+        public static Queue<TaskDialogResult> Answers { get; } = new Queue<TaskDialogResult>();
+        readonly List<string> links = new List<string>();
+        public TaskDialog(string title) { Title = title; }
+        public string Title { get; }
+        public string MainContent { get; set; }
+        public void AddCommandLink(TaskDialogCommandLinkId id, string mainInstruction) { links.Add(mainInstruction); }
+        public TaskDialogResult Show() { return Answers.Count > 0 ? Answers.Dequeue() : TaskDialogResult.Close; }
+    }
+}
