@@ -8,6 +8,8 @@ namespace MyClass
     public class CMyAddStirrText
     {
         public AnnotationSymbol AnSym = null;
+        /// <summary>平台上的标注图元</summary>
+        public GuiDB.DbElement gEle = null;
         /// <summary>插入点（mm）</summary>
         public CMyPoint Pt = null;
         // 箍筋文字偏移X/Y、吊筋文字偏移X/Y，按族参数原值保存

@@ -11,6 +11,8 @@ namespace MyClass
     public class CMyBeamText1
     {
         public RevitAPI_Pub.AnnotationSymbol AnSym = null;
+        /// <summary>平台上的标注图元</summary>
+        public GuiDB.DbElement gEle = null;
         public RevitAPI_Pub.ElementId eleId = null;
         public string UniqueId = null;
         /// <summary>第一行…第五行</summary>

@@ -9,6 +9,8 @@ namespace MyClass
     public class CMySubStirrText
     {
         public AnnotationSymbol AnSym = null;
+        /// <summary>平台上的标注图元</summary>
+        public GuiDB.DbElement gEle = null;
         /// <summary>插入点（mm）</summary>
         public CMyPoint thePt = null;
         /// <summary>实例 X 轴的角度（度）</summary>
