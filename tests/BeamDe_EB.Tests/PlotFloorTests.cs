@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using EBCore;
+using GuiDB;
 using MyDataInterface;
 using MyFunction;
 using ProjectPub_EB;
@@ -109,8 +111,14 @@ namespace BeamDe_EB.Tests
             Assert.Equal(3, Convert.ToInt32(t3[0]));
             Assert.Equal(new[] { "-0.050", "3.600", "7.200" }, new[] { 1, 2, 3 }.Select(i => (Convert.ToDouble(t3[i]) / 1000).ToString("f3")));
 
+            // on the platform the floors are its project's storeys, whatever the model file holds
             File.Delete(model);
             Assert.Equal(0, DATAInterface.GetFloorInfo(plane.GetModelRelate(5), proData + "\\mifFloor.dat", null));
+            EBDB ebDb = new EBDB { GProject = new GuiProject() };
+            ebDb.GProject.GNatuViews.Add(new GuiView { GLevel = 4500 });
+            ebDb.GProject.GNatuViews.Add(new GuiView { GLevel = 9000 });
+            Assert.Equal(2, DATAInterface.GetFloorInfo(plane.GetModelRelate(5), proData + "\\mifFloor.dat", ebDb));
+            Assert.StartsWith("2 4500 9000", Function.LoadingfloorInfo_Rev(proData + "\\mifFloor.dat"));
         }
     }
 }
