@@ -213,10 +213,10 @@ namespace MyMath
             return CalDist(near, pt) <= tolerance;
         }
 
-        /// <summary>Whether a and b agree to the given number of decimal places.</summary>
-        public static bool IsNumAlmostEqual(double a, double b, int digits)
+        /// <summary>Whether a and b differ by less than the tolerance, in the callers' units.</summary>
+        public static bool IsNumAlmostEqual(double a, double b, int tolerance)
         {
-            return Math.Abs(a - b) < Math.Pow(10, -digits);
+            return Math.Abs(a - b) < tolerance;
         }
     }
 }
