@@ -9,8 +9,8 @@ namespace MyClass
     /// The longitudinal bar preference tables (纵筋配筋倾向表) of a scheme. In the tendency tables
     /// row i is for a required bar area of (i - 1) * 100 mm² at the top (beamUp…, secbeamUp…) and
     /// i * 100 mm² at the bottom (beamDown…, secbeamDown…), and each width cell gives the bars
-    /// that take it. Tables 1, 2 and 3 are the cases where the bars avoid the column bars on
-    /// neither side, on one side and on both sides.
+    /// that take it. Tables 1, 2 and 3 are the clearance cases 两侧均不考虑避让, 一侧需要考虑避让 and
+    /// 两侧均需考虑避让.
     /// </summary>
     public class UserHabitTable
     {
@@ -93,24 +93,28 @@ namespace MyClass
 
         public void ThirSaveData(ExternalCommandData commandData, string path, StreamWriter sw)
         {
-            Save(path, sw,
-                beamUpStr1_14, beamUpStr1_16, beamUpStr1_18,
-                beamUpStr1_20, beamUpStr1_22, beamUpStr1_25,
-                beamUpStr2_14, beamUpStr2_16, beamUpStr2_18,
-                beamUpStr2_20, beamUpStr2_22, beamUpStr2_25,
-                beamUpStr3_14, beamUpStr3_16, beamUpStr3_18,
-                beamUpStr3_20, beamUpStr3_22, beamUpStr3_25);
+            Save(path, sw, ThirTables);
         }
 
         public void ThirLoadData(ExternalCommandData commandData, string path, StreamReader sr)
         {
-            Load(commandData, path, sr, "抗震梁定通长筋时纵筋倾向表",
-                beamUpStr1_14, beamUpStr1_16, beamUpStr1_18,
-                beamUpStr1_20, beamUpStr1_22, beamUpStr1_25,
-                beamUpStr2_14, beamUpStr2_16, beamUpStr2_18,
-                beamUpStr2_20, beamUpStr2_22, beamUpStr2_25,
-                beamUpStr3_14, beamUpStr3_16, beamUpStr3_18,
-                beamUpStr3_20, beamUpStr3_22, beamUpStr3_25);
+            Load(commandData, path, sr, "抗震梁定通长筋时纵筋倾向表", ThirTables);
+        }
+
+        private ObservableCollection<BeamStr>[] ThirTables
+        {
+            get
+            {
+                return new[]
+                {
+                    beamUpStr1_14, beamUpStr1_16, beamUpStr1_18,
+                    beamUpStr1_20, beamUpStr1_22, beamUpStr1_25,
+                    beamUpStr2_14, beamUpStr2_16, beamUpStr2_18,
+                    beamUpStr2_20, beamUpStr2_22, beamUpStr2_25,
+                    beamUpStr3_14, beamUpStr3_16, beamUpStr3_18,
+                    beamUpStr3_20, beamUpStr3_22, beamUpStr3_25
+                };
+            }
         }
 
         public void TopSaveData(ExternalCommandData commandData, string path, StreamWriter sw)
