@@ -86,7 +86,7 @@ namespace ProjectPub_EB
             }
         }
 
-        /// <summary>Reads the add-in's default parameters.</summary>
+        /// <summary>Reads the parameters of the scheme in use, or the add-in's defaults.</summary>
         public void LoadData()
         {
             LoadData(null, null);
@@ -94,11 +94,21 @@ namespace ProjectPub_EB
 
         /// <summary>
         /// Reads the parameters from sr as SaveData wrote them, or with no stream from the file at
-        /// path, or with neither the add-in's defaults (Support\梁配筋综合参数.set).
+        /// path, or with neither from the scheme in use (the one 当前使用的配筋方案.dat names in the
+        /// add-in folder, its last section) or, when there is none, the add-in's defaults
+        /// (Support\梁配筋综合参数.set).
         /// </summary>
         public void LoadData(string path, StreamReader sr)
         {
-            StreamReader reader = sr ?? new StreamReader(path ?? MyFunction.Function.GetBIMIPath(null) + "\\Support\\梁配筋综合参数.set", Encoding.Default);
+            StreamReader reader = sr;
+            if (reader == null && path == null)
+            {
+                reader = SchemeInUse();
+            }
+            if (reader == null)
+            {
+                reader = new StreamReader(path ?? MyFunction.Function.GetBIMIPath(null) + "\\Support\\梁配筋综合参数.set", Encoding.Default);
+            }
             int count = int.Parse(reader.ReadLine());
             for (int n = 0; n < count; n++)
             {
@@ -121,6 +131,33 @@ namespace ProjectPub_EB
             {
                 reader.Close();
             }
+        }
+
+        /// <summary>The scheme in use, read up to its general parameters; null when there is none.</summary>
+        private static StreamReader SchemeInUse()
+        {
+            string bimiPath = MyFunction.Function.GetBIMIPath(null);
+            if (!File.Exists(bimiPath + "\\当前使用的配筋方案.dat"))
+            {
+                return null;
+            }
+            string name = File.ReadAllLines(bimiPath + "\\当前使用的配筋方案.dat", Encoding.Default).FirstOrDefault();
+            string schemeFile = bimiPath + "\\BeamSet\\" + name + ".beamset";
+            if (name == null || !File.Exists(schemeFile))
+            {
+                return null;
+            }
+            StreamReader sr = new StreamReader(schemeFile, Encoding.Default);
+            string line;
+            while ((line = sr.ReadLine()) != null)
+            {
+                if (line == "梁配筋综合参数")
+                {
+                    return sr;
+                }
+            }
+            sr.Close();
+            return null;
         }
 
         private void Set<T>(ref T field, T value, [CallerMemberName] string name = null)
