@@ -77,6 +77,7 @@ namespace BeamDe_EB.Tests
         public void CheckFocusTextPassesUniqueNumbersAndFailsOnADuplicateOrNoNumber()
         {
             BEAM001001 beam_001001 = new BEAM001001();
+            beam_001001.LoadData();
             List<CMyBeamText1> texts = new List<CMyBeamText1>
             {
                 Text(1, "KL1(2) 300x600", "A8@100/200(2) 2C25"),
