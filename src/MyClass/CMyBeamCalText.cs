@@ -1,4 +1,5 @@
 using System;
+using MyMath;
 using ProjectPub_EB;
 
 namespace MyClass
@@ -37,9 +38,11 @@ namespace MyClass
         {
             stPt = beam.GetPt(true);
             endPt = beam.GetPt(false);
-            strAng = Math.Atan2(endPt.y - stPt.y, endPt.x - stPt.x) * 180 / Math.PI;
-            if (strAng > 90.1) strAng -= 180;
-            else if (strAng <= -89.9) strAng += 180;
+            // The direction (0 up to 360) folded into (-90, 90], so the text reads from the left
+            // or from below.
+            strAng = MathCal.GetAng(new CMyLine(stPt, endPt));
+            if (strAng > 270.1) strAng -= 360;
+            else if (strAng > 90.1) strAng -= 180;
 
             topReinSt = beam.TAst[0];
             topReinMid = beam.TAst[4];
