@@ -1,0 +1,431 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using MyClass;
+using MyFunction;
+using RevitAPI_Pub;
+
+namespace ProjectPub_EB
+{
+    /// <summary>
+    /// 梁平法项目: the beams of a floor read from the host model as spans, with their columns, walls
+    /// and supports. Floor_Rev[1] is the floor read; points are the model's millimetres (host feet
+    /// × 304.8).
+    /// </summary>
+    public class CSimProject_Rev
+    {
+        public ExternalCommandData commandData = null;
+        /// <summary>
+        /// The add-in's folder: the family files live under it (Familys_Rev).
+        /// </summary>
+        public string SoftPath = null;
+        public TheWindows MyWinPro = null;                                                          //进度条
+        public CSimFloor_Rev[] Floor_Rev = new CSimFloor_Rev[2];                                   //楼层(从1开始)
+
+        /// <summary>
+        /// Ends of two elements closer than this (mm) are one joint of a span.
+        /// </summary>
+        const double LinkTol = 100;
+
+        public CSimProject_Rev()
+        {
+            SoftPath = Function.GetBIMIPath(null);
+        }
+
+        public CSimProject_Rev(ExternalCommandData CommandData)
+        {
+            commandData = CommandData;
+            SoftPath = Function.GetBIMIPath(CommandData);
+        }
+
+        /// <summary>
+        /// Takes the floor from a plan view: its level, elevation and scale; the floor is named
+        /// floorName, or after the view when none is given.
+        /// </summary>
+        public void GetTheFloorInfo_Rev(ViewPlan view, string floorName = "")
+        {
+            Floor_Rev = new CSimFloor_Rev[2];
+            Floor_Rev[1] = new CSimFloor_Rev();
+            Floor_Rev[1].View = view;
+            Floor_Rev[1].Level = view.GenLevel;
+            Floor_Rev[1].Elevation = view.GenLevel.Elevation * 304.8;
+            Floor_Rev[1].Scale = view.Scale;
+            Floor_Rev[1].Name = string.IsNullOrEmpty(floorName) ? view.Name : floorName;
+        }
+
+        /// <summary>
+        /// Reads the spans of a floor: the structural-framing instances along a curve on the level
+        /// of the view (the floor's own view when none is given), leaving out the span markers
+        /// (简洁显示_*). Elements whose ends are joined through 起点连接_BIMI/终点连接_BIMI (either
+        /// side naming the other) form one span, in chain order; with ifLink false each element
+        /// is a span. giId other than -1 keeps the elements of that calculation beam (模型ID_BIMI)
+        /// only, and a typeName keeps the elements whose type name contains it.
+        /// </summary>
+        public void GetBeamSpanInfo_Rev(Document doc, int giId = -1, bool ifLink = true, string typeName = "", int floorIndex = 1, ViewPlan view = null)
+        {
+            CSimFloor_Rev floor = Floor_Rev[floorIndex];
+            ElementId levId = (view ?? floor.View).GenLevel.Id;
+            floor.BeamSpanNum_Rev = 0;
+            floor.BeamSpan_Rev = new CSimBeamSpan_Rev[1];
+
+            List<CSimBeamEle_Rev> eles = new List<CSimBeamEle_Rev>();
+            FilteredElementCollector col = new FilteredElementCollector(doc);
+            LogicalAndFilter laf = new LogicalAndFilter(new ElementClassFilter(typeof(FamilyInstance)), new ElementCategoryFilter(BuiltInCategory.OST_StructuralFraming));
+            foreach (Element ele in col.WherePasses(laf).ToElements())
+            {
+                if (!(ele.Location is LocationCurve) || ele.Name == null || ele.Name.Contains("简洁显示_"))
+                {
+                    continue;
+                }
+                if (ele.get_Parameter(BuiltInParameter.INSTANCE_REFERENCE_LEVEL_PARAM).AsElementId() != levId)
+                {
+                    continue;
+                }
+                if ((giId != -1 && ele.GetParameters("模型ID_BIMI").First().AsInteger() != giId) || !ele.Name.Contains(typeName ?? ""))
+                {
+                    continue;
+                }
+                eles.Add(Function.GetBeamEle(ele, eles.Count + 1));
+            }
+
+            // nb[i, 0] and nb[i, 1]: the element joined at the start and at the end of element i
+            int n = eles.Count;
+            int[,] nb = new int[n, 2];
+            for (int i = 0; i < n; i++)
+            {
+                nb[i, 0] = -1;
+                nb[i, 1] = -1;
+            }
+            for (int i = 0; i < n && ifLink; i++)
+            {
+                for (int e = 0; e < 2; e++)
+                {
+                    string link = e == 0 ? eles[i].StConnect : eles[i].EndConnect;
+                    double x = e == 0 ? eles[i].Stx : eles[i].Endx, y = e == 0 ? eles[i].Sty : eles[i].Endy;
+                    int j = string.IsNullOrEmpty(link) ? -1 : eles.FindIndex(o => o.UniqueId == link);
+                    if (j < 0 || j == i)
+                    {
+                        continue;
+                    }
+                    int f = Dist(x, y, eles[j].Stx, eles[j].Sty) <= LinkTol ? 0 : Dist(x, y, eles[j].Endx, eles[j].Endy) <= LinkTol ? 1 : -1;
+                    if (f >= 0 && nb[i, e] == -1 && nb[j, f] == -1)
+                    {
+                        nb[i, e] = j;
+                        nb[j, f] = i;
+                    }
+                }
+            }
+
+            bool[] used = new bool[n];
+            for (int i = 0; i < n; i++)
+            {
+                if (used[i])
+                {
+                    continue;
+                }
+                // back through the start side to the head of the chain (or round a closed one)
+                int head = i, pre = i, cur = nb[i, 0];
+                for (int step = 0; cur != -1 && cur != i && step < n; step++)
+                {
+                    int nxt = nb[cur, 0] == pre ? nb[cur, 1] : nb[cur, 0];
+                    head = cur;
+                    pre = cur;
+                    cur = nxt;
+                }
+                CSimBeamSpan_Rev span = new CSimBeamSpan_Rev();
+                pre = -1;
+                cur = head;
+                while (cur != -1 && !used[cur])
+                {
+                    used[cur] = true;
+                    span.beamEles.Add(eles[cur]);
+                    int nxt = nb[cur, 0] != -1 && nb[cur, 0] != pre ? nb[cur, 0] : nb[cur, 1] != pre ? nb[cur, 1] : -1;
+                    pre = cur;
+                    cur = nxt;
+                }
+                span.GetSecBeamSpanInfo();
+                floor.BeamSpanNum_Rev++;
+                Array.Resize(ref floor.BeamSpan_Rev, floor.BeamSpanNum_Rev + 1);
+                floor.BeamSpan_Rev[floor.BeamSpanNum_Rev] = span;
+            }
+        }
+
+        /// <summary>
+        /// Reads the structural columns met by the floor: those reaching up to it, which carry it,
+        /// and those standing on it.
+        /// </summary>
+        public void GetColumnInfo_Rev(Document doc)
+        {
+            CSimFloor_Rev floor = Floor_Rev[1];
+            floor.ColumnNum_Rev = 0;
+            floor.Column_Rev = new CSimColumn_Rev[1];
+            FilteredElementCollector col = new FilteredElementCollector(doc);
+            LogicalAndFilter laf = new LogicalAndFilter(new ElementClassFilter(typeof(FamilyInstance)), new ElementCategoryFilter(BuiltInCategory.OST_StructuralColumns));
+            foreach (Element ele in col.WherePasses(laf).ToElements())
+            {
+                LocationPoint lp = ele.Location as LocationPoint;
+                if (lp == null)
+                {
+                    continue;
+                }
+                double bot, top;
+                GetVerRange(doc, ele, "顶部标高", out bot, out top);
+                CSimColumn_Rev column = new CSimColumn_Rev();
+                column.IfBelow = bot < floor.Elevation - 1 && top > floor.Elevation - 1;
+                column.IfAbove = bot < floor.Elevation + 1 && top > floor.Elevation + 1;
+                if (!column.IfBelow && !column.IfAbove)
+                {
+                    continue;
+                }
+                column.ColumnElement = ele;
+                column.x = lp.Point.X * 304.8;
+                column.y = lp.Point.Y * 304.8;
+                column.Ang = lp.Rotation;
+                column.B = GetSize((ele as FamilyInstance).Symbol, "b");
+                column.H = GetSize((ele as FamilyInstance).Symbol, "h");
+                floor.ColumnNum_Rev++;
+                Array.Resize(ref floor.Column_Rev, floor.ColumnNum_Rev + 1);
+                floor.Column_Rev[floor.ColumnNum_Rev] = column;
+            }
+        }
+
+        /// <summary>
+        /// Reads the walls that carry the floor: those from a lower level reaching up to it.
+        /// </summary>
+        public void GetWallInfo_Rev(Document doc)
+        {
+            CSimFloor_Rev floor = Floor_Rev[1];
+            floor.WallNum_Rev = 0;
+            floor.Wall_Rev = new CSimWall_Rev[1];
+            FilteredElementCollector col = new FilteredElementCollector(doc);
+            foreach (Element ele in col.OfClass(typeof(Wall)).ToElements())
+            {
+                LocationCurve lc = ele.Location as LocationCurve;
+                double bot, top;
+                GetVerRange(doc, ele, "顶部约束", out bot, out top);
+                if (lc == null || !(bot < floor.Elevation - 1 && top > floor.Elevation - 1))
+                {
+                    continue;
+                }
+                CSimWall_Rev wall = new CSimWall_Rev();
+                wall.WallElement = ele;
+                wall.Stx = lc.Curve.GetEndPoint(0).X * 304.8;
+                wall.Sty = lc.Curve.GetEndPoint(0).Y * 304.8;
+                wall.Endx = lc.Curve.GetEndPoint(1).X * 304.8;
+                wall.Endy = lc.Curve.GetEndPoint(1).Y * 304.8;
+                wall.Width = (ele as Wall).Width * 304.8;
+                floor.WallNum_Rev++;
+                Array.Resize(ref floor.Wall_Rev, floor.WallNum_Rev + 1);
+                floor.Wall_Rev[floor.WallNum_Rev] = wall;
+            }
+        }
+
+        /// <summary>
+        /// Builds the relations of beams, columns and walls: for each end of each span, the
+        /// carrying column whose section holds it, the wall under it (linked when the span runs
+        /// on along the wall) and the span it rests on away from that span's ends, all within tol
+        /// mm. With ifAbove, also counts the columns standing on each span where no column below
+        /// carries them.
+        /// </summary>
+        public void BuildReleBCW(bool ifAbove, int tol)
+        {
+            CSimFloor_Rev floor = Floor_Rev[1];
+            for (int k = 1; k <= floor.BeamSpanNum_Rev; k++)
+            {
+                CSimBeamSpan_Rev span = floor.BeamSpan_Rev[k];
+                double dx, dy;
+                span.beamEles.First().GetDir(true, out dx, out dy);
+                span.StZuNum = FindColumn(span.Stx, span.Sty, tol);
+                span.StWallNum = FindWall(span.Stx, span.Sty, tol);
+                span.StWallLink = span.StWallNum > 0 && floor.Wall_Rev[span.StWallNum].IfParallel(dx, dy);
+                span.StBeamNum = FindBeam(k, span.Stx, span.Sty, tol);
+                span.beamEles.Last().GetDir(false, out dx, out dy);
+                span.EndZuNum = FindColumn(span.Endx, span.Endy, tol);
+                span.EndWallNum = FindWall(span.Endx, span.Endy, tol);
+                span.EndWallLink = span.EndWallNum > 0 && floor.Wall_Rev[span.EndWallNum].IfParallel(dx, dy);
+                span.EndBeamNum = FindBeam(k, span.Endx, span.Endy, tol);
+                span.TransZuNum = 0;
+                for (int i = 1; i <= floor.ColumnNum_Rev && ifAbove; i++)
+                {
+                    CSimColumn_Rev column = floor.Column_Rev[i];
+                    if (column.IfAbove && FindColumn(column.x, column.y, tol) == 0 && span.beamEles.Any(e => e.DistTo(column.x, column.y) <= e.B / 2 + tol))
+                    {
+                        span.TransZuNum++;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Gives each span its type: the code typeAttr when one is given, else the code the user
+        /// set on its elements (梁段类型_BIMI), else from its supports: a span carrying a column
+        /// is 框支梁, one between walls it runs along is 连梁 (框连梁 from the span-to-depth ratio
+        /// of the scheme up), one with a free end is 悬挑梁, one on a column or wall is 框架梁
+        /// (屋框梁 on a roof, ifRoof), others are 次梁.
+        /// </summary>
+        public void GetBeamSpanType(Document doc, BEAM001001 beam_001001, string typeAttr, bool ifRoof)
+        {
+            CSimFloor_Rev floor = Floor_Rev[1];
+            for (int k = 1; k <= floor.BeamSpanNum_Rev; k++)
+            {
+                CSimBeamSpan_Rev span = floor.BeamSpan_Rev[k];
+                int type = CSimBeamSpan_Rev.GetSpanType(string.IsNullOrEmpty(typeAttr) ? span.TypeAttr : typeAttr);
+                if (type < 0)
+                {
+                    bool stVer = span.StZuNum > 0 || span.StWallNum > 0;
+                    bool endVer = span.EndZuNum > 0 || span.EndWallNum > 0;
+                    bool stFree = !stVer && span.StBeamNum == 0;
+                    bool endFree = !endVer && span.EndBeamNum == 0;
+                    double h = span.beamEles.First().H;
+                    if (span.TransZuNum > 0)
+                    {
+                        type = 1;
+                    }
+                    else if (span.StWallLink && span.EndWallLink)
+                    {
+                        type = h > 0 && span.GetLength() / h >= LLKRatio(beam_001001) ? 7 : 4;
+                    }
+                    else if (stFree != endFree)
+                    {
+                        type = 3;
+                    }
+                    else if (stVer || endVer)
+                    {
+                        type = ifRoof ? 6 : 0;
+                    }
+                    else
+                    {
+                        type = 2;
+                    }
+                }
+                span.BeamSpanType = type;
+            }
+        }
+
+        /// <summary>
+        /// Sets each span's CutLine. Straight spans are drawn with their ends 100 mm past the
+        /// axis, as the edit operations draw them; with ifCut the ends stay and the cut line is
+        /// the clear span, cut back to the faces of the supports.
+        /// </summary>
+        public void GetBeamSpanCutLine(bool ifCut)
+        {
+            CSimFloor_Rev floor = Floor_Rev[1];
+            for (int k = 1; k <= floor.BeamSpanNum_Rev; k++)
+            {
+                CSimBeamSpan_Rev span = floor.BeamSpan_Rev[k];
+                CMyLine line = span.GetLine();
+                if (!span.IsCyclic && span.ifBend == 0)
+                {
+                    if (ifCut)
+                    {
+                        double len = Dist(span.Stx, span.Sty, span.Endx, span.Endy);
+                        double ux = (span.Endx - span.Stx) / len, uy = (span.Endy - span.Sty) / len;
+                        double cutSt = GetSeatHalf(span, true), cutEnd = GetSeatHalf(span, false);
+                        line = new CMyLine(new CMyPoint(span.Stx + ux * cutSt, span.Sty + uy * cutSt, 0), new CMyPoint(span.Endx - ux * cutEnd, span.Endy - uy * cutEnd, 0));
+                    }
+                    else
+                    {
+                        CMyPoint pt1 = MyMath.MathCal.GetPointOnLine(line, true, 100);
+                        CMyPoint pt2 = MyMath.MathCal.GetPointOnLine(line, false, 100);
+                        span.Stx = pt1.x;
+                        span.Sty = pt1.y;
+                        span.Endx = pt2.x;
+                        span.Endy = pt2.y;
+                        line = span.GetLine();
+                    }
+                }
+                span.CutLine = line;
+            }
+        }
+
+        /// <summary>
+        /// Half the size of the support at a span's start or end, along the span (mm).
+        /// </summary>
+        double GetSeatHalf(CSimBeamSpan_Rev span, bool ifSt)
+        {
+            CSimFloor_Rev floor = Floor_Rev[1];
+            int zu = ifSt ? span.StZuNum : span.EndZuNum;
+            int wall = ifSt ? span.StWallNum : span.EndWallNum;
+            int beam = ifSt ? span.StBeamNum : span.EndBeamNum;
+            if (zu > 0)
+            {
+                CSimColumn_Rev column = floor.Column_Rev[zu];
+                double a = Math.Atan2(span.Endy - span.Sty, span.Endx - span.Stx) - column.Ang;
+                return Math.Abs(Math.Cos(a)) * column.B / 2 + Math.Abs(Math.Sin(a)) * column.H / 2;
+            }
+            if (wall > 0)
+            {
+                return (ifSt ? span.StWallLink : span.EndWallLink) ? 0 : floor.Wall_Rev[wall].Width / 2;
+            }
+            return beam > 0 ? floor.BeamSpan_Rev[beam].beamEles.First().B / 2 : 0;
+        }
+
+        int FindColumn(double x, double y, int tol)
+        {
+            for (int i = 1; i <= Floor_Rev[1].ColumnNum_Rev; i++)
+            {
+                if (Floor_Rev[1].Column_Rev[i].IfBelow && Floor_Rev[1].Column_Rev[i].IfPtIn(x, y, tol))
+                {
+                    return i;
+                }
+            }
+            return 0;
+        }
+
+        int FindWall(double x, double y, int tol)
+        {
+            for (int i = 1; i <= Floor_Rev[1].WallNum_Rev; i++)
+            {
+                if (Floor_Rev[1].Wall_Rev[i].DistTo(x, y) <= Floor_Rev[1].Wall_Rev[i].Width / 2 + tol)
+                {
+                    return i;
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// The span other than span k that passes a point away from its own two ends.
+        /// </summary>
+        int FindBeam(int k, double x, double y, int tol)
+        {
+            for (int j = 1; j <= Floor_Rev[1].BeamSpanNum_Rev; j++)
+            {
+                CSimBeamSpan_Rev span = Floor_Rev[1].BeamSpan_Rev[j];
+                if (j != k && Dist(x, y, span.Stx, span.Sty) > tol && Dist(x, y, span.Endx, span.Endy) > tol
+                    && span.beamEles.Any(e => e.DistTo(x, y) <= e.B / 2 + tol))
+                {
+                    return j;
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Elevations (mm) of the bottom and the top of a column or wall: its level, and the level
+        /// its top parameter names, or else the next level up.
+        /// </summary>
+        static void GetVerRange(Document doc, Element ele, string topParam, out double bot, out double top)
+        {
+            Level botLev = doc.GetElement(ele.LevelId) as Level;
+            Level topLev = doc.GetElement(ele.GetParameters(topParam).First().AsElementId()) as Level;
+            bot = botLev == null ? 0 : botLev.Elevation * 304.8;
+            double b = bot;
+            top = topLev != null ? topLev.Elevation * 304.8
+                : new FilteredElementCollector(doc).OfClass(typeof(Level)).Cast<Level>().Select(l => l.Elevation * 304.8).Where(e => e > b + 1).DefaultIfEmpty(bot).Min();
+        }
+
+        static double LLKRatio(BEAM001001 beam_001001) { return 5; } //SCRATCH
+
+        static double GetSize(Element symbol, string name)
+        {
+            Parameter para = symbol?.LookupParameter(name);
+            return para == null ? 0 : para.AsDouble() * 304.8;
+        }
+
+        static double Dist(double x1, double y1, double x2, double y2)
+        {
+            return Math.Sqrt((x2 - x1) * (x2 - x1) + (y2 - y1) * (y2 - y1));
+        }
+    }
+}

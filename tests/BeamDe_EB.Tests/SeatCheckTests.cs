@@ -1,0 +1,201 @@
+using System;
+using System.Linq;
+using ProjectPub_EB;
+using RevitAPI_Pub;
+using Xunit;
+
+namespace BeamDe_EB.Tests
+{
+    /// <summary>
+    /// 梁支座查改: the operations of BeamSeatCheckEvent as BEAM002001_Wpf raises them, on the
+    /// stand-in model. Picks are answered from the selection queue.
+    /// </summary>
+    public class SeatCheckTests : IDisposable
+    {
+        readonly TestModel model = new TestModel();
+        readonly BeamSeatCheckEvent handler;
+
+        public SeatCheckTests()
+        {
+            handler = new BeamSeatCheckEvent("梁支座查改", model.CommandData, model.Doc, new BEAM001002());
+        }
+
+        public void Dispose()
+        {
+            model.Dispose();
+        }
+
+        void Run(int operaType, params object[] answers)
+        {
+            foreach (object answer in answers)
+            {
+                model.App.ActiveUIDocument.Selection.Answers.Enqueue(answer);
+            }
+            handler.OperaType = operaType;
+            handler.Execute(model.App);
+            Assert.Equal(0, handler.OperaType);
+        }
+
+        /// <summary>Shows the markers of every type, as 显示支座 with all boxes ticked.</summary>
+        void ShowAll()
+        {
+            handler.IfShow = Enumerable.Repeat(true, 8).ToArray();
+            Run(BeamSeatCheckOperaType.showSeats);
+        }
+
+        [Fact]
+        public void CheckGoesToTheDrawingsViewAndCreatesItWhenMissing()
+        {
+            handler.beam_001002.PlotFloorList.Add(new BeamPlotFloorInfo { PlotName = model.View.Name, BaseLev = "3.600m" });
+            handler.beam_001002.PlotFloorList.Add(new BeamPlotFloorInfo { PlotName = "2F梁平法施工图(Y向)", BaseLev = "3.600m" });
+
+            handler.SelectedIndex = 1;
+            Run(BeamSeatCheckOperaType.check);
+            ViewPlan created = model.Doc.ActiveView as ViewPlan;
+            Assert.Equal("2F梁平法施工图(Y向)", created.Name);
+            Assert.Equal(model.Floor.Id, created.GenLevel.Id);
+
+            handler.SelectedIndex = 0;
+            Run(BeamSeatCheckOperaType.check);
+            Assert.Same(model.View, model.Doc.ActiveView);
+            Assert.Equal(2, new FilteredElementCollector(model.Doc).OfClass(typeof(ViewPlan)).Count());
+        }
+
+        [Fact]
+        public void ShowSeatsDrawsTheTickedSpanTypesOnly()
+        {
+            handler.IfShow = new bool[8];
+            handler.IfShow[0] = handler.IfShow[3] = handler.IfShow[4] = true;
+            Run(BeamSeatCheckOperaType.showSeats);
+
+            Assert.Equal(5, model.Markers().Length);
+            Assert.Equal("简洁显示_框架梁", model.Marker(model.B1).Name);
+            Assert.Equal("简洁显示_框架梁", model.Marker(model.B3).Name);
+            Assert.Equal("简洁显示_悬挑梁", model.Marker(model.C).Name);
+            Assert.Equal("简洁显示_连梁", model.Marker(model.LL).Name);
+            Assert.Null(model.Marker(model.S));
+            FamilyInstance marker = model.Marker(model.B2);
+            Assert.Equal(1, marker.LookupParameter("直线梁").AsInteger());
+            Assert.Equal("null,null", marker.get_Parameter(BuiltInParameter.RBS_BEAM_TYPE_COMMENTS).AsString());
+            // drawn 100 mm past the axis at both ends
+            Assert.Equal(6200 / 304.8, marker.LookupParameter("长度1").AsDouble(), 6);
+        }
+
+        [Fact]
+        public void MergeJoinsTwoMarkersAndTheirBeams()
+        {
+            ShowAll();
+            Run(4, model.Marker(model.B2), model.Marker(model.B1));
+
+            FamilyInstance merged = model.Marker(model.B2, model.B1);
+            Assert.Equal("简洁显示_框架梁", merged.Name);
+            Assert.Equal(5, model.Markers().Length);
+            Assert.Equal(model.B1.UniqueId, model.B2.LookupParameter("起点连接_BIMI").AsString());
+            Assert.Equal(model.B2.UniqueId, model.B1.LookupParameter("终点连接_BIMI").AsString());
+
+            // the joined beams stay one span when the markers are drawn again
+            ShowAll();
+            Assert.NotNull(model.Marker(model.B1, model.B2));
+            Assert.Equal(5, model.Markers().Length);
+        }
+
+        [Fact]
+        public void BreakSplitsTheSpanAtThePickedPoint()
+        {
+            ShowAll();
+            Run(5, model.Marker(model.B3), model.Pt(2000, 5000));
+
+            FamilyInstance rest = new FilteredElementCollector(model.Doc).OfClass(typeof(FamilyInstance)).Cast<FamilyInstance>()
+                .Single(f => f.Symbol == model.BeamType && f.Id.IntegerValue > model.LL.Id.IntegerValue);
+            Assert.Equal(2000 / 304.8, ((LocationCurve)model.B3.Location).Curve.GetEndPoint(1).X, 6);
+            Assert.Equal(2000 / 304.8, ((LocationCurve)rest.Location).Curve.GetEndPoint(0).X, 6);
+            Assert.NotNull(model.Marker(model.B3));
+            Assert.NotNull(model.Marker(rest));
+            Assert.Equal(7, model.Markers().Length);
+        }
+
+        [Fact]
+        public void LevelOffsetsRaiseTheWholeSpanOrOneBeamAndTagThem()
+        {
+            model.B1.LookupParameter("终点连接_BIMI").Set(model.B2.UniqueId);
+            ShowAll();
+            handler.LevelOff = -300;
+            Run(BeamSeatCheckOperaType.allLevelOff, model.Marker(model.B1, model.B2));
+
+            FamilyInstance marker = model.Marker(model.B1, model.B2);
+            string[] tags = marker.get_Parameter(BuiltInParameter.RBS_BEAM_TYPE_COMMENTS).AsString().Split(',');
+            Assert.Equal(new[] { "null", "null" }, tags.Skip(1));
+            Element whole = model.Doc.GetElement(new ElementId(Convert.ToInt32(tags[0])));
+            Assert.Equal("简洁显示_标高(整体)", whole.Name);
+            Assert.Equal(-300 / 304.8, whole.LookupParameter("高差").AsDouble(), 6);
+            Assert.Equal(-300 / 304.8, model.B2.get_Parameter(BuiltInParameter.INSTANCE_FREE_HOST_OFFSET_PARAM).AsDouble(), 6);
+
+            handler.PartLevelOff = 150;
+            Run(BeamSeatCheckOperaType.levelOff, marker, model.Pt(9000, 0));
+
+            tags = model.Marker(model.B1, model.B2).get_Parameter(BuiltInParameter.RBS_BEAM_TYPE_COMMENTS).AsString().Split(',');
+            Assert.Null(model.Doc.GetElement(whole.Id));
+            Assert.Equal("null", tags[0]);
+            Element part = model.Doc.GetElement(new ElementId(Convert.ToInt32(tags[2])));
+            Assert.Equal("简洁显示_标高(局部)", part.Name);
+            Assert.Equal(150 / 304.8, part.LookupParameter("高差").AsDouble(), 6);
+            Assert.Equal(-300 / 304.8, model.B1.get_Parameter(BuiltInParameter.INSTANCE_FREE_HOST_OFFSET_PARAM).AsDouble(), 6);
+        }
+
+        [Fact]
+        public void ReinforcementOffThenOnKeepsTheMarkersData()
+        {
+            model.B1.LookupParameter("梁段类型_BIMI").Set("KL");
+            ShowAll();
+            string mark = model.Marker(model.B2).LookupParameter("标记").AsString();
+            Run(8, (object)new Element[] { model.Marker(model.B1), model.Marker(model.B2) });
+
+            Assert.Equal("简洁显示_关闭", model.Marker(model.B1).Name);
+            Assert.Equal("简洁显示_关闭", model.Marker(model.B2).Name);
+            Assert.Equal(1, model.B2.LookupParameter("配筋关闭_BIMI").AsInteger());
+            Assert.Equal(6200 / 304.8, model.Marker(model.B2).LookupParameter("长度1").AsDouble(), 6);
+
+            Run(16, (object)new Element[] { model.Marker(model.B1), model.Marker(model.B2) });
+            Assert.Equal("简洁显示_框架梁", model.Marker(model.B1).Name);
+            // a span no type was given to keeps its type
+            Assert.Equal("简洁显示_关闭", model.Marker(model.B2).Name);
+            Assert.Equal(0, model.B2.LookupParameter("配筋关闭_BIMI").AsInteger());
+        }
+
+        [Fact]
+        public void SetTypeChangesTheMarkerAndIsKeptWhenShownAgain()
+        {
+            ShowAll();
+            Run(13, model.Marker(model.B3));
+
+            Assert.Equal("简洁显示_次梁", model.Marker(model.B3).Name);
+            Assert.Equal("L", model.B3.LookupParameter("梁段类型_BIMI").AsString());
+            ShowAll();
+            Assert.Equal("简洁显示_次梁", model.Marker(model.B3).Name);
+        }
+
+        [Fact]
+        public void ClearRemovesMarkersAndTagsOnly()
+        {
+            ShowAll();
+            handler.LevelOff = 100;
+            Run(6, model.Marker(model.C));
+            int before = new FilteredElementCollector(model.Doc).OfClass(typeof(FamilyInstance)).Count();
+
+            Run(3);
+            Assert.Empty(new FilteredElementCollector(model.Doc).OfClass(typeof(FamilyInstance)).Where(e => e.Name.StartsWith("简洁显示_")));
+            Assert.Equal(before - 7, new FilteredElementCollector(model.Doc).OfClass(typeof(FamilyInstance)).Count());
+        }
+
+        [Fact]
+        public void EscEndsThePickAndResetsThePrompts()
+        {
+            ShowAll();
+            Run(4, model.Marker(model.B1));
+
+            Assert.Equal("等待用户选择需要进行的操作......", handler.textBlockStr.Str1);
+            Assert.Equal("", handler.textBlockStr.Str2);
+            Assert.Equal(6, model.Markers().Length);
+        }
+    }
+}
