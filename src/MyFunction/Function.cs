@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using ProjectPub_EB;
 using RevitAPI_Pub;
 
 namespace MyFunction
@@ -56,6 +57,45 @@ namespace MyFunction
             {
                 calType = value;
             }
+        }
+
+        /// <summary>
+        /// 梁单元: reads a beam element of the model (a structural-framing instance along a curve)
+        /// for the span model, in mm; num is its number in its floor's list (0 when read on its
+        /// own).
+        /// </summary>
+        public static CSimBeamEle_Rev GetBeamEle(Element ele, int num)
+        {
+            CSimBeamEle_Rev beamEle = new CSimBeamEle_Rev();
+            Curve curve = (ele.Location as LocationCurve).Curve;
+            XYZ pt1 = curve.GetEndPoint(0);
+            XYZ pt2 = curve.GetEndPoint(1);
+            XYZ ptMid = curve.Evaluate(0.5, true);
+            beamEle.BeamEleElement = ele;
+            beamEle.UniqueId = ele.UniqueId;
+            beamEle.Num = num;
+            beamEle.Stx = pt1.X * 304.8;
+            beamEle.Sty = pt1.Y * 304.8;
+            beamEle.Stz = pt1.Z * 304.8;
+            beamEle.Endx = pt2.X * 304.8;
+            beamEle.Endy = pt2.Y * 304.8;
+            beamEle.Endz = pt2.Z * 304.8;
+            beamEle.Midx = ptMid.X * 304.8;
+            beamEle.Midy = ptMid.Y * 304.8;
+            beamEle.IsCyclic = curve.IsCyclic;
+            beamEle.LevelId = ele.get_Parameter(BuiltInParameter.INSTANCE_REFERENCE_LEVEL_PARAM).AsElementId();
+            beamEle.LevOff = ele.get_Parameter(BuiltInParameter.INSTANCE_FREE_HOST_OFFSET_PARAM).AsDouble() * 304.8;
+            FamilySymbol symbol = (ele as FamilyInstance).Symbol;
+            Parameter b = symbol.LookupParameter("b");
+            Parameter h = symbol.LookupParameter("h");
+            beamEle.B = b == null ? 0 : b.AsDouble() * 304.8;
+            beamEle.H = h == null ? 0 : h.AsDouble() * 304.8;
+            beamEle.TypeName = symbol.Name;
+            beamEle.StConnect = ele.GetParameters("起点连接_BIMI").First().AsString();
+            beamEle.EndConnect = ele.GetParameters("终点连接_BIMI").First().AsString();
+            beamEle.TypeAttr = ele.GetParameters("梁段类型_BIMI").First().AsString();
+            beamEle.IfPj = ele.GetParameters("配筋关闭_BIMI").First().AsInteger();
+            return beamEle;
         }
 
         /// <summary>Screen rectangle of the host's main window.</summary>

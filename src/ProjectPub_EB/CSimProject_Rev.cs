@@ -26,6 +26,11 @@ namespace ProjectPub_EB
         /// Ends of two elements closer than this (mm) are one joint of a span.
         /// </summary>
         const double LinkTol = 100;
+        /// <summary>
+        /// A coupling beam this many times as long as it is deep is designed as a frame beam
+        /// (框连梁), as the design code has it.
+        /// </summary>
+        const double LLKRatio = 5;
 
         public CSimProject_Rev()
         {
@@ -259,9 +264,9 @@ namespace ProjectPub_EB
         /// <summary>
         /// Gives each span its type: the code typeAttr when one is given, else the code the user
         /// set on its elements (梁段类型_BIMI), else from its supports: a span carrying a column
-        /// is 框支梁, one between walls it runs along is 连梁 (框连梁 from the span-to-depth ratio
-        /// of the scheme up), one with a free end is 悬挑梁, one on a column or wall is 框架梁
-        /// (屋框梁 on a roof, ifRoof), others are 次梁.
+        /// is 框支梁, one between walls it runs along is 连梁 (框连梁 when LLKRatio times as long
+        /// as deep or more), one with one free end is 悬挑梁, one on a column or wall is 框架梁
+        /// (屋框梁 on a roof, ifRoof), others are 次梁. The scheme has no setting for this.
         /// </summary>
         public void GetBeamSpanType(Document doc, BEAM001001 beam_001001, string typeAttr, bool ifRoof)
         {
@@ -283,7 +288,7 @@ namespace ProjectPub_EB
                     }
                     else if (span.StWallLink && span.EndWallLink)
                     {
-                        type = h > 0 && span.GetLength() / h >= LLKRatio(beam_001001) ? 7 : 4;
+                        type = h > 0 && span.GetLength() / h >= LLKRatio ? 7 : 4;
                     }
                     else if (stFree != endFree)
                     {
@@ -408,14 +413,13 @@ namespace ProjectPub_EB
         static void GetVerRange(Document doc, Element ele, string topParam, out double bot, out double top)
         {
             Level botLev = doc.GetElement(ele.LevelId) as Level;
-            Level topLev = doc.GetElement(ele.GetParameters(topParam).First().AsElementId()) as Level;
+            Parameter topPara = ele.LookupParameter(topParam);
+            Level topLev = topPara == null ? null : doc.GetElement(topPara.AsElementId()) as Level;
             bot = botLev == null ? 0 : botLev.Elevation * 304.8;
             double b = bot;
             top = topLev != null ? topLev.Elevation * 304.8
                 : new FilteredElementCollector(doc).OfClass(typeof(Level)).Cast<Level>().Select(l => l.Elevation * 304.8).Where(e => e > b + 1).DefaultIfEmpty(bot).Min();
         }
-
-        static double LLKRatio(BEAM001001 beam_001001) { return 5; } //SCRATCH
 
         static double GetSize(Element symbol, string name)
         {

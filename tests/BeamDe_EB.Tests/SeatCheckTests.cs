@@ -183,7 +183,7 @@ namespace BeamDe_EB.Tests
             int before = new FilteredElementCollector(model.Doc).OfClass(typeof(FamilyInstance)).Count();
 
             Run(3);
-            Assert.Empty(new FilteredElementCollector(model.Doc).OfClass(typeof(FamilyInstance)).Where(e => e.Name.StartsWith("简洁显示_")));
+            Assert.DoesNotContain(new FilteredElementCollector(model.Doc).OfClass(typeof(FamilyInstance)), e => e.Name.StartsWith("简洁显示_"));
             Assert.Equal(before - 7, new FilteredElementCollector(model.Doc).OfClass(typeof(FamilyInstance)).Count());
         }
 
