@@ -3,16 +3,15 @@ using RevitAPI_Pub;
 namespace ProjectPub_EB
 {
     /// <summary>
-    /// 楼层: the plan view of one floor and the spans, columns and walls read from its level.
+    /// 楼层: the plan view of one floor, its elevation, and the spans, columns and walls read from
+    /// its level.
     /// The lists are indexed from 1 to their count; element 0 is unused.
     /// </summary>
     public class CSimFloor_Rev
     {
         public string Name = null;                                                                  //楼层名称
         public ViewPlan View = null;                                                                //平面视图
-        public Level Level = null;                                                                  //楼层标高
         public double Elevation = 0;                                                                //标高(mm)
-        public int Scale = 100;                                                                     //视图比例
 
         public int BeamSpanNum_Rev = 0;                                                             //梁段数
         public CSimBeamSpan_Rev[] BeamSpan_Rev = new CSimBeamSpan_Rev[1];

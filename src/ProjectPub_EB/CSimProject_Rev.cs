@@ -44,7 +44,7 @@ namespace ProjectPub_EB
         }
 
         /// <summary>
-        /// Takes the floor from a plan view: its level, elevation and scale; the floor is named
+        /// Takes the floor from a plan view and the elevation of its level; the floor is named
         /// floorName, or after the view when none is given.
         /// </summary>
         public void GetTheFloorInfo_Rev(ViewPlan view, string floorName = "")
@@ -52,9 +52,7 @@ namespace ProjectPub_EB
             Floor_Rev = new CSimFloor_Rev[2];
             Floor_Rev[1] = new CSimFloor_Rev();
             Floor_Rev[1].View = view;
-            Floor_Rev[1].Level = view.GenLevel;
             Floor_Rev[1].Elevation = view.GenLevel.Elevation * 304.8;
-            Floor_Rev[1].Scale = view.Scale;
             Floor_Rev[1].Name = string.IsNullOrEmpty(floorName) ? view.Name : floorName;
         }
 
