@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text;
 using MyClass;
 using MyFunction;
 using RevitAPI_Pub;
@@ -429,5 +431,56 @@ namespace ProjectPub_EB
         {
             return Math.Sqrt((x2 - x1) * (x2 - x1) + (y2 - y1) * (y2 - y1));
         }
+
+        #region 计算书
+        /// <summary>
+        /// 计算楼层: indexed by the floor number of the calculation model, 1 to the number of
+        /// floors (element 0 is an empty floor). Filled by LoadingBeamInfo_Rev.
+        /// </summary>
+        public CSimFloor[] Floor = new CSimFloor[0];
+
+        /// <summary>
+        /// 读取计算梁信息: reads the beam results the data interface wrote for one calculation
+        /// model (ID&lt;ModelId&gt;.beam). The file is plain text, numbers separated by spaces:
+        /// the first line is the number of floors of the model; then one beam a line, in order:
+        /// floor number, start x y, end x y (mm, plan coordinates of the Revit model), start and
+        /// end splice flags, top steel at sections 0-8 and bottom steel at sections 0-8 (cm²),
+        /// stirrups of the end and middle zones at 100 spacing, total torsion steel and one leg
+        /// of the torsion stirrups (mm²). Beams are numbered from 1 per floor in file order.
+        /// The file holds the results as the calculation gave them, so the model, the text and
+        /// the settings of CaltextSet.dat change nothing here (CMyBeamCalText.GetStr applies the
+        /// stirrup position).
+        /// </summary>
+        public void LoadingBeamInfo_Rev(string path, CSimModelRelateInfo model, string str, int StiPosition, int StrenType, int CalType)
+        {
+            string[] lines = File.ReadAllLines(path, Encoding.Default);
+            int floorNum = Convert.ToInt32(lines[0].Trim());
+            List<CSimBeam>[] beams = new List<CSimBeam>[floorNum + 1];
+            for (int i = 0; i <= floorNum; i++)
+            {
+                beams[i] = new List<CSimBeam>();
+            }
+            for (int k = 1; k < lines.Length; k++)
+            {
+                string[] t = lines[k].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                if (t.Length == 0) continue;
+                double[] v = t.Select(Convert.ToDouble).ToArray();
+                CSimBeam beam = new CSimBeam { Stx = v[1], Sty = v[2], Endx = v[3], Endy = v[4], StSplice = (int)v[5], EndSplice = (int)v[6] };
+                Array.Copy(v, 7, beam.TAst, 0, 9);
+                Array.Copy(v, 16, beam.BAst, 0, 9);
+                beam.ToAsv = v[25];
+                beam.ToAsvm = v[26];
+                beam.ToAstt = v[27];
+                beam.ToAst1 = v[28];
+                beams[(int)v[0]].Add(beam);
+            }
+            Floor = new CSimFloor[floorNum + 1];
+            for (int i = 0; i <= floorNum; i++)
+            {
+                beams[i].Insert(0, null);
+                Floor[i] = new CSimFloor { BeamNum = beams[i].Count - 1, Beam = beams[i].ToArray() };
+            }
+        }
+        #endregion
     }
 }
