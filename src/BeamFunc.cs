@@ -57,6 +57,7 @@ namespace BeamDe_EB
                 if (ifView == false)
                 {
                     PLANE002001 Plane_002001 = new PLANE002001();
+                    Plane_002001.GetRevitModelPath(doc, null);
                     Plane_002001.LoadData();
                     FilteredElementCollector collector_1 = new FilteredElementCollector(doc);
                     List<Element> elem = new List<Element>();

@@ -49,11 +49,16 @@ namespace BeamDe_EB.Tests
             handler.beam_001002.PlotFloorList.Add(new BeamPlotFloorInfo { PlotName = model.View.Name, BaseLev = "3.600m" });
             handler.beam_001002.PlotFloorList.Add(new BeamPlotFloorInfo { PlotName = "2F梁平法施工图(Y向)", BaseLev = "3.600m" });
 
+            // the beam plan's layer combination (item 6) names the new view's sub-discipline
+            System.IO.Directory.CreateDirectory(model.Dir + "/模型[ProData]");
+            System.IO.File.WriteAllLines(model.Dir + "/模型[ProData]/PLANE002001.dat", new[] { "", "", "", "", "", "", "结构\t梁\t平法" }, System.Text.Encoding.Default);
+
             handler.SelectedIndex = 1;
             Run(BeamSeatCheckOperaType.check);
             ViewPlan created = model.Doc.ActiveView as ViewPlan;
             Assert.Equal("2F梁平法施工图(Y向)", created.Name);
             Assert.Equal(model.Floor.Id, created.GenLevel.Id);
+            Assert.Equal("结构梁平法", created.LookupParameter("子规程").AsString());
 
             handler.SelectedIndex = 0;
             Run(BeamSeatCheckOperaType.check);
