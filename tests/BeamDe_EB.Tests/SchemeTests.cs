@@ -9,9 +9,6 @@ namespace BeamDe_EB.Tests
 {
     public class SchemeTests : IDisposable
     {
-        // The section headers BeamFunc.SaveData writes into a .beamset.
-        private static readonly string[] Headers = { "抗震梁纵筋配筋倾向表", "非抗震梁纵筋配筋倾向表", "抗震梁定通长筋时纵筋倾向表", "通长筋选用倾向表倾向表", "梁箍筋配筋倾向表", "梁腰筋配筋倾向表", "纵筋优选直径表", "梁纵筋最小根数表", "梁纵筋最小直锚长度表", "梁配筋综合参数" };
-
         private readonly string folder = Path.Combine(Path.GetTempPath(), "SchemeTests" + Guid.NewGuid().ToString("N"));
 
         public SchemeTests()
@@ -44,97 +41,64 @@ namespace BeamDe_EB.Tests
             Assert.Equal(File.ReadAllText(file), File.ReadAllText(again));
         }
 
-        /// <summary>The ten .beamset sections written onto one stream read back, each stopping at its own end.</summary>
-        [Fact]
-        public void SchemeSectionsReadBackFromOneStream()
+        private BEAM001001 beam;
+        private UserHabitTable userTable;
+        private UserHabitTable2 userTable2;
+        private UserHabitTable3 userTable3;
+        private UserHabitTable4 userTable4;
+        private UserHabitTable5 userTable5;
+        private UserHabitTable6 userTable6;
+
+        /// <summary>The scheme window's opening: the names of the schemes, index the one in use.</summary>
+        private System.Collections.Generic.List<string> Open(out int index)
         {
-            UserHabitTable userTable = new UserHabitTable("_");
-            UserHabitTable2 userTable2 = new UserHabitTable2("_");
-            UserHabitTable3 userTable3 = new UserHabitTable3();
-            UserHabitTable4 userTable4 = new UserHabitTable4();
-            UserHabitTable5 userTable5 = new UserHabitTable5();
-            UserHabitTable6 userTable6 = new UserHabitTable6();
-            BEAM001001 beam = new BEAM001001();
-            userTable.LoadData(null, null, null);
-            userTable.SecLoadData(null, null, null);
-            userTable.ThirLoadData(null, null, null);
-            userTable.beamTopStr2.Add(new BeamStr { ReinData = 0, BeamW_200 = "2d20" });
-            userTable2.LoadData(null, null, null);
-            userTable3.LoadData(null, null, null);
-            userTable4.LoadData((RevitAPI_Pub.ExternalCommandData)null);
-            userTable5.beamMinNum.Add(new BeamMinRein { BeamWidth = 150, MinNum = 2 });
-            userTable6.reinLen_L.Add(new BeamReinLen { ReinDia = 25, TheLen = 500 });
-            beam.LoadData();
-            beam.str_Num12 = "反";
-            string text = Write(userTable, userTable2, userTable3, userTable4, userTable5, userTable6, beam);
-
-            UserHabitTable t = new UserHabitTable("_");
-            UserHabitTable2 t2 = new UserHabitTable2("_");
-            UserHabitTable3 t3 = new UserHabitTable3();
-            UserHabitTable4 t4 = new UserHabitTable4();
-            UserHabitTable5 t5 = new UserHabitTable5();
-            UserHabitTable6 t6 = new UserHabitTable6();
-            BEAM001001 b = new BEAM001001();
-            using (StreamReader sr = new StreamReader(new MemoryStream(Encoding.Default.GetBytes(text)), Encoding.Default))
-            {
-                Assert.Equal(Headers[0], sr.ReadLine());
-                t.LoadData(null, "x.beamset", sr);
-                Assert.Equal(Headers[1], sr.ReadLine());
-                t.SecLoadData(null, "x.beamset", sr);
-                Assert.Equal(Headers[2], sr.ReadLine());
-                t.ThirLoadData(null, "x.beamset", sr);
-                Assert.Equal(Headers[3], sr.ReadLine());
-                t.TopLoadData(null, "x.beamset", sr);
-                Assert.Equal(Headers[4], sr.ReadLine());
-                t3.LoadData(null, "x.beamset", sr);
-                Assert.Equal(Headers[5], sr.ReadLine());
-                t2.LoadData(null, "x.beamset", sr);
-                Assert.Equal(Headers[6], sr.ReadLine());
-                t4.LoadData(sr);
-                Assert.Equal(Headers[7], sr.ReadLine());
-                t5.LoadData(sr);
-                Assert.Equal(Headers[8], sr.ReadLine());
-                t6.LoadData(sr);
-                Assert.Equal(Headers[9], sr.ReadLine());
-                b.LoadData("x.beamset", sr);
-                Assert.Null(sr.ReadLine());
-            }
-
-            Assert.Equal(text, Write(t, t2, t3, t4, t5, t6, b));
-            Assert.Equal("2d20", t.beamTopStr2[0].BeamW_200);
-            Assert.Equal(new[] { 12, 14, 16, 18, 20, 22, 25, 28, 32 }, b.list_Num0);
-            Assert.Equal("反", b.str_Num12);
-            Assert.Equal(-5, b.int_Num10);
+            beam = new BEAM001001();
+            userTable = new UserHabitTable("_");
+            userTable2 = new UserHabitTable2("_");
+            userTable3 = new UserHabitTable3();
+            userTable4 = new UserHabitTable4();
+            userTable5 = new UserHabitTable5();
+            userTable6 = new UserHabitTable6();
+            index = 0;
+            return BeamFunc.ReadBeamSetData(null, null, folder, ref beam, ref userTable, ref userTable4, ref userTable3, ref userTable2, ref userTable5, ref userTable6, ref index);
         }
 
-        private static string Write(UserHabitTable userTable, UserHabitTable2 userTable2, UserHabitTable3 userTable3,
-            UserHabitTable4 userTable4, UserHabitTable5 userTable5, UserHabitTable6 userTable6, BEAM001001 beam)
+        /// <summary>A first run makes BeamSet with 配筋方案1 from the defaults and marks it in use.</summary>
+        [Fact]
+        public void FirstRunCreatesTheDefaultScheme()
         {
-            MemoryStream stream = new MemoryStream();
-            using (StreamWriter sw = new StreamWriter(stream, Encoding.Default))
-            {
-                sw.Write(Headers[0] + "\r\n");
-                userTable.SaveData(null, "x.beamset", sw);
-                sw.Write(Headers[1] + "\r\n");
-                userTable.SecSaveData(null, "x.beamset", sw);
-                sw.Write(Headers[2] + "\r\n");
-                userTable.ThirSaveData(null, "x.beamset", sw);
-                sw.Write(Headers[3] + "\r\n");
-                userTable.TopSaveData(null, "x.beamset", sw);
-                sw.Write(Headers[4] + "\r\n");
-                userTable3.SaveData(null, "x.beamset", sw);
-                sw.Write(Headers[5] + "\r\n");
-                userTable2.SaveData(null, "x.beamset", sw);
-                sw.Write(Headers[6] + "\r\n");
-                userTable4.SaveData(sw);
-                sw.Write(Headers[7] + "\r\n");
-                userTable5.SaveData(sw);
-                sw.Write(Headers[8] + "\r\n");
-                userTable6.SaveData(sw);
-                sw.Write(Headers[9] + "\r\n");
-                beam.SaveData("x.beamset", sw);
-            }
-            return Encoding.Default.GetString(stream.ToArray());
+            int index;
+            Assert.Equal(new[] { "配筋方案1" }, Open(out index));
+            Assert.Equal(0, index);
+            Assert.True(File.Exists(Path.Combine(folder, "BeamSet", "配筋方案1.beamset")));
+            Assert.Equal("配筋方案1", File.ReadAllText(Path.Combine(folder, "当前使用的配筋方案.dat"), Encoding.Default));
+            Assert.Equal(61, userTable.beamDownStr3.Count);
+            Assert.Equal(7, beam.int_Num2);
+        }
+
+        /// <summary>Later runs load the scheme in use, edited and saved, or the first when it is gone.</summary>
+        [Fact]
+        public void LaterRunsLoadTheSchemeInUse()
+        {
+            int index;
+            Open(out index);
+            beam.int_Num2 = 2500;
+            userTable.beamUpStr2[3].BeamW_350 = "4d25 2/2";
+            userTable6.reinLen_L.Add(new BeamReinLen { ReinDia = 25, TheLen = 500 });
+            BeamFunc.SaveData(null, Path.Combine(folder, "BeamSet"), "方案B", beam, userTable, userTable4, userTable3, userTable2, userTable5, userTable6);
+            File.WriteAllText(Path.Combine(folder, "当前使用的配筋方案.dat"), "方案B", Encoding.Default);
+
+            System.Collections.Generic.List<string> names = Open(out index);
+            Assert.Equal(2, names.Count);
+            Assert.Equal("方案B", names[index]);
+            Assert.Equal(2500, beam.int_Num2);
+            Assert.Equal("4d25 2/2", userTable.beamUpStr2[3].BeamW_350);
+            Assert.Equal(500, userTable6.reinLen_L[0].TheLen);
+
+            File.WriteAllText(Path.Combine(folder, "当前使用的配筋方案.dat"), "已删除的方案", Encoding.Default);
+            names = Open(out index);
+            Assert.Equal(0, index);
+            Assert.Equal(names[0] == "方案B" ? 2500 : 7, beam.int_Num2);
         }
 
         /// <summary>The reading of a cell that sub001's closing check rests on.</summary>
