@@ -91,6 +91,7 @@ namespace HostExample
         {
             string dir = Path.Combine(Path.GetTempPath(), "HostExample" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
+            int exitCode = 1;
             try
             {
                 UIApplication app = ExampleModel.Host(dir);
@@ -110,6 +111,7 @@ namespace HostExample
                         events += RunWindows(app);
                     }
                     Console.WriteLine("Result: " + result + (string.IsNullOrEmpty(message) ? "" : " (" + message + ")") + ", external events run: " + events);
+                    exitCode = result == Result.Succeeded ? 0 : 1;
                 }
                 catch (Exception e)
                 {
@@ -121,7 +123,7 @@ namespace HostExample
             {
                 Directory.Delete(dir, true);
             }
-            return 0;
+            return exitCode;
         }
 
         /// <summary>Creates a platform window on the example project as the platform does, and shows it.</summary>
