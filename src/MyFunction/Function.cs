@@ -95,6 +95,9 @@ namespace MyFunction
             beamEle.EndConnect = ele.GetParameters("终点连接_BIMI").First().AsString();
             beamEle.TypeAttr = ele.GetParameters("梁段类型_BIMI").First().AsString();
             beamEle.IfPj = ele.GetParameters("配筋关闭_BIMI").First().AsInteger();
+            beamEle.PjView = ele.GetParameters("配筋视图_BIMI").First().AsString();
+            string[] releData = (ele.GetParameters("关联数据_BIMI").First().AsString() ?? "").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            beamEle.UniqueId5 = releData.Length > 4 ? releData[4] : null;
             return beamEle;
         }
 

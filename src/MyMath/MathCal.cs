@@ -1,5 +1,6 @@
 using System;
 using MyClass;
+using ProjectPub_EB;
 using RevitAPI_Pub;
 
 namespace MyMath
@@ -211,6 +212,24 @@ namespace MyMath
             t = Math.Max(0, Math.Min(1, t));
             CMyPoint near = new CMyPoint(line.Stx + (line.Endx - line.Stx) * t, line.Sty + (line.Endy - line.Sty) * t);
             return CalDist(near, pt) <= tolerance;
+        }
+
+        /// <summary>
+        /// Whether two spans, read from two drawings, are the same span: their starts, their ends
+        /// (and for arcs their middle points) lie within 10 mm in plan. A span drawn the other way
+        /// round is not the same: its start and end labels would change places.
+        /// </summary>
+        public static bool IfTheSame(CSimBeamSpan_Rev span1, CSimBeamSpan_Rev span2)
+        {
+            if (span1.IsCyclic != span2.IsCyclic)
+            {
+                return false;
+            }
+            if (CalDist(span1.GetPt(true), span2.GetPt(true)) > 10 || CalDist(span1.GetPt(false), span2.GetPt(false)) > 10)
+            {
+                return false;
+            }
+            return !span1.IsCyclic || CalDist(span1.GetMidPt(), span2.GetMidPt()) <= 10;
         }
 
         /// <summary>Whether a and b differ by less than the tolerance, in the callers' units.</summary>

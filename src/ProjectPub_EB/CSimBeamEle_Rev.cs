@@ -45,6 +45,12 @@ namespace ProjectPub_EB
         public string EndConnect = null;                                                            //终点连接_BIMI
         public string TypeAttr = null;                                                              //梁段类型_BIMI
         public int IfPj = 0;                                                                        //配筋关闭_BIMI
+        public string PjView = null;                                                                //配筋视图_BIMI
+        /// <summary>
+        /// UniqueId of the focus label (集中标注) the element is linked to: field 5 of its
+        /// 关联数据_BIMI, "0" or null when none.
+        /// </summary>
+        public string UniqueId5 = null;
 
         /// <summary>
         /// Turns the element round: its start becomes its end.

@@ -279,5 +279,111 @@ namespace ProjectPub_EB
             tag.GetParameters("高差").First().Set(levOff / 304.8);
             return tag.Id.IntegerValue.ToString();
         }
+
+        #region 集中标注与原位标注
+        /// <summary>
+        /// true when the span's reinforcement is drawn in the view it was read for: 配筋视图_BIMI
+        /// of its first element names that view.
+        /// </summary>
+        public bool IfCorPj = false;
+        /// <summary>
+        /// Index of the focus label pointing at the span in the list CheckFocusRela checks, -1 for
+        /// none.
+        /// </summary>
+        public int FocusIndex = -1;
+        /// <summary>
+        /// Number of the beam component (梁构件) the span belongs to, 0 for none.
+        /// </summary>
+        public int BeamCompNum = 0;
+        /// <summary>
+        /// The line along which the span's in-place texts stand (CalBeamReinTextLine).
+        /// </summary>
+        public CMyLine ReinTextLine = null;
+
+        // 原位标注 (ReleDataRetrieve): bottom bars, top bars at mid span, at the start support and
+        // at the end support; a span without one keeps an empty label (AnSym null)
+        public CMyBeamText1 beamText1 = new CMyBeamText1();
+        public CMyBeamText1 beamText2 = new CMyBeamText1();
+        public CMyBeamText1 beamText3 = new CMyBeamText1();
+        public CMyBeamText1 beamText4 = new CMyBeamText1();
+        // positions the label transfer keeps for beamText3 and beamText4 until it settles the seats
+        public CMyBeamText1 midText3 = new CMyBeamText1();
+        public CMyBeamText1 midText4 = new CMyBeamText1();
+        public List<CMySubStirrText> SubStirr_Old = null;                                           //原位分段标注
+        public List<CMyAddStirrText> AddStirr_Old = null;                                           //吊筋+附加箍筋
+
+        public Element BeamSpanElement { get { return beamEles.Count > 0 ? beamEles[0].BeamEleElement : null; } }
+        public bool ifMultSec { get { return beamEles.Count > 1; } }
+        /// <summary>
+        /// The focus label the span is linked to (UniqueId5 of its first element).
+        /// </summary>
+        public string FocusUniqueId { get { return beamEles.Count > 0 ? beamEles[0].UniqueId5 : null; } }
+        /// <summary>
+        /// Width of the span (mm), that of its first element.
+        /// </summary>
+        public double B { get { return beamEles.Count > 0 ? beamEles[0].B : 0; } }
+
+        /// <summary>
+        /// The start (ifSt) or the end of the span.
+        /// </summary>
+        public CMyPoint GetPt(bool ifSt)
+        {
+            return ifSt ? new CMyPoint(Stx, Sty, 0) : new CMyPoint(Endx, Endy, 0);
+        }
+
+        /// <summary>
+        /// The middle of the span: of the line between its ends, or the point on the arc.
+        /// </summary>
+        public CMyPoint GetMidPt()
+        {
+            if (IsCyclic)
+            {
+                return new CMyPoint(Midx, Midy, 0);
+            }
+            return new CMyPoint((Stx + Endx) / 2, (Sty + Endy) / 2, 0);
+        }
+
+        public CMyBeamText1 GetBeamText34(bool ifSt)
+        {
+            return ifSt ? beamText3 : beamText4;
+        }
+
+        public CMyBeamText1 GetMidText34(bool ifSt)
+        {
+            return ifSt ? midText3 : midText4;
+        }
+
+        /// <summary>
+        /// Whether a point lies on the span, within half the width of one of its elements, where
+        /// the element runs along the angle ang (degrees, either way, within 5 degrees): where a
+        /// focus label's leader ends on the beam it labels.
+        /// </summary>
+        public bool IfPtIn(CMyPoint pt, double ang)
+        {
+            foreach (CSimBeamEle_Rev ele in beamEles)
+            {
+                if (ele.DistTo(pt.x, pt.y) > ele.B / 2)
+                {
+                    continue;
+                }
+                double dx, dy;
+                ele.GetDir(true, out dx, out dy);
+                if (ele.IsCyclic)
+                {
+                    // along the arc at the point: square to its radius
+                    double cx, cy, r;
+                    ele.GetArc(out cx, out cy, out r);
+                    dx = -(pt.y - cy);
+                    dy = pt.x - cx;
+                }
+                double dif = Math.Abs(Math.Atan2(dy, dx) * 180 / Math.PI - ang) % 180;
+                if (Math.Min(dif, 180 - dif) <= 5)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+        #endregion
     }
 }

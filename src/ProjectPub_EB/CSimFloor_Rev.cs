@@ -19,5 +19,7 @@ namespace ProjectPub_EB
         public CSimColumn_Rev[] Column_Rev = new CSimColumn_Rev[1];
         public int WallNum_Rev = 0;                                                                 //墙数
         public CSimWall_Rev[] Wall_Rev = new CSimWall_Rev[1];
+        public int BeamCompNum = 0;                                                                 //梁构件数
+        public CSimBeamComp_Rev[] BeamComp = new CSimBeamComp_Rev[1];
     }
 }

@@ -149,6 +149,7 @@ namespace ProjectPub_EB
                     cur = nxt;
                 }
                 span.GetSecBeamSpanInfo();
+                span.IfCorPj = span.beamEles[0].PjView == (view ?? floor.View).UniqueId;
                 floor.BeamSpanNum_Rev++;
                 Array.Resize(ref floor.BeamSpan_Rev, floor.BeamSpanNum_Rev + 1);
                 floor.BeamSpan_Rev[floor.BeamSpanNum_Rev] = span;
@@ -431,6 +432,147 @@ namespace ProjectPub_EB
         {
             return Math.Sqrt((x2 - x1) * (x2 - x1) + (y2 - y1) * (y2 - y1));
         }
+
+        #region 原位标注
+        /// <summary>
+        /// Gap (mm at 1:100) between the side of a beam and its in-place texts.
+        /// </summary>
+        const double TextGap = 150;
+
+        /// <summary>
+        /// Sets the ReinTextLine of each span whose element type name contains typeName (all when
+        /// it is empty): its CutLine moved square to it, to the left looking from the start, by
+        /// half the beam width and the text gap at the view's scale, where the in-place texts of
+        /// the top bars stand.
+        /// </summary>
+        public void CalBeamReinTextLine(View view, string typeName)
+        {
+            CSimFloor_Rev floor = Floor_Rev[1];
+            for (int k = 1; k <= floor.BeamSpanNum_Rev; k++)
+            {
+                CSimBeamSpan_Rev span = floor.BeamSpan_Rev[k];
+                CMyLine cut = span.CutLine;
+                double len = cut.GetLineLong();
+                if (len <= 0 || !(span.beamEles.First().TypeName ?? "").Contains(typeName ?? ""))
+                {
+                    continue;
+                }
+                double off = span.B / 2 + TextGap * view.Scale / 100;
+                double nx = -(cut.Endy - cut.Sty) / len * off, ny = (cut.Endx - cut.Stx) / len * off;
+                span.ReinTextLine = new CMyLine(new CMyPoint(cut.Stx + nx, cut.Sty + ny, 0), new CMyPoint(cut.Endx + nx, cut.Endy + ny, 0));
+            }
+        }
+
+        /// <summary>
+        /// Reads the in-place labels of each span drawn in the view. 关联数据_BIMI of a beam
+        /// element names its labels, ',' between fields: the fields before the fifth (the focus
+        /// label, read by CheckFocusRela) and the bracketed lists after it, ';' between UniqueIds,
+        /// "0" for none. Each label of the view goes by its family: 梁原位下部钢筋 to beamText1,
+        /// 梁原位上部钢筋 to beamText3, beamText2 or beamText4 as it stands by the first, middle or
+        /// last third of the span's ReinTextLine (its own line when there is none), 梁原位分段标注 to
+        /// SubStirr_Old and 吊筋+附加箍筋 to AddStirr_Old.
+        /// </summary>
+        public void ReleDataRetrieve(Document doc, ViewPlan view)
+        {
+            CSimFloor_Rev floor = Floor_Rev[1];
+            for (int k = 1; k <= floor.BeamSpanNum_Rev; k++)
+            {
+                CSimBeamSpan_Rev span = floor.BeamSpan_Rev[k];
+                List<string> uids = new List<string>();
+                foreach (CSimBeamEle_Rev ele in span.beamEles)
+                {
+                    string[] fields = (ele.BeamEleElement.GetParameters("关联数据_BIMI").First().AsString() ?? "").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                    for (int f = 0; f < fields.Length; f++)
+                    {
+                        if (f != 4)
+                        {
+                            uids.AddRange(fields[f].Trim('[', ']').Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries));
+                        }
+                    }
+                }
+                foreach (string uid in uids.Distinct())
+                {
+                    AnnotationSymbol anSym = doc.GetElement(uid) as AnnotationSymbol;
+                    if (anSym == null || anSym.OwnerViewId != view.Id)
+                    {
+                        continue;
+                    }
+                    if (anSym.Name.Contains("梁原位下部钢筋"))
+                    {
+                        span.beamText1 = ReadReinText(anSym);
+                    }
+                    else if (anSym.Name.Contains("梁原位上部钢筋"))
+                    {
+                        CMyBeamText1 text = ReadReinText(anSym);
+                        // where the label stands along the line: 0 at its start, 1 at its end
+                        CMyLine line = span.ReinTextLine ?? span.GetLine();
+                        double len = line.GetLineLong();
+                        double t = ((text.strPt.x - line.Stx) * (line.Endx - line.Stx) + (text.strPt.y - line.Sty) * (line.Endy - line.Sty)) / (len * len);
+                        if (t < 1.0 / 3)
+                        {
+                            span.beamText3 = text;
+                        }
+                        else if (t > 2.0 / 3)
+                        {
+                            span.beamText4 = text;
+                        }
+                        else
+                        {
+                            span.beamText2 = text;
+                        }
+                    }
+                    else if (anSym.Name.Contains("梁原位分段标注"))
+                    {
+                        span.SubStirr_Old = span.SubStirr_Old ?? new List<CMySubStirrText>();
+                        span.SubStirr_Old.Add(new CMySubStirrText(anSym, view.Scale));
+                    }
+                    else if (anSym.Name.Contains("吊筋+附加箍筋"))
+                    {
+                        span.AddStirr_Old = span.AddStirr_Old ?? new List<CMyAddStirrText>();
+                        span.AddStirr_Old.Add(new CMyAddStirrText(anSym));
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// An in-place label as the transfer moves it: its point (mm), its angles as the focus
+        /// labels are read, the bars (梁上部钢筋 or 梁下部钢筋) and the alignment flags
+        /// 文字中心对齐, 文字左对齐, 文字右对齐 in bl1, bl2, bl3.
+        /// </summary>
+        static CMyBeamText1 ReadReinText(AnnotationSymbol anSym)
+        {
+            CMyBeamText1 text = new CMyBeamText1();
+            text.AnSym = anSym;
+            text.eleId = anSym.Id;
+            text.UniqueId = anSym.UniqueId;
+            XYZ pt = (anSym.Location as LocationPoint).Point;
+            text.strPt = new CMyPoint(pt.X * 304.8, pt.Y * 304.8, 0);
+            XYZ vA = anSym.GetTransform().BasisX;
+            text.lineAng = MyMath.MathCal.GetAng(new CMyLine(new CMyPoint(0, 0, 0), new CMyPoint(vA.X * 304.8, vA.Y * 304.8, 0)));
+            text.strAng = text.lineAng >= 0 && text.lineAng <= 90.1 ? text.lineAng : text.lineAng - 180;
+            foreach (Parameter parameter in anSym.Parameters)
+            {
+                if (parameter.Definition.Name == "梁上部钢筋" || parameter.Definition.Name == "梁下部钢筋")
+                {
+                    text.theStr[0] = parameter.AsString();
+                }
+                else if (parameter.Definition.Name == "文字中心对齐")
+                {
+                    text.bl1 = parameter.AsInteger();
+                }
+                else if (parameter.Definition.Name == "文字左对齐")
+                {
+                    text.bl2 = parameter.AsInteger();
+                }
+                else if (parameter.Definition.Name == "文字右对齐")
+                {
+                    text.bl3 = parameter.AsInteger();
+                }
+            }
+            return text;
+        }
+        #endregion
 
         #region 计算书
         /// <summary>
