@@ -865,6 +865,7 @@ namespace BeamDe_EB
                             gid.Dou3 = theTargetPro.Floor_Rev[1].BeamSpan_Rev[indj3].AddStirr_Old[indj4].Y1;
                             gid.Dou4 = theTargetPro.Floor_Rev[1].BeamSpan_Rev[indj3].AddStirr_Old[indj4].X2;
                             gid.Dou5 = theTargetPro.Floor_Rev[1].BeamSpan_Rev[indj3].AddStirr_Old[indj4].Y2;
+                            gid.Activate();
                         }
                     }
                 }

@@ -43,5 +43,16 @@ namespace MyClass
                 }
             }
         }
+
+        /// <summary>平台上的吊筋+附加箍筋：Dou2-Dou5 为 X1、Y1、X2、Y2。</summary>
+        public CMyAddStirrText(GuiDB.AddReinStr_B ele)
+        {
+            gEle = ele;
+            Pt = new CMyPoint(ele.ConPts[0].X, ele.ConPts[0].Y, 0);
+            X1 = ele.Dou2;
+            Y1 = ele.Dou3;
+            X2 = ele.Dou4;
+            Y2 = ele.Dou5;
+        }
     }
 }

@@ -48,6 +48,20 @@ namespace MyClass
         }
 
         /// <summary>
+        /// 平台上的分段标注：DoubleParams 为左侧长、右侧长（族参数原值 × 30480）与标注高。
+        /// </summary>
+        public CMySubStirrText(GuiDB.SubReinStr_B ele, int Sc)
+        {
+            gEle = ele;
+            scale = Sc;
+            thePt = new CMyPoint(ele.ConPts[0].X, ele.ConPts[0].Y, 0);
+            ang = ele.Ang;
+            longL = ele.DoubleParams[0].Value / 30480;
+            longR = ele.DoubleParams[1].Value / 30480;
+            subH = ele.DoubleParams[2].Value;
+        }
+
+        /// <summary>
         /// 标注线（mm）：插入点沿 X 轴向左 longL、向右 longR，按视图比例换成模型长度。
         /// </summary>
         public CMyLine GetLine()

@@ -10,6 +10,7 @@ namespace ProjectPub_EB
     public class CSimBeamEle_Rev
     {
         public Element BeamEleElement = null;                                                       //梁单元图元
+        public GuiDB.GuiBeam gBeam = null;                                                          //平台上的梁
         public string UniqueId = null;
         /// <summary>
         /// Number of the element in its floor's list (1-based), 0 when it is read on its own.

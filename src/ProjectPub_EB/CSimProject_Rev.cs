@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
+using GuiDB;
 using MyClass;
 using MyFunction;
 using RevitAPI_Pub;
@@ -503,23 +504,7 @@ namespace ProjectPub_EB
                     }
                     else if (anSym.Name.Contains("梁原位上部钢筋"))
                     {
-                        CMyBeamText1 text = ReadReinText(anSym);
-                        // where the label stands along the line: 0 at its start, 1 at its end
-                        CMyLine line = span.ReinTextLine ?? span.GetLine();
-                        double len = line.GetLineLong();
-                        double t = ((text.strPt.x - line.Stx) * (line.Endx - line.Stx) + (text.strPt.y - line.Sty) * (line.Endy - line.Sty)) / (len * len);
-                        if (t < 1.0 / 3)
-                        {
-                            span.beamText3 = text;
-                        }
-                        else if (t > 2.0 / 3)
-                        {
-                            span.beamText4 = text;
-                        }
-                        else
-                        {
-                            span.beamText2 = text;
-                        }
+                        SetTopText(span, ReadReinText(anSym));
                     }
                     else if (anSym.Name.Contains("梁原位分段标注"))
                     {
@@ -532,6 +517,31 @@ namespace ProjectPub_EB
                         span.AddStirr_Old.Add(new CMyAddStirrText(anSym));
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// Gives a top-bar label to the span as beamText3, beamText2 or beamText4, as it stands by
+        /// the first, middle or last third of the span's ReinTextLine (its own line when there is
+        /// none).
+        /// </summary>
+        static void SetTopText(CSimBeamSpan_Rev span, CMyBeamText1 text)
+        {
+            // where the label stands along the line: 0 at its start, 1 at its end
+            CMyLine line = span.ReinTextLine ?? span.GetLine();
+            double len = line.GetLineLong();
+            double t = ((text.strPt.x - line.Stx) * (line.Endx - line.Stx) + (text.strPt.y - line.Sty) * (line.Endy - line.Sty)) / (len * len);
+            if (t < 1.0 / 3)
+            {
+                span.beamText3 = text;
+            }
+            else if (t > 2.0 / 3)
+            {
+                span.beamText4 = text;
+            }
+            else
+            {
+                span.beamText2 = text;
             }
         }
 
@@ -622,6 +632,208 @@ namespace ProjectPub_EB
                 beams[i].Insert(0, null);
                 Floor[i] = new CSimFloor { BeamNum = beams[i].Count - 1, Beam = beams[i].ToArray() };
             }
+        }
+        #endregion
+
+        #region 平台 (EB)
+        /// <summary>
+        /// Scale of the drawing the floor was read for (GetTheFloorInfo_Gui).
+        /// </summary>
+        int viewScale_Gui = 100;
+        /// <summary>
+        /// The focus labels GetFocusRela_Gui read, each with the spans it covers.
+        /// </summary>
+        List<CMyBeamText1> focusTexts_Gui = new List<CMyBeamText1>();
+
+        /// <summary>
+        /// Takes floor floorIndex of the platform's project, drawn at 1:scale: named after the
+        /// natural-floor view of that floor and at its level, as the Revit side takes a floor
+        /// from its plan view and level.
+        /// </summary>
+        public void GetTheFloorInfo_Gui(GuiProject project, int floorIndex, int scale)
+        {
+            Floor_Rev = new CSimFloor_Rev[2];
+            Floor_Rev[1] = new CSimFloor_Rev();
+            GuiView natuView = project.GNatuViews.FirstOrDefault(v => v.GFloor == project.GFloors[floorIndex]);
+            if (natuView != null)
+            {
+                Floor_Rev[1].Name = natuView.ViewName;
+                Floor_Rev[1].Elevation = natuView.GLevel;
+            }
+            viewScale_Gui = scale;
+        }
+
+        /// <summary>
+        /// Reads the spans of a floor of the platform: each beam is one span. dx and dy (mm) move
+        /// the beams to where the floor lies in the drawing.
+        /// </summary>
+        public void GetBeamSpanInfo_Gui(List<GuiBeam> gBeams, int dx, int dy)
+        {
+            CSimFloor_Rev floor = Floor_Rev[1];
+            floor.BeamSpanNum_Rev = 0;
+            floor.BeamSpan_Rev = new CSimBeamSpan_Rev[gBeams.Count + 1];
+            foreach (GuiBeam gBeam in gBeams)
+            {
+                CSimBeamEle_Rev ele = new CSimBeamEle_Rev();
+                ele.gBeam = gBeam;
+                ele.Num = floor.BeamSpanNum_Rev + 1;
+                ele.Stx = gBeam.StPt.X + dx;
+                ele.Sty = gBeam.StPt.Y + dy;
+                ele.Endx = gBeam.EndPt.X + dx;
+                ele.Endy = gBeam.EndPt.Y + dy;
+                ele.B = gBeam.B;
+                CSimBeamSpan_Rev span = new CSimBeamSpan_Rev();
+                span.beamEles.Add(ele);
+                span.GetSecBeamSpanInfo();
+                floor.BeamSpanNum_Rev++;
+                floor.BeamSpan_Rev[floor.BeamSpanNum_Rev] = span;
+            }
+        }
+
+        /// <summary>
+        /// Reads the focus labels (FocusReinStr_B) of a drawing and relates them to the spans: a
+        /// label covers the spans of the beams it is linked to (ReleBeams, in their order), and
+        /// each of those spans records the label (FocusIndex). A label linked to no beam of the
+        /// floor covers nothing and is left out. Bl0-Bl5 and Dou0-Dou3 are read into bl1-bl6 and
+        /// dou1-dou4, the number of text lines into int1, as the transfer writes them back.
+        /// </summary>
+        public void GetFocusRela_Gui(GuiView view)
+        {
+            focusTexts_Gui = new List<CMyBeamText1>();
+            foreach (DbElement ele in view.GetElements(new GuiEleFilter("FocusReinStr_B")))
+            {
+                FocusReinStr_B focus = ele as FocusReinStr_B;
+                CMyBeamText1 text = ReadGuiText(focus);
+                text.bl1 = focus.Bl0 ? 1 : 0;
+                text.bl2 = focus.Bl1 ? 1 : 0;
+                text.bl3 = focus.Bl2 ? 1 : 0;
+                text.bl4 = focus.Bl3 ? 1 : 0;
+                text.bl5 = focus.Bl4 ? 1 : 0;
+                text.bl6 = focus.Bl5 ? 1 : 0;
+                text.dou1 = focus.Dou0;
+                text.dou2 = focus.Dou1;
+                text.dou3 = focus.Dou2;
+                text.dou4 = focus.Dou3;
+                text.int1 = focus.Texts.Count;
+                foreach (GuiBeam gBeam in focus.ReleBeams)
+                {
+                    int k = GetSpanIndex_Gui(gBeam);
+                    if (k > 0 && !text.BeamSpanIndexs.Contains(k))
+                    {
+                        text.BeamSpanIndexs.Add(k);
+                        Floor_Rev[1].BeamSpan_Rev[k].FocusIndex = focusTexts_Gui.Count;
+                    }
+                }
+                if (text.BeamSpanIndexs.Count > 0)
+                {
+                    focusTexts_Gui.Add(text);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Forms the beam components of a drawing, one for each focus label GetFocusRela_Gui read
+        /// from it, as the Revit side forms them (BeamFunc.FormBeamComp); with ifAnaly the label
+        /// text is split into its parts.
+        /// </summary>
+        public void FormBeamComp_Gui(GuiView view, bool ifAnaly)
+        {
+            CSimProject_Rev project = this;
+            BeamDe_EB.BeamFunc.FormBeamComp(focusTexts_Gui.Where(t => view.Elements.Contains(t.gEle)).ToList(), ref project, ifAnaly);
+        }
+
+        /// <summary>
+        /// Reads the in-place labels of a drawing onto the spans of the beams they are linked to:
+        /// BotReinStr_B to beamText1 (its alignment into bl1-bl3), TopReinStr_B as the Revit side
+        /// places a top-bar label (a support label, linked to the beams on both sides, goes to
+        /// both spans), SubReinStr_B to SubStirr_Old and AddReinStr_B to AddStirr_Old; a shown
+        /// leader is bl7 = 1. The platform's labels are the view's own elements: doc, where the
+        /// Revit side looks them up, is not needed.
+        /// </summary>
+        public void ReleDataRetrieve_Gui(Document doc, GuiView view)
+        {
+            CSimFloor_Rev floor = Floor_Rev[1];
+            foreach (DbElement ele in view.Elements)
+            {
+                TopReinStr_B top = ele as TopReinStr_B;
+                if (top != null)
+                {
+                    foreach (GuiBeam gBeam in top.ReleBeams)
+                    {
+                        int k = GetSpanIndex_Gui(gBeam);
+                        if (k > 0)
+                        {
+                            CMyBeamText1 text = ReadGuiText(top);
+                            text.bl7 = top.ShowLead ? 1 : 0;
+                            SetTopText(floor.BeamSpan_Rev[k], text);
+                        }
+                    }
+                    continue;
+                }
+                // the other labels are of one span
+                BotReinStr_B bot = ele as BotReinStr_B;
+                SubReinStr_B sub = ele as SubReinStr_B;
+                AddReinStr_B add = ele as AddReinStr_B;
+                GuiBeam releBeam = bot != null ? bot.ReleBeam : sub != null ? sub.ReleBeam : add != null ? add.ReleBeam : null;
+                int index = GetSpanIndex_Gui(releBeam);
+                if (releBeam == null || index == 0)
+                {
+                    continue;
+                }
+                CSimBeamSpan_Rev span = floor.BeamSpan_Rev[index];
+                if (bot != null)
+                {
+                    CMyBeamText1 text = ReadGuiText(bot);
+                    text.bl1 = bot.TextAlign == HorAlignType.horCent ? 1 : 0;
+                    text.bl2 = bot.TextAlign == HorAlignType.horLeft ? 1 : 0;
+                    text.bl3 = bot.TextAlign == HorAlignType.horRight ? 1 : 0;
+                    text.bl7 = bot.ShowLead ? 1 : 0;
+                    span.beamText1 = text;
+                }
+                else if (sub != null)
+                {
+                    span.SubStirr_Old = span.SubStirr_Old ?? new List<CMySubStirrText>();
+                    span.SubStirr_Old.Add(new CMySubStirrText(sub, viewScale_Gui));
+                }
+                else
+                {
+                    span.AddStirr_Old = span.AddStirr_Old ?? new List<CMyAddStirrText>();
+                    span.AddStirr_Old.Add(new CMyAddStirrText(add));
+                }
+            }
+        }
+
+        /// <summary>
+        /// The span read from a platform beam, 0 when the floor has none.
+        /// </summary>
+        int GetSpanIndex_Gui(GuiBeam gBeam)
+        {
+            for (int k = 1; k <= Floor_Rev[1].BeamSpanNum_Rev; k++)
+            {
+                if (Floor_Rev[1].BeamSpan_Rev[k].beamEles[0].gBeam == gBeam)
+                {
+                    return k;
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// A label of the platform as the transfer moves it: its element, point (mm), angle and
+        /// lines of text. The angle is kept as it is, since the platform takes it back as it is.
+        /// </summary>
+        static CMyBeamText1 ReadGuiText(DbElement ele)
+        {
+            CMyBeamText1 text = new CMyBeamText1();
+            text.gEle = ele;
+            text.strPt = new CMyPoint(ele.ConPts[0].X, ele.ConPts[0].Y, 0);
+            text.strAng = ele.Ang;
+            text.lineAng = ele.Ang;
+            for (int i = 0; i < ele.Texts.Count && i < text.theStr.Length; i++)
+            {
+                text.theStr[i] = ele.Texts[i].TextStr;
+            }
+            return text;
         }
         #endregion
     }
