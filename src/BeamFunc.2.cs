@@ -220,10 +220,11 @@ namespace BeamDe_EB
                     }
 
                 }
-                // If the label check fails, the method returns before any transaction is opened.
-                // The progress window stays as it is, because the catch block is not reached.
+                // If the label check fails, the method closes the progress window and returns
+                // before any transaction is opened.
                 if (CheckFocusText(commandData, doc, beam001001, theWindowRectangle, myBeamText1s) == false)
                 {
+                    cSimProject_Rev.MyWinPro.Close();
                     return;
                 }
                 // The label list is passed by ref, so CheckFocusRela may replace or reorder it
@@ -395,6 +396,7 @@ namespace BeamDe_EB
                     // the labels of the target view.
                     if (CheckFocusText(commandData, doc, beam001001, theWindowRectangle, targetBeamText1s) == false)
                     {
+                        targetSourceProject_Rev.MyWinPro.Close();
                         return;
                     }
                     // The target view's own scale is passed, so that scale-dependent checks use
