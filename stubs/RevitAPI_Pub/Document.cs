@@ -25,7 +25,6 @@ namespace RevitAPI_Pub
         public string Title { get { return Path.GetFileNameWithoutExtension(PathName.Replace('\\', '/')); } }
         public View ActiveView { get; set; }
         public Creation Create { get { return new Creation(this); } }
-        public bool IsModifiable { get { return undo != null; } }
 
         internal IEnumerable<Element> Elements { get { return elements; } }
 

@@ -62,7 +62,6 @@ namespace RevitAPI_Pub
         object value;
         internal Parameter(Element owner, string name) { this.owner = owner; Definition = new Definition(name); }
         public Definition Definition { get; }
-        public bool HasValue { get { return value != null; } }
         public string AsString() { return value as string; }
         public int AsInteger()
         {
@@ -77,7 +76,6 @@ namespace RevitAPI_Pub
             return 0;
         }
         public ElementId AsElementId() { return value as ElementId ?? ElementId.InvalidElementId; }
-        public string AsValueString() { return value?.ToString(); }
         public bool Set(string s) { return Store(s); }
         public bool Set(int i) { return Store(i); }
         public bool Set(double d) { return Store(d); }

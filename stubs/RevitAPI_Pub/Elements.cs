@@ -33,8 +33,6 @@ namespace RevitAPI_Pub
             {
                 Origin = (Location as LocationPoint)?.Point ?? XYZ.Zero,
                 BasisX = new XYZ(Math.Cos(a), Math.Sin(a), 0),
-                BasisY = new XYZ(-Math.Sin(a), Math.Cos(a), 0),
-                BasisZ = XYZ.BasisZ,
             };
         }
     }

@@ -49,9 +49,7 @@ namespace RevitAPI_Pub
         public FilteredElementCollector(Document document) { doc = document; }
         public FilteredElementCollector WherePasses(ElementFilter filter) { filters.Add(filter); return this; }
         public FilteredElementCollector OfClass(Type type) { return WherePasses(new ElementClassFilter(type)); }
-        public FilteredElementCollector OfCategory(BuiltInCategory category) { return WherePasses(new ElementCategoryFilter(category)); }
         public IList<Element> ToElements() { return doc.Elements.Where(e => filters.All(f => f.PassesElement(e))).ToList(); }
-        public ICollection<ElementId> ToElementIds() { return ToElements().Select(e => e.Id).ToList(); }
         public Element FirstElement() { return ToElements().FirstOrDefault(); }
         public IEnumerator<Element> GetEnumerator() { return ToElements().GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }

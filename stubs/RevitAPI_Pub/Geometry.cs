@@ -11,7 +11,6 @@ namespace RevitAPI_Pub
         public double Y { get; }
         public double Z { get; }
         public static XYZ Zero { get { return new XYZ(0, 0, 0); } }
-        public static XYZ BasisZ { get { return new XYZ(0, 0, 1); } }
         public static XYZ operator +(XYZ a, XYZ b) { return new XYZ(a.X + b.X, a.Y + b.Y, a.Z + b.Z); }
         public static XYZ operator -(XYZ a, XYZ b) { return new XYZ(a.X - b.X, a.Y - b.Y, a.Z - b.Z); }
         public static XYZ operator *(XYZ a, double d) { return new XYZ(a.X * d, a.Y * d, a.Z * d); }
@@ -24,8 +23,6 @@ namespace RevitAPI_Pub
     {
         public XYZ Origin { get; set; }
         public XYZ BasisX { get; set; }
-        public XYZ BasisY { get; set; }
-        public XYZ BasisZ { get; set; }
     }
 
     public abstract class Curve
@@ -87,7 +84,6 @@ namespace RevitAPI_Pub
         }
         public override bool IsCyclic { get { return true; } }
         public override double Length { get { return Math.Abs(sweep) * r; } }
-        public XYZ Center { get { return new XYZ(cx, cy, p0.Z); } }
         public double Radius { get { return r; } }
     }
 

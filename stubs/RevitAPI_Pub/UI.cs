@@ -83,7 +83,6 @@ namespace RevitAPI_Pub
         public XYZ[] ZoomCorners { get; private set; }
         public void ZoomToFit() { ZoomToFitCount++; }
         public void ZoomAndCenterRectangle(XYZ viewCorner1, XYZ viewCorner2) { ZoomCorners = new[] { viewCorner1, viewCorner2 }; }
-        public IList<XYZ> GetZoomCorners() { return ZoomCorners; }
     }
 
     public enum ObjectType { Nothing, Element, PointOnElement }
@@ -110,12 +109,9 @@ namespace RevitAPI_Pub
         readonly Document doc;
         internal Selection(Document document) { doc = document; }
         public Queue<object> Answers { get; } = new Queue<object>();
-        /// <summary>Every prompt shown in the status bar, in order.</summary>
-        public List<string> Prompts { get; } = new List<string>();
 
         object Next(string prompt)
         {
-            Prompts.Add(prompt);
             if (Answers.Count == 0) throw new OperationCanceledException("Esc");
             return Answers.Dequeue();
         }
@@ -157,7 +153,6 @@ namespace RevitAPI_Pub
             pending.Add(handler);
             return ExternalEventRequest.Accepted;
         }
-        public bool IsPending { get { return pending.Contains(handler); } }
     }
 
     public enum TaskDialogCommandLinkId { CommandLink1, CommandLink2, CommandLink3, CommandLink4 }
