@@ -49,7 +49,6 @@ namespace RevitAPI_Pub
             return p0 + (p1 - p0) * t;
         }
         public override double Length { get { return p0.DistanceTo(p1); } }
-        public XYZ Direction { get { return (p1 - p0) * (1 / Length); } }
     }
 
     /// <summary>A circular arc in a horizontal plane, through its two ends and one point on it.</summary>
