@@ -14,7 +14,20 @@ namespace MyMath
         /// <summary>Distance in plan between two points.</summary>
         public static double CalDist(CMyPoint pt1, CMyPoint pt2)
         {
-            return Math.Sqrt((pt2.x - pt1.x) * (pt2.x - pt1.x) + (pt2.y - pt1.y) * (pt2.y - pt1.y));
+            return CalDist(pt1.x, pt1.y, pt2.x, pt2.y);
+        }
+
+        /// <summary>Distance in plan between the points (x1, y1) and (x2, y2).</summary>
+        public static double CalDist(double x1, double y1, double x2, double y2)
+        {
+            return Math.Sqrt((x2 - x1) * (x2 - x1) + (y2 - y1) * (y2 - y1));
+        }
+
+        /// <summary>Distance in plan from the point (x, y) to the segment, its ends included.</summary>
+        public static double CalDistToSegment(double stx, double sty, double endx, double endy, double x, double y)
+        {
+            double t = Math.Max(0, Math.Min(1, FootParameter(stx, sty, endx, endy, x, y, 0)));
+            return CalDist(stx + (endx - stx) * t, sty + (endy - sty) * t, x, y);
         }
 
         /// <summary>Distance in plan between two host points (a picked point lies on the view's
@@ -185,7 +198,7 @@ namespace MyMath
         }
 
         /// <summary>Counter-clockwise turn from angle a0 to angle a, from 0 up to 2π.</summary>
-        static double TurnFrom(double a0, double a)
+        internal static double TurnFrom(double a0, double a)
         {
             double turn = a - a0;
             while (turn < 0)
@@ -208,10 +221,7 @@ namespace MyMath
         /// <summary>Whether pt lies on the segment, its ends included, to within tolerance.</summary>
         public static bool IfOnLine(CMyLine line, CMyPoint pt, double tolerance)
         {
-            double t = FootParameter(line.Stx, line.Sty, line.Endx, line.Endy, pt.x, pt.y, 0);
-            t = Math.Max(0, Math.Min(1, t));
-            CMyPoint near = new CMyPoint(line.Stx + (line.Endx - line.Stx) * t, line.Sty + (line.Endy - line.Sty) * t);
-            return CalDist(near, pt) <= tolerance;
+            return CalDistToSegment(line.Stx, line.Sty, line.Endx, line.Endy, pt.x, pt.y) <= tolerance;
         }
 
         /// <summary>

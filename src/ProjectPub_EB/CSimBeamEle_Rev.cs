@@ -1,4 +1,6 @@
 using System;
+using MyClass;
+using MyMath;
 using RevitAPI_Pub;
 
 namespace ProjectPub_EB
@@ -70,7 +72,7 @@ namespace ProjectPub_EB
         {
             if (!IsCyclic)
             {
-                return Math.Sqrt((Endx - Stx) * (Endx - Stx) + (Endy - Sty) * (Endy - Sty));
+                return MathCal.CalDist(Stx, Sty, Endx, Endy);
             }
             double cx, cy, r;
             GetArc(out cx, out cy, out r);
@@ -82,11 +84,10 @@ namespace ProjectPub_EB
         /// </summary>
         public void GetArc(out double cx, out double cy, out double r)
         {
-            double d = 2 * (Stx * (Endy - Midy) + Endx * (Midy - Sty) + Midx * (Sty - Endy));
-            double a2 = Stx * Stx + Sty * Sty, b2 = Endx * Endx + Endy * Endy, m2 = Midx * Midx + Midy * Midy;
-            cx = (a2 * (Endy - Midy) + b2 * (Midy - Sty) + m2 * (Sty - Endy)) / d;
-            cy = (a2 * (Midx - Endx) + b2 * (Stx - Midx) + m2 * (Endx - Stx)) / d;
-            r = Math.Sqrt((Stx - cx) * (Stx - cx) + (Sty - cy) * (Sty - cy));
+            CMyPoint c = MathCal.GetArcCenter(new XYZ(Stx, Sty, 0), new XYZ(Endx, Endy, 0), new XYZ(Midx, Midy, 0));
+            cx = c.x;
+            cy = c.y;
+            r = MathCal.CalDist(Stx, Sty, cx, cy);
         }
 
         /// <summary>
@@ -96,16 +97,9 @@ namespace ProjectPub_EB
         double GetSweep(double cx, double cy)
         {
             double a0 = Math.Atan2(Sty - cy, Stx - cx);
-            double a1 = Norm(Math.Atan2(Endy - cy, Endx - cx) - a0);
-            double am = Norm(Math.Atan2(Midy - cy, Midx - cx) - a0);
+            double a1 = MathCal.TurnFrom(a0, Math.Atan2(Endy - cy, Endx - cx));
+            double am = MathCal.TurnFrom(a0, Math.Atan2(Midy - cy, Midx - cx));
             return am < a1 ? a1 : a1 - 2 * Math.PI;
-        }
-
-        static double Norm(double a)
-        {
-            while (a < 0) a += 2 * Math.PI;
-            while (a >= 2 * Math.PI) a -= 2 * Math.PI;
-            return a;
         }
 
         /// <summary>
@@ -134,29 +128,20 @@ namespace ProjectPub_EB
         /// </summary>
         public double DistTo(double x, double y)
         {
-            double dSt = Math.Sqrt((x - Stx) * (x - Stx) + (y - Sty) * (y - Sty));
-            double dEnd = Math.Sqrt((x - Endx) * (x - Endx) + (y - Endy) * (y - Endy));
             if (!IsCyclic)
             {
-                double len = GetLength();
-                double t = ((x - Stx) * (Endx - Stx) + (y - Sty) * (Endy - Sty)) / (len * len);
-                if (t <= 0 || t >= 1)
-                {
-                    return Math.Min(dSt, dEnd);
-                }
-                double fx = Stx + (Endx - Stx) * t, fy = Sty + (Endy - Sty) * t;
-                return Math.Sqrt((x - fx) * (x - fx) + (y - fy) * (y - fy));
+                return MathCal.CalDistToSegment(Stx, Sty, Endx, Endy, x, y);
             }
             double cx, cy, r;
             GetArc(out cx, out cy, out r);
             double sweep = GetSweep(cx, cy);
-            double a = Math.Atan2(y - cy, x - cx) - Math.Atan2(Sty - cy, Stx - cx);
-            a = sweep > 0 ? Norm(a) : -Norm(-a);
+            double a0 = Math.Atan2(Sty - cy, Stx - cx), ap = Math.Atan2(y - cy, x - cx);
+            double a = sweep > 0 ? MathCal.TurnFrom(a0, ap) : -MathCal.TurnFrom(ap, a0);
             if (Math.Abs(a) >= Math.Abs(sweep))
             {
-                return Math.Min(dSt, dEnd);
+                return Math.Min(MathCal.CalDist(Stx, Sty, x, y), MathCal.CalDist(Endx, Endy, x, y));
             }
-            return Math.Abs(Math.Sqrt((x - cx) * (x - cx) + (y - cy) * (y - cy)) - r);
+            return Math.Abs(MathCal.CalDist(cx, cy, x, y) - r);
         }
     }
 }

@@ -102,8 +102,8 @@ namespace ProjectPub_EB
             if (beamEles.Count > 1)
             {
                 CSimBeamEle_Rev e0 = beamEles[0], e1 = beamEles[1];
-                if (Math.Min(Dist(e0.Stx, e0.Sty, e1.Stx, e1.Sty), Dist(e0.Stx, e0.Sty, e1.Endx, e1.Endy))
-                    < Math.Min(Dist(e0.Endx, e0.Endy, e1.Stx, e1.Sty), Dist(e0.Endx, e0.Endy, e1.Endx, e1.Endy)))
+                if (Math.Min(MyMath.MathCal.CalDist(e0.Stx, e0.Sty, e1.Stx, e1.Sty), MyMath.MathCal.CalDist(e0.Stx, e0.Sty, e1.Endx, e1.Endy))
+                    < Math.Min(MyMath.MathCal.CalDist(e0.Endx, e0.Endy, e1.Stx, e1.Sty), MyMath.MathCal.CalDist(e0.Endx, e0.Endy, e1.Endx, e1.Endy)))
                 {
                     e0.Reverse();
                 }
@@ -111,7 +111,7 @@ namespace ProjectPub_EB
             for (int i = 1; i < beamEles.Count; i++)
             {
                 CSimBeamEle_Rev pre = beamEles[i - 1], cur = beamEles[i];
-                if (Dist(pre.Endx, pre.Endy, cur.Endx, cur.Endy) < Dist(pre.Endx, pre.Endy, cur.Stx, cur.Sty))
+                if (MyMath.MathCal.CalDist(pre.Endx, pre.Endy, cur.Endx, cur.Endy) < MyMath.MathCal.CalDist(pre.Endx, pre.Endy, cur.Stx, cur.Sty))
                 {
                     cur.Reverse();
                 }
@@ -135,7 +135,7 @@ namespace ProjectPub_EB
                     {
                         ele.GetArc(out cx2, out cy2, out r2);
                     }
-                    if (!ele.IsCyclic || Dist(cx, cy, cx2, cy2) > 1 || Math.Abs(r - r2) > 1)
+                    if (!ele.IsCyclic || MyMath.MathCal.CalDist(cx, cy, cx2, cy2) > 1 || Math.Abs(r - r2) > 1)
                     {
                         IsCyclic = false;
                     }
@@ -156,11 +156,6 @@ namespace ProjectPub_EB
             }
             TypeAttr = string.IsNullOrEmpty(first.TypeAttr) ? null : first.TypeAttr;
             IfPj = first.IfPj;
-        }
-
-        static double Dist(double x1, double y1, double x2, double y2)
-        {
-            return Math.Sqrt((x2 - x1) * (x2 - x1) + (y2 - y1) * (y2 - y1));
         }
 
         /// <summary>

@@ -113,7 +113,7 @@ namespace ProjectPub_EB
                     {
                         continue;
                     }
-                    int f = Dist(x, y, eles[j].Stx, eles[j].Sty) <= LinkTol ? 0 : Dist(x, y, eles[j].Endx, eles[j].Endy) <= LinkTol ? 1 : -1;
+                    int f = MyMath.MathCal.CalDist(x, y, eles[j].Stx, eles[j].Sty) <= LinkTol ? 0 : MyMath.MathCal.CalDist(x, y, eles[j].Endx, eles[j].Endy) <= LinkTol ? 1 : -1;
                     if (f >= 0 && nb[i, e] == -1 && nb[j, f] == -1)
                     {
                         nb[i, e] = j;
@@ -325,7 +325,7 @@ namespace ProjectPub_EB
                 {
                     if (ifCut)
                     {
-                        double len = Dist(span.Stx, span.Sty, span.Endx, span.Endy);
+                        double len = MyMath.MathCal.CalDist(span.Stx, span.Sty, span.Endx, span.Endy);
                         double ux = (span.Endx - span.Stx) / len, uy = (span.Endy - span.Sty) / len;
                         double cutSt = GetSeatHalf(span, true), cutEnd = GetSeatHalf(span, false);
                         line = new CMyLine(new CMyPoint(span.Stx + ux * cutSt, span.Sty + uy * cutSt, 0), new CMyPoint(span.Endx - ux * cutEnd, span.Endy - uy * cutEnd, 0));
@@ -399,7 +399,7 @@ namespace ProjectPub_EB
             for (int j = 1; j <= Floor_Rev[1].BeamSpanNum_Rev; j++)
             {
                 CSimBeamSpan_Rev span = Floor_Rev[1].BeamSpan_Rev[j];
-                if (j != k && Dist(x, y, span.Stx, span.Sty) > tol && Dist(x, y, span.Endx, span.Endy) > tol
+                if (j != k && MyMath.MathCal.CalDist(x, y, span.Stx, span.Sty) > tol && MyMath.MathCal.CalDist(x, y, span.Endx, span.Endy) > tol
                     && span.beamEles.Any(e => e.DistTo(x, y) <= e.B / 2 + tol))
                 {
                     return j;
@@ -427,11 +427,6 @@ namespace ProjectPub_EB
         {
             Parameter para = symbol?.LookupParameter(name);
             return para == null ? 0 : para.AsDouble() * 304.8;
-        }
-
-        static double Dist(double x1, double y1, double x2, double y2)
-        {
-            return Math.Sqrt((x2 - x1) * (x2 - x1) + (y2 - y1) * (y2 - y1));
         }
 
         #region 原位标注

@@ -20,10 +20,7 @@ namespace ProjectPub_EB
         /// </summary>
         public double DistTo(double px, double py)
         {
-            double lx = Endx - Stx, ly = Endy - Sty;
-            double t = Math.Max(0, Math.Min(1, ((px - Stx) * lx + (py - Sty) * ly) / (lx * lx + ly * ly)));
-            double fx = Stx + lx * t, fy = Sty + ly * t;
-            return Math.Sqrt((px - fx) * (px - fx) + (py - fy) * (py - fy));
+            return MyMath.MathCal.CalDistToSegment(Stx, Sty, Endx, Endy, px, py);
         }
 
         /// <summary>
