@@ -56,8 +56,8 @@ namespace MyClass
         {
             get
             {
-                string[] strs = SplitLine(theStr[0]);
-                return strs.Length > 0 ? strs[0] : "";
+                List<string> strs = theStr[0] == null ? new List<string>() : MyFunction.Function.StringSplit(theStr[0]);
+                return strs.Count > 0 ? strs[0] : "";
             }
         }
 
@@ -140,15 +140,6 @@ namespace MyClass
                 width = Math.Max(width, w);
             }
             return width * Sc / 100;
-        }
-
-        static string[] SplitLine(string str)
-        {
-            if (str == null)
-            {
-                return new string[0];
-            }
-            return str.Split(new char[] { ' ', ';' }, StringSplitOptions.RemoveEmptyEntries);
         }
     }
 }

@@ -86,10 +86,8 @@ namespace MyFunction
             beamEle.LevelId = ele.get_Parameter(BuiltInParameter.INSTANCE_REFERENCE_LEVEL_PARAM).AsElementId();
             beamEle.LevOff = ele.get_Parameter(BuiltInParameter.INSTANCE_FREE_HOST_OFFSET_PARAM).AsDouble() * 304.8;
             FamilySymbol symbol = (ele as FamilyInstance).Symbol;
-            Parameter b = symbol.LookupParameter("b");
-            Parameter h = symbol.LookupParameter("h");
-            beamEle.B = b == null ? 0 : b.AsDouble() * 304.8;
-            beamEle.H = h == null ? 0 : h.AsDouble() * 304.8;
+            beamEle.B = CSimProject_Rev.GetSize(symbol, "b");
+            beamEle.H = CSimProject_Rev.GetSize(symbol, "h");
             beamEle.TypeName = symbol.Name;
             beamEle.StConnect = ele.GetParameters("起点连接_BIMI").First().AsString();
             beamEle.EndConnect = ele.GetParameters("终点连接_BIMI").First().AsString();

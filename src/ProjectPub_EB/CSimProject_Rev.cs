@@ -423,7 +423,11 @@ namespace ProjectPub_EB
                 : new FilteredElementCollector(doc).OfClass(typeof(Level)).Cast<Level>().Select(l => l.Elevation * 304.8).Where(e => e > b + 1).DefaultIfEmpty(bot).Min();
         }
 
-        static double GetSize(Element symbol, string name)
+        /// <summary>
+        /// A size of a beam or column type in mm, from its parameter name ("b", "h"); 0 when the
+        /// type has none.
+        /// </summary>
+        internal static double GetSize(Element symbol, string name)
         {
             Parameter para = symbol?.LookupParameter(name);
             return para == null ? 0 : para.AsDouble() * 304.8;
