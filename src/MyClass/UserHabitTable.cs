@@ -1,5 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
+using System.Linq;
 using System.Text;
 using RevitAPI_Pub;
 
@@ -130,11 +133,20 @@ namespace MyClass
 
         internal static void Save(string path, StreamWriter sw, params ObservableCollection<BeamStr>[] tables)
         {
-            StreamWriter writer = sw ?? new StreamWriter(path, false, Encoding.Default);
-            foreach (ObservableCollection<BeamStr> table in tables)
+            Save(path, sw, writer =>
             {
-                BeamStr.Write(writer, table);
-            }
+                foreach (ObservableCollection<BeamStr> table in tables)
+                {
+                    BeamStr.Write(writer, table);
+                }
+            });
+        }
+
+        /// <summary>Writes into sw or, with no stream, into its own file at path.</summary>
+        internal static void Save(string path, StreamWriter sw, Action<StreamWriter> write)
+        {
+            StreamWriter writer = sw ?? new StreamWriter(path, false, Encoding.Default);
+            write(writer);
             if (sw == null)
             {
                 writer.Close();
@@ -144,15 +156,46 @@ namespace MyClass
         internal static void Load(ExternalCommandData commandData, string path, StreamReader sr, string defaultName,
             params ObservableCollection<BeamStr>[] tables)
         {
-            StreamReader reader = sr ?? new StreamReader(path ?? DefaultFile(commandData, defaultName), Encoding.Default);
-            foreach (ObservableCollection<BeamStr> table in tables)
+            Load(commandData, path, sr, defaultName, reader =>
             {
-                BeamStr.Read(reader, table);
-            }
+                foreach (ObservableCollection<BeamStr> table in tables)
+                {
+                    BeamStr.Read(reader, table);
+                }
+            });
+        }
+
+        /// <summary>Reads from sr, or with no stream from the file at path, or with neither the add-in's default.</summary>
+        internal static void Load(ExternalCommandData commandData, string path, StreamReader sr, string defaultName, Action<StreamReader> read)
+        {
+            StreamReader reader = sr ?? new StreamReader(path ?? DefaultFile(commandData, defaultName), Encoding.Default);
+            read(reader);
             if (sr == null)
             {
                 reader.Close();
             }
+        }
+
+        /// <summary>Writes a table of whole numbers: a line with the row count, then a row a line, comma-separated.</summary>
+        internal static void WriteRows(StreamWriter sw, ICollection<int[]> rows)
+        {
+            sw.Write(rows.Count + "\r\n");
+            foreach (int[] row in rows)
+            {
+                sw.Write(string.Join(",", row) + "\r\n");
+            }
+        }
+
+        /// <summary>Reads a table WriteRows wrote, stopping after its last row.</summary>
+        internal static List<int[]> ReadRows(StreamReader sr)
+        {
+            List<int[]> rows = new List<int[]>();
+            int count = int.Parse(sr.ReadLine());
+            for (int n = 0; n < count; n++)
+            {
+                rows.Add(sr.ReadLine().Split(',').Select(int.Parse).ToArray());
+            }
+            return rows;
         }
 
         /// <summary>The add-in's default for a table: Support\&lt;name&gt;.set in its folder.</summary>

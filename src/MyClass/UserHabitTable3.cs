@@ -1,6 +1,6 @@
 using System.Collections.ObjectModel;
 using System.IO;
-using System.Text;
+using System.Linq;
 using RevitAPI_Pub;
 
 namespace MyClass
@@ -16,16 +16,8 @@ namespace MyClass
         /// </summary>
         public void SaveData(ExternalCommandData commandData, string path, StreamWriter sw)
         {
-            StreamWriter writer = sw ?? new StreamWriter(path, false, Encoding.Default);
-            writer.Write(beamStirrStr.Count + "\r\n");
-            foreach (BeamStirrStr row in beamStirrStr)
-            {
-                writer.Write(row.Index + "," + row.MinHight + "," + row.MaxHight + "," + row.MinDia + "\r\n");
-            }
-            if (sw == null)
-            {
-                writer.Close();
-            }
+            UserHabitTable.Save(path, sw, writer => UserHabitTable.WriteRows(writer,
+                beamStirrStr.Select(row => new[] { row.Index, row.MinHight, row.MaxHight, row.MinDia }).ToList()));
         }
 
         /// <summary>
@@ -34,23 +26,13 @@ namespace MyClass
         /// </summary>
         public void LoadData(ExternalCommandData commandData, string path, StreamReader sr)
         {
-            StreamReader reader = sr ?? new StreamReader(path ?? UserHabitTable.DefaultFile(commandData, "梁箍筋配筋倾向表"), Encoding.Default);
-            int count = int.Parse(reader.ReadLine());
-            for (int n = 0; n < count; n++)
+            UserHabitTable.Load(commandData, path, sr, "梁箍筋配筋倾向表", reader =>
             {
-                string[] fields = reader.ReadLine().Split(',');
-                beamStirrStr.Add(new BeamStirrStr
+                foreach (int[] fields in UserHabitTable.ReadRows(reader))
                 {
-                    Index = int.Parse(fields[0]),
-                    MinHight = int.Parse(fields[1]),
-                    MaxHight = int.Parse(fields[2]),
-                    MinDia = int.Parse(fields[3])
-                });
-            }
-            if (sr == null)
-            {
-                reader.Close();
-            }
+                    beamStirrStr.Add(new BeamStirrStr { Index = fields[0], MinHight = fields[1], MaxHight = fields[2], MinDia = fields[3] });
+                }
+            });
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.ObjectModel;
 using System.IO;
+using System.Linq;
 
 namespace MyClass
 {
@@ -11,21 +12,15 @@ namespace MyClass
         /// <summary>Writes the table's .beamset section: the row count, then "BeamWidth,MinNum" a row.</summary>
         public void SaveData(StreamWriter sw)
         {
-            sw.Write(beamMinNum.Count + "\r\n");
-            foreach (BeamMinRein row in beamMinNum)
-            {
-                sw.Write(row.BeamWidth + "," + row.MinNum + "\r\n");
-            }
+            UserHabitTable.WriteRows(sw, beamMinNum.Select(row => new[] { row.BeamWidth, row.MinNum }).ToList());
         }
 
         /// <summary>Adds the rows of the table's .beamset section.</summary>
         public void LoadData(StreamReader sr)
         {
-            int count = int.Parse(sr.ReadLine());
-            for (int n = 0; n < count; n++)
+            foreach (int[] fields in UserHabitTable.ReadRows(sr))
             {
-                string[] fields = sr.ReadLine().Split(',');
-                beamMinNum.Add(new BeamMinRein { BeamWidth = int.Parse(fields[0]), MinNum = int.Parse(fields[1]) });
+                beamMinNum.Add(new BeamMinRein { BeamWidth = fields[0], MinNum = fields[1] });
             }
         }
     }

@@ -1,5 +1,6 @@
 using System.Collections.ObjectModel;
 using System.IO;
+using System.Linq;
 
 namespace MyClass
 {
@@ -11,21 +12,15 @@ namespace MyClass
         /// <summary>Writes the table's .beamset section: the row count, then "ReinDia,TheLen" a row.</summary>
         public void SaveData(StreamWriter sw)
         {
-            sw.Write(reinLen_L.Count + "\r\n");
-            foreach (BeamReinLen row in reinLen_L)
-            {
-                sw.Write(row.ReinDia + "," + row.TheLen + "\r\n");
-            }
+            UserHabitTable.WriteRows(sw, reinLen_L.Select(row => new[] { row.ReinDia, row.TheLen }).ToList());
         }
 
         /// <summary>Adds the rows of the table's .beamset section.</summary>
         public void LoadData(StreamReader sr)
         {
-            int count = int.Parse(sr.ReadLine());
-            for (int n = 0; n < count; n++)
+            foreach (int[] fields in UserHabitTable.ReadRows(sr))
             {
-                string[] fields = sr.ReadLine().Split(',');
-                reinLen_L.Add(new BeamReinLen { ReinDia = int.Parse(fields[0]), TheLen = int.Parse(fields[1]) });
+                reinLen_L.Add(new BeamReinLen { ReinDia = fields[0], TheLen = fields[1] });
             }
         }
     }
