@@ -94,9 +94,10 @@ namespace BeamDe_EB
             }
 
             // Opposite-side marking never adds an error. Only duplicate or unnumbered group labels
-            // make the check fail.
+            // make the check fail, and their groups are listed in a window of their own.
             if (errorInfo.Count > 0)
             {
+                ShowFocusTextErrors(CommandData, Doc, Rec, errorInfo);
                 return false;            
             }
             else
@@ -309,6 +310,19 @@ namespace BeamDe_EB
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// 列出编号重复或无编号的集中标注（非模态），点选一行即突出显示该组
+        /// </summary>
+        static void ShowFocusTextErrors(ExternalCommandData CommandData, Document Doc, Rectangle Rec, List<BeamCompNumReleInfo> errorInfo)
+        {
+            BEAM004002_Wpf w = new BEAM004002_Wpf(Doc, CommandData, Rec, errorInfo);
+            // As with BEAM004001_Wpf, the host process main window owns the modeless list.
+            IntPtr intPtr = Process.GetCurrentProcess().MainWindowHandle;
+            System.Windows.Interop.WindowInteropHelper helper = new System.Windows.Interop.WindowInteropHelper(w);
+            helper.Owner = intPtr;
+            w.Show();
         }
      
     }

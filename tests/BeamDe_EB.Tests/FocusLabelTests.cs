@@ -90,14 +90,20 @@ namespace BeamDe_EB.Tests
             Assert.Equal(4, texts.Count);
             Assert.Equal(new[] { false, false, false, true }, texts.Select(t => t.IfOpposite));
 
-            // a second full label of KL1 is dropped from the list
+            // a second full label of KL1 is dropped from the list; the check stops at opening the
+            // list of the groups (BEAM004002_Wpf), which needs WPF
             texts.Add(Text(5, "KL1(2) 250x500", "A8@200(2) 2C20"));
-            Assert.False(BeamFunc.CheckFocusText(model.CommandData, model.Doc, beam_001001, null, texts));
+            AssertOpensTheErrorList(() => BeamFunc.CheckFocusText(model.CommandData, model.Doc, beam_001001, null, texts));
             Assert.Equal(new[] { 1, 2, 3, 4 }, texts.Select(t => t.eleId.IntegerValue));
 
             List<CMyBeamText1> unnumbered = new List<CMyBeamText1> { Text(6, "300x600", "A8@100/200(2) 2C25") };
             Assert.Equal(2, unnumbered[0].IfSimp);
-            Assert.False(BeamFunc.CheckFocusText(model.CommandData, model.Doc, beam_001001, null, unnumbered));
+            AssertOpensTheErrorList(() => BeamFunc.CheckFocusText(model.CommandData, model.Doc, beam_001001, null, unnumbered));
+        }
+
+        static void AssertOpensTheErrorList(Func<bool> check)
+        {
+            Assert.Contains("PresentationFramework", Assert.Throws<System.IO.FileNotFoundException>(() => check()).Message);
         }
 
         /// <summary>The floor read as the label transfer reads it, with spans and supports.</summary>
