@@ -519,9 +519,18 @@ namespace BeamDe_EB
                     {
                         // 增加梁编号，前面已经判断消除是否多次选中
                         textBlockStr.Str2 = "点选需要关联的集中标注[Esc退出]";
-                        // There is a single pick with no loop. If the user presses Esc, the
-                        // exception is not caught in this method.
-                        RevitAPI_Pub.Reference reference = uidoc.Selection.PickObject(RevitAPI_Pub.ObjectType.Element, new MyClass.MyBeamFocusSelectionFilter(doc), "请点选需要关联的集中标注[Esc退出]：");
+                        // A single pick with no loop; Esc ends the operation and resets the prompt.
+                        RevitAPI_Pub.Reference reference = null;
+                        try
+                        {
+                            reference = uidoc.Selection.PickObject(RevitAPI_Pub.ObjectType.Element, new MyClass.MyBeamFocusSelectionFilter(doc), "请点选需要关联的集中标注[Esc退出]：");
+                        }
+                        catch
+                        {
+                            OperaType = 0;
+                            textBlockStr.Str2 = "点击【关联(+)】将指定的集中标注与该梁段进行关联";
+                            return;
+                        }
 
                         // 1、选中的集中标注添加当前梁段的Unique，将梁段添加到集中标注关联梁的集合里面
                         RevitAPI_Pub.Element focusele = doc.GetElement(reference.ElementId);
@@ -552,6 +561,17 @@ namespace BeamDe_EB
                         beamele.GetParameters("配筋视图_BIMI").First().Set(doc.ActiveView.UniqueId);
 
                         // 梁段颜色处理
+                        if (focusId_old != null)
+                        {
+                            doc.ActiveView.SetElementOverrides(focusId_old, focusogs_old);
+                        }
+                        if (beamEleIds_old != null)
+                        {
+                            for (int m = 0; m < beamEleIds_old.Count; m++)
+                            {
+                                doc.ActiveView.SetElementOverrides(beamEleIds_old[m], beamogs_old);
+                            }
+                        }
                         beamEleIds_old = new List<RevitAPI_Pub.ElementId>();
                         BeamFunc.ChangeFocusReleColor(doc, focusele.Id, focusele.UniqueId, focusstr, ogs, ogs_dif, ref beamEleIds_old, ref focusId_old, ref beamogs_old, ref focusogs_old);
                         trans.Commit();

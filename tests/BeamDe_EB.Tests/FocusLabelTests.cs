@@ -305,11 +305,18 @@ namespace BeamDe_EB.Tests
             Assert.Equal(model.View.UniqueId, b4.LookupParameter("配筋视图_BIMI").AsString());
             AssertColour(255, 0, 255, Colour(b4));
 
-            // 关联(+) on a beam: pick the label it goes to
-            Run(handler, OperaTypeEnum.COperaType_select, new BeamFocusErrInfo("梁段1", "未关联任何集中标注", model.B3.Id) { Type = 1 }, label2);
+            // 关联(+) on a beam: Esc leaves it; then pick the label it goes to, and only that
+            // label and its beams keep the colour of the label shown before
+            Run(handler, OperaTypeEnum.COperaType_display, row);
+            BeamFocusErrInfo beamRow = new BeamFocusErrInfo("梁段1", "未关联任何集中标注", model.B3.Id) { Type = 1 };
+            Run(handler, OperaTypeEnum.COperaType_select, beamRow);
+            Assert.Equal("点击【关联(+)】将指定的集中标注与该梁段进行关联", handler.textBlockStr.Str2);
+            Run(handler, OperaTypeEnum.COperaType_select, beamRow, label2);
             Assert.Equal("250;250;" + model.B3.UniqueId, Rele(label2));
             Assert.Equal(label2.UniqueId, LinkedLabel(model.B3));
             AssertColour(255, 0, 255, Colour(label2));
+            AssertColour(255, 0, 255, Colour(model.B3));
+            Assert.Equal(new Color[] { null, null, null, null }, new[] { Colour(label), Colour(model.B1), Colour(model.B2), Colour(b4) });
 
             // 关联(-) on a label: the picked beams leave it and lose their link
             Run(handler, OperaTypeEnum.COperaType_confirm, row, model.B1, b4);
