@@ -166,6 +166,8 @@ namespace BeamDe_EB
                     DataGridFloor.DataContext = ChoiceFloorList;
                     beam_001002 = beam001002;
                     Index = PlotIndex;
+                    // The row containers that ShowUsedCell reads exist once the rows are rendered.
+                    ContentRendered += (s, e) => ShowUsedCell(beam_001002, Index);
                 }
             }
             else
