@@ -84,7 +84,8 @@ namespace HostExample
 
         /// <summary>
         /// The platform: a project with floors 2F and 3F holding the beams, a beam drawing (S06) of
-        /// each with the focus labels, and the drawing of 2F in front.
+        /// each with the focus labels and two in-place labels, and the drawing of 2F in front.
+        /// 3F's labels stand 800 mm left of 2F's, so 字符传递 from 2F to 3F moves them.
         /// </summary>
         public static EBDB Platform()
         {
@@ -95,13 +96,25 @@ namespace HostExample
                 floor.GBeams.AddRange(BeamLines.Select(l => new GuiBeam(new DbPt(l[0], l[1]), new DbPt(l[2], l[3]), 300)));
                 project.GFloors.Add(floor);
                 GuiView view = new GuiView { ViewName = n + "F梁平法施工图", ViewType = "S06", GFloor = floor, GLevel = 3600 * (n - 1), GHeight = 3600 };
+                double dx = n == 3 ? -800 : 0;
                 foreach (var label in FocusLabels)
                 {
                     FocusReinStr_B focus = new FocusReinStr_B();
-                    focus.ConPts.Add(new DbPt(label.x, label.y));
+                    focus.ConPts.Add(new DbPt(label.x + dx, label.y));
                     focus.Texts.AddRange(label.lines.Select(s => new DbText(s)));
                     focus.ReleBeams.AddRange(label.beams.Select(i => floor.GBeams[i]));
                     view.Elements.Add(focus);
+                }
+                // as on the host: KL1's bottom bars in its first span, its top bars at the column at x = 6000
+                BotReinStr_B bot = new BotReinStr_B { ReleBeam = floor.GBeams[0] };
+                bot.ConPts.Add(new DbPt(3000 + dx, -300));
+                TopReinStr_B top = new TopReinStr_B();
+                top.ConPts.Add(new DbPt(6000 + dx, 300));
+                top.ReleBeams.AddRange(floor.GBeams.Take(2));
+                foreach (DbElement label in new DbElement[] { bot, top })
+                {
+                    label.Texts.Add(new DbText("4C22"));
+                    view.Elements.Add(label);
                 }
                 project.GViews.Add(view);
             }

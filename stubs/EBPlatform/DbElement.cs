@@ -11,15 +11,15 @@ namespace GuiDB
             X = x;
             Y = y;
         }
-        public double X { get; set; }
-        public double Y { get; set; }
+        public double X { get; }
+        public double Y { get; }
     }
 
     /// <summary>One line of text of an element.</summary>
     public class DbText
     {
         public DbText(string textStr) { TextStr = textStr; }
-        public string TextStr { get; set; }
+        public string TextStr { get; }
     }
 
     public class DbDoubleParam

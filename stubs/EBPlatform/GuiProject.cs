@@ -32,9 +32,9 @@ namespace GuiDB
             EndPt = endPt;
             B = b;
         }
-        public DbPt StPt { get; set; }
-        public DbPt EndPt { get; set; }
-        public double B { get; set; }
+        public DbPt StPt { get; }
+        public DbPt EndPt { get; }
+        public double B { get; }
 
         /// <summary>
         /// Mid point of the beam's upper edge (top true) or lower edge (top false). Upper is the
@@ -65,7 +65,7 @@ namespace GuiDB
         public string ViewName { get; set; }
         /// <summary>Kind of drawing, e.g. "S06" for a beam drawing.</summary>
         public string ViewType { get; set; }
-        public double ViewScale { get; set; } = 100;
+        public double ViewScale { get; } = 100;
         /// <summary>The floor this view draws.</summary>
         public GuiFloor GFloor { get; set; }
         /// <summary>Level of the storey top, mm.</summary>

@@ -54,12 +54,6 @@ namespace RevitAPI_Pub
             Record(() => elements.Insert(index, e));
             return new List<ElementId> { elementId };
         }
-        public ICollection<ElementId> Delete(ICollection<ElementId> elementIds)
-        {
-            List<ElementId> deleted = new List<ElementId>();
-            foreach (ElementId id in elementIds.ToList()) deleted.AddRange(Delete(id));
-            return deleted;
-        }
 
         /// <summary>
         /// Loads a family file: the family is named after the file and holds one type of the same
@@ -101,7 +95,7 @@ namespace RevitAPI_Pub
         /// <summary>A framing member along a curve, on a level.</summary>
         public FamilyInstance NewFamilyInstance(Curve curve, FamilySymbol symbol, Level level, StructuralType structuralType)
         {
-            FamilyInstance fi = new FamilyInstance { Symbol = symbol, StructuralType = structuralType, CategoryId = BuiltInCategory.OST_StructuralFraming };
+            FamilyInstance fi = new FamilyInstance { Symbol = symbol, CategoryId = BuiltInCategory.OST_StructuralFraming };
             fi.Location = new LocationCurve();
             ((LocationCurve)fi.Location).Curve = curve;
             return Place(fi, level);
@@ -109,7 +103,7 @@ namespace RevitAPI_Pub
         /// <summary>A point-based member (a column) on a level.</summary>
         public FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, Level level, StructuralType structuralType)
         {
-            FamilyInstance fi = new FamilyInstance { Symbol = symbol, StructuralType = structuralType, CategoryId = structuralType == StructuralType.Column ? BuiltInCategory.OST_StructuralColumns : BuiltInCategory.OST_StructuralFraming };
+            FamilyInstance fi = new FamilyInstance { Symbol = symbol, CategoryId = structuralType == StructuralType.Column ? BuiltInCategory.OST_StructuralColumns : BuiltInCategory.OST_StructuralFraming };
             fi.Location = new LocationPoint();
             ((LocationPoint)fi.Location).Point = location;
             return Place(fi, level);
@@ -139,15 +133,14 @@ namespace RevitAPI_Pub
         readonly Document doc;
         FailureHandlingOptions options = new FailureHandlingOptions();
         public Transaction(Document document) { doc = document; }
-        public Transaction(Document document, string name) { doc = document; Name = name; }
-        public string Name { get; private set; }
+        public Transaction(Document document, string name) { doc = document; }
         public TransactionStatus Status { get; private set; } = TransactionStatus.Uninitialized;
         public TransactionStatus Start()
         {
             doc.Begin();
             return Status = TransactionStatus.Started;
         }
-        public TransactionStatus Start(string name) { Name = name; return Start(); }
+        public TransactionStatus Start(string name) { return Start(); }
         public TransactionStatus Commit()
         {
             if (Status != TransactionStatus.Started) throw new InvalidOperationException("The transaction has not been started.");
@@ -176,7 +169,7 @@ namespace RevitAPI_Pub
         public FailureHandlingOptions SetClearAfterRollback(bool clearAfterRollback) { this.clearAfterRollback = clearAfterRollback; return this; }
     }
 
-    public enum FailureProcessingResult { Continue, ProceedWithCommit, ProceedWithRollBack, WaitForUserInput }
+    public enum FailureProcessingResult { Continue }
 
     public interface IFailuresPreprocessor
     {

@@ -5,9 +5,9 @@ using System.Linq;
 
 namespace RevitAPI_Pub
 {
-    public enum StructuralType { NonStructural, Beam, Brace, Column, Footing, UnknownFraming }
+    public enum StructuralType { NonStructural, Beam, Column }
 
-    public enum ViewFamily { Invalid, FloorPlan, CeilingPlan, StructuralPlan, Section, Elevation }
+    public enum ViewFamily { FloorPlan }
 
     public class Family : Element
     {
@@ -25,13 +25,12 @@ namespace RevitAPI_Pub
 
     public class Instance : Element
     {
-        /// <summary>Origin and axes of the instance: its X axis turns with the location's rotation.</summary>
+        /// <summary>Axes of the instance: its X axis turns with the location's rotation.</summary>
         public Transform GetTransform()
         {
             double a = (Location as LocationPoint)?.Rotation ?? 0;
             return new Transform
             {
-                Origin = (Location as LocationPoint)?.Point ?? XYZ.Zero,
                 BasisX = new XYZ(Math.Cos(a), Math.Sin(a), 0),
             };
         }
@@ -47,7 +46,6 @@ namespace RevitAPI_Pub
         }
         /// <summary>An instance is named after its type, as in the host.</summary>
         public override string Name { get { return symbol?.Name; } set { } }
-        public StructuralType StructuralType { get; internal set; }
     }
 
     public class AnnotationSymbol : FamilyInstance

@@ -63,21 +63,17 @@ namespace RevitAPI_Pub
         public byte Blue { get; }
     }
 
-    /// <summary>How one element is drawn in one view; unset colours are null.</summary>
+    /// <summary>How one element is drawn in one view: its projection line colour, null when unset.</summary>
     public class OverrideGraphicSettings
     {
         public OverrideGraphicSettings() { }
         public OverrideGraphicSettings(OverrideGraphicSettings other)
         {
             ProjectionLineColor = other.ProjectionLineColor;
-            CutForegroundPatternColor = other.CutForegroundPatternColor;
-            SurfaceForegroundPatternColor = other.SurfaceForegroundPatternColor;
         }
         public Color ProjectionLineColor { get; private set; }
-        public Color CutForegroundPatternColor { get; private set; }
-        public Color SurfaceForegroundPatternColor { get; private set; }
         public OverrideGraphicSettings SetProjectionLineColor(Color color) { ProjectionLineColor = color; return this; }
-        public OverrideGraphicSettings SetCutForegroundPatternColor(Color color) { CutForegroundPatternColor = color; return this; }
-        public OverrideGraphicSettings SetSurfaceForegroundPatternColor(Color color) { SurfaceForegroundPatternColor = color; return this; }
+        public OverrideGraphicSettings SetCutForegroundPatternColor(Color color) { return this; }
+        public OverrideGraphicSettings SetSurfaceForegroundPatternColor(Color color) { return this; }
     }
 }

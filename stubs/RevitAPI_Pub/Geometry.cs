@@ -5,7 +5,6 @@ namespace RevitAPI_Pub
 {
     public class XYZ
     {
-        public XYZ() { }
         public XYZ(double x, double y, double z) { X = x; Y = y; Z = z; }
         public double X { get; }
         public double Y { get; }
@@ -16,12 +15,10 @@ namespace RevitAPI_Pub
         public static XYZ operator *(XYZ a, double d) { return new XYZ(a.X * d, a.Y * d, a.Z * d); }
         public double DistanceTo(XYZ other) { return (this - other).GetLength(); }
         public double GetLength() { return Math.Sqrt(X * X + Y * Y + Z * Z); }
-        public override string ToString() { return "(" + X + ", " + Y + ", " + Z + ")"; }
     }
 
     public class Transform
     {
-        public XYZ Origin { get; set; }
         public XYZ BasisX { get; set; }
     }
 

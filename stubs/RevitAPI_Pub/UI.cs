@@ -1,6 +1,6 @@
 // Stand-in for the Revit host's API (RevitAPI_Pub): the host's user interface. What a person does in
-// the host (picking, pressing Esc, answering a dialog) is answered from queues that the caller fills
-// before the call; an empty queue is Esc, which the host reports as OperationCanceledException.
+// the host (picking, pressing Esc) is answered from a queue that the caller fills before the call; an
+// empty queue is Esc, which the host reports as OperationCanceledException. A dialog is answered Close.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,7 +13,7 @@ namespace RevitAPI_Pub
         public UIApplication Application { get; }
     }
 
-    public enum Result { Succeeded, Failed, Cancelled }
+    public enum Result { Succeeded, Failed }
 
     public class ElementSet : List<Element>
     {
@@ -39,7 +39,7 @@ namespace RevitAPI_Pub
         public UIApplication(Document document) { ActiveUIDocument = new UIDocument(document); }
         public UIDocument ActiveUIDocument { get; }
         /// <summary>Screen rectangle of the host's main window.</summary>
-        public Rectangle MainWindowExtents { get; set; } = new Rectangle(0, 0, 1920, 1080);
+        public Rectangle MainWindowExtents { get; } = new Rectangle(0, 0, 1920, 1080);
 
         /// <summary>The host's idle loop: runs the external events raised since the last call.</summary>
         public int RunExternalEvents()
@@ -60,7 +60,6 @@ namespace RevitAPI_Pub
         /// <summary>Setting it opens the view, if not open yet, and makes it the document's active view.</summary>
         public View ActiveView
         {
-            get { return Document.ActiveView; }
             set
             {
                 if (!openViews.Any(v => v.ViewId == value.Id)) openViews.Add(new UIView(value.Id));
@@ -74,18 +73,17 @@ namespace RevitAPI_Pub
         }
     }
 
-    /// <summary>A view's window; it remembers how it was last zoomed.</summary>
+    /// <summary>A view's window; it remembers the rectangle it was last zoomed to.</summary>
     public class UIView
     {
         internal UIView(ElementId viewId) { ViewId = viewId; }
         public ElementId ViewId { get; }
-        public int ZoomToFitCount { get; private set; }
         public XYZ[] ZoomCorners { get; private set; }
-        public void ZoomToFit() { ZoomToFitCount++; }
+        public void ZoomToFit() { }
         public void ZoomAndCenterRectangle(XYZ viewCorner1, XYZ viewCorner2) { ZoomCorners = new[] { viewCorner1, viewCorner2 }; }
     }
 
-    public enum ObjectType { Nothing, Element, PointOnElement }
+    public enum ObjectType { Element }
 
     public class Reference
     {
@@ -121,10 +119,6 @@ namespace RevitAPI_Pub
             if (!selectionFilter.AllowElement(e) || !selectionFilter.AllowReference(new Reference(e), null)) throw new InvalidOperationException("The filter does not let this element be picked.");
             return new Reference(e);
         }
-        public Reference PickObject(ObjectType objectType, string statusPrompt)
-        {
-            return new Reference((Element)Next(statusPrompt));
-        }
         public XYZ PickPoint(string statusPrompt) { return (XYZ)Next(statusPrompt); }
         public IList<Element> PickElementsByRectangle(ISelectionFilter selectionFilter, string statusPrompt)
         {
@@ -135,10 +129,9 @@ namespace RevitAPI_Pub
     public interface IExternalEventHandler
     {
         void Execute(UIApplication app);
-        string GetName();
     }
 
-    public enum ExternalEventRequest { Accepted, Pending, Denied, TimedOut }
+    public enum ExternalEventRequest { Accepted, Pending }
 
     /// <summary>A request to run a handler in the host's API context; the host runs it later.</summary>
     public class ExternalEvent
@@ -155,19 +148,16 @@ namespace RevitAPI_Pub
         }
     }
 
-    public enum TaskDialogCommandLinkId { CommandLink1, CommandLink2, CommandLink3, CommandLink4 }
+    public enum TaskDialogCommandLinkId { CommandLink1, CommandLink2 }
 
-    public enum TaskDialogResult { None, Ok, Cancel, Close, Yes, No, CommandLink1, CommandLink2, CommandLink3, CommandLink4 }
+    public enum TaskDialogResult { Close, CommandLink1 }
 
-    /// <summary>The host's dialog. The user's answer is taken from Answers; with none the dialog is closed.</summary>
+    /// <summary>The host's dialog. The user closes it: Show() answers Close.</summary>
     public class TaskDialog
     {
-        public static Queue<TaskDialogResult> Answers { get; } = new Queue<TaskDialogResult>();
-        readonly List<string> links = new List<string>();
-        public TaskDialog(string title) { Title = title; }
-        public string Title { get; }
+        public TaskDialog(string title) { }
         public string MainContent { get; set; }
-        public void AddCommandLink(TaskDialogCommandLinkId id, string mainInstruction) { links.Add(mainInstruction); }
-        public TaskDialogResult Show() { return Answers.Count > 0 ? Answers.Dequeue() : TaskDialogResult.Close; }
+        public void AddCommandLink(TaskDialogCommandLinkId id, string mainInstruction) { }
+        public TaskDialogResult Show() { return TaskDialogResult.Close; }
     }
 }
