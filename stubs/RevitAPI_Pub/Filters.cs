@@ -63,7 +63,10 @@ namespace RevitAPI_Pub
         public byte Blue { get; }
     }
 
-    /// <summary>How one element is drawn in one view: its projection line colour, null when unset.</summary>
+    /// <summary>
+    /// How one element is drawn in one view: its projection line colour, null when unset. The fill
+    /// colours only draw, and this stand-in draws nothing, so they are not kept.
+    /// </summary>
     public class OverrideGraphicSettings
     {
         public OverrideGraphicSettings() { }
