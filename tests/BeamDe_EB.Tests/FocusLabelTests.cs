@@ -305,8 +305,8 @@ namespace BeamDe_EB.Tests
             Assert.Equal(model.View.UniqueId, b4.LookupParameter("配筋视图_BIMI").AsString());
             AssertColour(255, 0, 255, Colour(b4));
 
-            // 关联(+) on a beam: Esc leaves it; then pick the label it goes to, and only that
-            // label and its beams keep the colour of the label shown before
+            // 关联(+) on a beam: Esc leaves it; then pick the label it goes to: that label and its
+            // beams are coloured, and the label shown before and its beams are restored
             Run(handler, OperaTypeEnum.COperaType_display, row);
             BeamFocusErrInfo beamRow = new BeamFocusErrInfo("梁段1", "未关联任何集中标注", model.B3.Id) { Type = 1 };
             Run(handler, OperaTypeEnum.COperaType_select, beamRow);
