@@ -437,14 +437,13 @@ namespace BeamDe_EB
                 if (newName.Str != null && newName.Str != "" && newName.Str != name)
                 {
                     // The new name is inserted in place of the old item so its position is kept.
-                    // Removing the old item afterwards drops the scheme that name_old refers to,
-                    // so no save happens under the old name.
                     listBox.Items.Insert(selNum, newName.Str);
                     listBox.Items.RemoveAt(selNum + 1);
 
-                    // The file is moved before SelectedIndex is set below. The load triggered by
-                    // that selection then finds the file under its new name.
+                    // The file is moved and name_old follows it before SelectedIndex is set below.
+                    // That selection then saves the edits under the new name and loads them back.
                     File.Move(path + "\\" + name + ".beamset", path + "\\" + newName.Str + ".beamset");
+                    name_old = newName.Str;
 
                     listBox.SelectedIndex = selNum;
                     listBox.Focus();
@@ -517,9 +516,8 @@ namespace BeamDe_EB
             int selNum = listBox.SelectedIndex;
             if (selNum >= 0 && ifGlgOpen == true)
             {
-                // The old name is gone from the list after a delete or a rename. In those cases
-                // the save is skipped, so the in-memory fields are not written back under a name
-                // that no longer exists.
+                // The old name is gone from the list after a delete. Then the save is skipped, so
+                // the in-memory fields are not written back under a name that no longer exists.
                 if (listBox.Items.Contains(name_old))
                 {
                     // The outgoing scheme is saved before the new one is loaded. The reverse order

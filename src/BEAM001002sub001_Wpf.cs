@@ -117,8 +117,8 @@ namespace BeamDe_EB
             {
                 plane001001.GetRevitModelPath(Doc, CommandData, false);
                 plane001001.LoadModelRelateData();
-                // The grid is filled and bound only when the [ProData] folder is available.
-                // Otherwise the dialog opens empty, and Index stays -1.
+                // The grid is filled and bound only when the [ProData] folder is available and its
+                // floor file is read. Otherwise the dialog opens empty, and Index stays -1.
                 if (Function.CreatFile(plane001001.RevitModelPath + "\\" + plane001001.RevitProName + "[ProData]"))
                 {
                     try
@@ -145,7 +145,7 @@ namespace BeamDe_EB
 
                         for (var j = 0; j < beam001002.PlotFloorList[PlotIndex].CalFloorList.Count; j++)
                         {
-                            for (var k = 0; k <= ChoiceFloorList.Count; k++)
+                            for (var k = 0; k < ChoiceFloorList.Count; k++)
                             {
                                 if (beam001002.PlotFloorList[PlotIndex].CalFloorList[j] == k + 1)
                                 {
@@ -159,7 +159,9 @@ namespace BeamDe_EB
                     }
                     catch
                     {
-                        // ignored
+                        // An unreadable floor file leaves the grid unbound and Index at -1, so
+                        // closing the window keeps the plot's floors as they were.
+                        return;
                     }
 
 
@@ -289,6 +291,11 @@ namespace BeamDe_EB
         {
             if (Bool)
             {
+                // With no floors read (Index -1) there is nothing to write back.
+                if (Index < 0)
+                {
+                    return;
+                }
                 // The floor list and its label are rebuilt from scratch on every close, so
                 // unchecking all rows clears the plot's floors.
                 beam_001002.PlotFloorList[Index].CalFloorList.Clear();

@@ -220,7 +220,7 @@ namespace BeamDe_EB
                     }
 
                 }
-                // If the label check fails, the method closes the progress window and returns
+                // If a label check fails, the method closes the progress window and returns
                 // before any transaction is opened.
                 if (CheckFocusText(commandData, doc, beam001001, theWindowRectangle, myBeamText1s) == false)
                 {
@@ -231,6 +231,7 @@ namespace BeamDe_EB
                 // before the beams are formed.
                 if (CheckFocusRela(commandData, doc, cSimProject_Rev, theWindowRectangle, ref myBeamText1s, sourceViewPlan.Scale) == false)
                 {
+                    cSimProject_Rev.MyWinPro.Close();
                     return;
                 }
                 // Beams are formed only from labels that passed both checks. Every later lookup
@@ -403,6 +404,7 @@ namespace BeamDe_EB
                     // this view and not the source view.
                     if (CheckFocusRela(commandData, doc, targetSourceProject_Rev, theWindowRectangle, ref targetBeamText1s, targetViewPlan[index].Scale) == false)
                     {
+                        targetSourceProject_Rev.MyWinPro.Close();
                         return;
                     }
                     FormBeamComp(targetBeamText1s, ref targetSourceProject_Rev, false);//形成梁构件

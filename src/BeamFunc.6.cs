@@ -376,6 +376,9 @@ namespace BeamDe_EB
                                     beamText.topReinMid = Math.Max(beamText.topReinMid, MyProject.Floor[i].Beam[j].TAst[4]);
                                     beamText.topReinEnd = Math.Max(beamText.topReinEnd, MyProject.Floor[i].Beam[j].TAst[8]);
 
+                                    // Bottom steel is worked out for this floor below, then kept
+                                    // as the largest over the merged floors like top steel.
+                                    double botReinSt = beamText.botReinSt, botReinMid = beamText.botReinMid, botReinEnd = beamText.botReinEnd;
                                     if (model.ModelType == "PKPM")
                                     {
                                         // For PKPM the middle bottom value is the maximum of
@@ -426,6 +429,9 @@ namespace BeamDe_EB
                                         beamText.botReinSt = MyProject.Floor[i].Beam[j].BAst[0];
                                         beamText.botReinEnd = MyProject.Floor[i].Beam[j].BAst[8];
                                     }
+                                    beamText.botReinSt = Math.Max(botReinSt, beamText.botReinSt);
+                                    beamText.botReinMid = Math.Max(botReinMid, beamText.botReinMid);
+                                    beamText.botReinEnd = Math.Max(botReinEnd, beamText.botReinEnd);
 
                                     // Stirrup and side bar values are divided by 100 before taking
                                     // the maximum across floors.
@@ -683,13 +689,13 @@ namespace BeamDe_EB
                         {
                             if (!(nextFolder is DirectoryInfo))
                             {
-                                if (nextFolder.Name.Contains(".beamset"))
+                                if (nextFolder.Extension == ".beamset")
                                 {
                                     // Copying with overwrite false throws on a name clash; the
                                     // empty catch then stops copying the rest of the support
                                     // schemes without failing.
                                     File.Copy(bimiPath + @"\Support\" + nextFolder.Name, bimiPath + @"\BeamSet\" + nextFolder.Name, false);
-                                    beamSetNamesRt.Add(nextFolder.Name.Replace(".beamset", ""));
+                                    beamSetNamesRt.Add(Path.GetFileNameWithoutExtension(nextFolder.Name));
                                 }
                             }
                         }
@@ -717,11 +723,11 @@ namespace BeamDe_EB
                 {
                     if (!(nextFolder is DirectoryInfo))
                     {
-                        if (nextFolder.Name.Contains(".beamset"))
+                        if (nextFolder.Extension == ".beamset")
                         {
-                            // Any file name containing .beamset is listed, with that text removed
-                            // to give the scheme name.
-                            beamSetNamesRt.Add(nextFolder.Name.Replace(".beamset", ""));
+                            // Any file with the .beamset extension is listed, under its name
+                            // without the extension.
+                            beamSetNamesRt.Add(Path.GetFileNameWithoutExtension(nextFolder.Name));
                         }
                     }
                 }

@@ -27,8 +27,8 @@ namespace BeamDe_EB
             // A negative index means no storey is selected, so nothing is switched or created.
             if (SelectedIndex >= 0)
             {
-                // Finds the UI view of the view that is active on entry. It is looked up before
-                // the active view is switched, and ZoomToFit is later called on this object.
+                // Finds the UI view of the view that is active on entry. Once the active view is
+                // switched, ZoomToFit is called on the UI view of the new one.
                 var w = uidoc.GetOpenUIViews();
                 UIView uiview = null;
                 foreach (var view in w)
@@ -49,6 +49,7 @@ namespace BeamDe_EB
                     if (cur_plan.Name == beam_001002.PlotFloorList[SelectedIndex].PlotName)
                     {
                         uidoc.ActiveView = cur_plan;
+                        uiview = uidoc.GetOpenUIViews().First(v => v.ViewId == cur_plan.Id);
                         uiview.ZoomToFit();
                         ifView = true;
                         break;
@@ -66,7 +67,7 @@ namespace BeamDe_EB
                     foreach (Element f in w2)
                     {
                         // The view template is found by its exact name. If no plan has that name,
-                        // moban stays null.
+                        // moban stays null and the new view gets no template.
                         if (f.Name == "模板平面")
                         {
                             moban = f.Id;
@@ -116,7 +117,13 @@ namespace BeamDe_EB
                                 i = lev.Count + 2;
                             }
                         }
-                        // levelId stays null when no level matches the storey elevation.
+                        // levelId stays null when no level matches the storey elevation: no view
+                        // is made, and the user is told.
+                        if (levelId == null)
+                        {
+                            System.Windows.Forms.MessageBox.Show("未找到与基准标高" + beam_001002.PlotFloorList[SelectedIndex].BaseLev + "对应的标高！");
+                            return;
+                        }
                         viewPlan = ViewPlan.Create(doc, viewtype.Id, levelId);
                         viewPlan.Name = beam_001002.PlotFloorList[SelectedIndex].PlotName;
                         string Specialty = null;
@@ -138,10 +145,14 @@ namespace BeamDe_EB
                         // The parameters are looked up by their display names, and the first match
                         // is used.
                         viewPlan.GetParameters("子规程").First().Set(Specialty);
-                        viewPlan.GetParameters("视图样板").First().Set(moban);
+                        if (moban != null)
+                        {
+                            viewPlan.GetParameters("视图样板").First().Set(moban);
+                        }
                         trans.Commit();
                     }
                     uidoc.ActiveView = viewPlan;
+                    uiview = uidoc.GetOpenUIViews().First(v => v.ViewId == viewPlan.Id);
                     uiview.ZoomToFit();
                 }
 
@@ -434,7 +445,7 @@ namespace BeamDe_EB
         {
             FilteredElementCollector col = new FilteredElementCollector(doc);
             ElementClassFilter ecf = new ElementClassFilter(typeof(RevisionCloud));
-            ElementCategoryFilter ecfg = new ElementCategoryFilter(BuiltInCategory.OST_RevisionCloudTags);
+            ElementCategoryFilter ecfg = new ElementCategoryFilter(BuiltInCategory.OST_RevisionClouds);
             LogicalAndFilter laf = new LogicalAndFilter(ecf, ecfg);
             IList<Element> collector = col.WherePasses(laf).ToElements();
             using (Transaction trans = new Transaction(doc, "清除标记"))
@@ -531,10 +542,15 @@ namespace BeamDe_EB
                     radius = MyMath.MathCal.GetArcRadius(ptTop, ptEnd, ptMid);
                     MyClass.CMyPoint pp2 = MyMath.MathCal.GetArcCenter(ptTop, ptEnd, ptMid);
                     ptCenter = new XYZ(pp2.x, pp2.y, 0);
+                    // The picked point is brought onto the arc, along its radius.
+                    PtReal = ptCenter + (new XYZ(thePt.X, thePt.Y, 0) - ptCenter) * (radius / MyMath.MathCal.CalDist(thePt, ptCenter, true));
                 }
                 // Both break-point ends use the mean Z of the two original ends. For example, ends
                 // at 3.0 and 3.2 give 3.1.
                 ztop = (ptTop.Z + ptEnd.Z) / 2;
+                // The end offsets are kept, and restored on both pieces below.
+                double end0Off = elem.get_Parameter(BuiltInParameter.STRUCTURAL_BEAM_END0_ELEVATION).AsDouble();
+                double end1Off = elem.get_Parameter(BuiltInParameter.STRUCTURAL_BEAM_END1_ELEVATION).AsDouble();
                 //绘制断开的梁段
                 elem.get_Parameter(BuiltInParameter.STRUCTURAL_BEAM_END0_ELEVATION).Set(100 / 304.8);
                 elem.get_Parameter(BuiltInParameter.STRUCTURAL_BEAM_END1_ELEVATION).Set(100 / 304.8);
@@ -545,18 +561,17 @@ namespace BeamDe_EB
                 }
                 else
                 {
-                 // For arcs, the picked point is used as the break point as given, not projected.
-                 // The arc is rebuilt through a mid point computed between the start and the
-                 // break.
-                 XYZ ptArcMid =MyMath.MathCal.  GetArcMid(ptTop,new XYZ(thePt.X,thePt.Y,ztop),ptCenter,radius);
-                    Arc a = Arc.Create(ptTop, new XYZ(thePt.X,thePt.Y,ztop), new XYZ(ptArcMid.X, ptArcMid.Y, ztop));
+                 // For arcs, the picked point brought onto the arc is the break point. The arc is
+                 // rebuilt through a mid point computed between the start and the break.
+                 XYZ ptArcMid =MyMath.MathCal.  GetArcMid(ptTop,new XYZ(PtReal.X,PtReal.Y,ztop),ptCenter,radius);
+                    Arc a = Arc.Create(ptTop, new XYZ(PtReal.X,PtReal.Y,ztop), new XYZ(ptArcMid.X, ptArcMid.Y, ztop));
                     locCurve.Curve = a;
                 }
                 //end
                 id1 = elem.Id;
                 //绘制新梁段               
-                elem.get_Parameter(BuiltInParameter.STRUCTURAL_BEAM_END0_ELEVATION).Set(0);
-                elem.get_Parameter(BuiltInParameter.STRUCTURAL_BEAM_END1_ELEVATION).Set(0);
+                elem.get_Parameter(BuiltInParameter.STRUCTURAL_BEAM_END0_ELEVATION).Set(end0Off);
+                elem.get_Parameter(BuiltInParameter.STRUCTURAL_BEAM_END1_ELEVATION).Set(end1Off);
                 FamilyInstance fi = null;
                 if (ifLineCyclic == false)
                 {
@@ -566,8 +581,8 @@ namespace BeamDe_EB
                 }
                 else
                 {
-                    XYZ ptArcMid = MyMath.MathCal.GetArcMid(new XYZ(thePt.X,thePt.Y, ztop), ptEnd, ptCenter, radius);
-                    Arc a = Arc.Create(new XYZ(thePt.X, thePt.Y, ztop), ptEnd, new XYZ(ptArcMid.X, ptArcMid.Y, ztop));
+                    XYZ ptArcMid = MyMath.MathCal.GetArcMid(new XYZ(PtReal.X,PtReal.Y, ztop), ptEnd, ptCenter, radius);
+                    Arc a = Arc.Create(new XYZ(PtReal.X, PtReal.Y, ztop), ptEnd, new XYZ(ptArcMid.X, ptArcMid.Y, ztop));
                     fi = doc.Create.NewFamilyInstance(a, symbol, levThis, StructuralType.Beam) as FamilyInstance;
                 }
                 id2 = fi.Id;
@@ -586,6 +601,8 @@ namespace BeamDe_EB
                 }
                 // The new segment's Z justification is set to 0.
                 fi.get_Parameter(BuiltInParameter.Z_JUSTIFICATION).Set(0);
+                fi.get_Parameter(BuiltInParameter.STRUCTURAL_BEAM_END0_ELEVATION).Set(end0Off);
+                fi.get_Parameter(BuiltInParameter.STRUCTURAL_BEAM_END1_ELEVATION).Set(end1Off);
                 //梁段两端连接方式属性梳理
                 string strConnect = elem.GetParameters("终点连接_BIMI").First().AsString();
                 // The relation data on the original is emptied, because its span has changed.

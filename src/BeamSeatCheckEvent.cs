@@ -321,7 +321,8 @@ namespace BeamDe_EB
 
                         // ids is either empty (no shared end) or holds both chains. Because both
                         // marks are non-empty at this point, any match gives more than one id.
-                        if (ids.Count > 1)                         //连续梁段
+                        // A span picked twice is not merged with itself.
+                        if (ids.Count > 1 && selRef.ElementId != selRef2.ElementId)                         //连续梁段
                         {
                             //更改原始梁段与现梁段之间的梁端连接关系
                             using (Transaction transWindow = new Transaction(doc, "绘制梁段简图"))
@@ -585,7 +586,9 @@ namespace BeamDe_EB
                                     pnt = MyMath.MathCal.Calfoot(line, pnt);
                                     
                                     //在直线段之上，直线梁段和折线梁段
-                                    if (MyMath.MathCal.IfOnLine(line, pnt))
+                                    // The pick itself must lie within 1 ft of the member, not only
+                                    // project onto it.
+                                    if (MyMath.MathCal.IfOnLine(line, pnt) && MyMath.MathCal.CalDist(pnt, new CMyPoint(pt.X, pt.Y, 0)) <= 1)
                                     {
                                         //选中要断开的梁段
                                         attachId = new ElementId(Convert.ToInt32(idArr[i]));
@@ -621,6 +624,13 @@ namespace BeamDe_EB
                                     }
                                 }
                             }
+                        }
+
+                        // A pick on an outer end of the span, or off it, cuts nothing off: the span
+                        // is drawn again whole.
+                        if (attachId == null && ids2.Count == 0)
+                        {
+                            ids = idArr.Select(id => new ElementId(Convert.ToInt32(id))).ToList();
                         }
 
                         //满足断开条件
@@ -689,8 +699,8 @@ namespace BeamDe_EB
                         FamilyInstance fam1 = ele as FamilyInstance;
                         FamilySymbol type = fam1.Symbol;
 
-                        // If the pick hit neither a joint nor a member, ids and ids2 stay empty
-                        // and both spans below are built from no members.
+                        // If the pick split nothing, ids holds every member and ids2 stays empty,
+                        // so the second span below is built from no members and is not drawn.
                         CSimBeamSpan_Rev beamSpan = new CSimBeamSpan_Rev();         //既有梁段
                         CSimBeamSpan_Rev beamSpan2 = new CSimBeamSpan_Rev();        //新增梁段
 
@@ -980,8 +990,8 @@ namespace BeamDe_EB
 
                         CSimBeamSpan_Rev beamSpan = new CSimBeamSpan_Rev();          //新的标高类
 
-                        // Only members whose line contains the picked point get PartLevelOff. All
-                        // members are still collected, so the whole span is redrawn.
+                        // Only members that the picked point lies on get PartLevelOff. All members
+                        // are still collected, so the whole span is redrawn.
                         for (int i = 0; i < idArr.Length; i++)
                         {
                             Element ele_ = doc.GetElement(new ElementId(Convert.ToInt32(idArr[i])));
@@ -1001,7 +1011,9 @@ namespace BeamDe_EB
 
                             CMyPoint p_off = MyMath.MathCal.Calfoot(lin,p, 0.001);
 
-                            if (MyMath.MathCal.IfOnLine(lin, p_off,1))
+                            // The pick itself must lie within 1 ft of the member, not only project
+                            // onto it.
+                            if (MyMath.MathCal.IfOnLine(lin, p_off,1) && MyMath.MathCal.CalDist(p, p_off) <= 1)
                             {
                                 //需要局部偏移形成升降跳跃的梁段
                                 using (Transaction transWindow = new Transaction(doc, "修改标高"))
@@ -1510,8 +1522,8 @@ namespace BeamDe_EB
 
             if(OperaType==16)       //配筋开启
             {
-                // Slots 0–5 follow the type codes tested below. There is no slot for "LLK", so a
-                // span coded LLK, or one with no code, keeps its current type.
+                // Slots 0–6 follow the type codes tested below. A span with no code keeps its
+                // current type.
                 FamilySymbol[] syms = new FamilySymbol[8];
                 using (Transaction transWindow = new Transaction(doc, "载入族"))
                 {
@@ -1522,6 +1534,7 @@ namespace BeamDe_EB
                     syms[3] = Function.LoadFamilySym(doc, softPath + "\\Familys_Rev\\梁配筋模块", "简洁显示_连梁", "简洁显示_连梁"); 
                     syms[4] = Function.LoadFamilySym(doc, softPath + "\\Familys_Rev\\梁配筋模块", "简洁显示_悬挑梁", "简洁显示_悬挑梁"); 
                     syms[5] = Function.LoadFamilySym(doc, softPath + "\\Familys_Rev\\梁配筋模块", "简洁显示_屋框梁", "简洁显示_屋框梁"); 
+                    syms[6] = Function.LoadFamilySym(doc, softPath + "\\Familys_Rev\\梁配筋模块", "简洁显示_框连梁", "简洁显示_框连梁");
                     transWindow.Commit();
                 }
 
@@ -1655,6 +1668,10 @@ namespace BeamDe_EB
                                 else if (typeMark == "WKL")
                                 {
                                     instance.Symbol = syms[5];
+                                }
+                                else if (typeMark == "LLK")
+                                {
+                                    instance.Symbol = syms[6];
                                 }
 
 

@@ -546,6 +546,14 @@ namespace BeamDe_EB
                         if (theglinfo != null)
                         {
                             string[] theglstr = theglinfo.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                            // The label the beam was linked to before drops it, as on the label
+                            // side, so a beam is listed by one label at a time.
+                            RevitAPI_Pub.Element oldfocusele = doc.GetElement(theglstr[4]);
+                            if (oldfocusele != null && theglstr[4] != focusele.UniqueId)
+                            {
+                                string oldfocus = oldfocusele.GetParameters("关联").First().AsString();
+                                oldfocusele.GetParameters("关联").First().Set(oldfocus.Replace(";" + beamele.UniqueId, ""));
+                            }
                             theglstr[4] = focusele.UniqueId;
                             theglinfo = theglstr[0];
                             for (int m = 1; m < theglstr.Length; m++)

@@ -28,7 +28,7 @@ namespace RevitAPI_Pub
         OST_StructuralFraming,
         OST_StructuralColumns,
         OST_Walls,
-        OST_RevisionCloudTags,
+        OST_RevisionClouds,
         OST_Levels,
         OST_Views,
     }
@@ -79,7 +79,11 @@ namespace RevitAPI_Pub
         public bool Set(string s) { return Store(s); }
         public bool Set(int i) { return Store(i); }
         public bool Set(double d) { return Store(d); }
-        public bool Set(ElementId id) { return Store(id); }
+        public bool Set(ElementId id)
+        {
+            if (id == null) throw new ArgumentNullException("value");
+            return Store(id);
+        }
         bool Store(object v)
         {
             object old = value;

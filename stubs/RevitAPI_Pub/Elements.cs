@@ -117,7 +117,7 @@ namespace RevitAPI_Pub
         /// <summary>A cloud drawn in a view; its tag text is read through TAG_TEXT.</summary>
         public static RevisionCloud Create(Document document, View view, IList<Curve> curves)
         {
-            RevisionCloud cloud = new RevisionCloud { CategoryId = BuiltInCategory.OST_RevisionCloudTags, OwnerViewId = view.Id };
+            RevisionCloud cloud = new RevisionCloud { CategoryId = BuiltInCategory.OST_RevisionClouds, OwnerViewId = view.Id };
             document.Add(cloud);
             return cloud;
         }

@@ -323,6 +323,10 @@ namespace BeamDe_EB.Tests
             Assert.Equal("250;250;" + model.B2.UniqueId, Rele(label));
             Assert.Equal(new[] { "0", "0" }, new[] { LinkedLabel(model.B1), LinkedLabel(b4) });
             Assert.Equal("点击【关联(+)】或【关联(-)】对该集中标注关联的梁段进行增减", handler.textBlockStr.Str2);
+            // linked from the beam side to another label, the beam leaves the one it had
+            Run(handler, OperaTypeEnum.COperaType_select, beamRow, label);
+            Assert.Equal("250;250", Rele(label2));
+            Assert.Equal(label.UniqueId, LinkedLabel(model.B3));
         }
 
         [Fact]

@@ -64,6 +64,27 @@ namespace BeamDe_EB.Tests
             Run(BeamSeatCheckOperaType.check);
             Assert.Same(model.View, model.Doc.ActiveView);
             Assert.Equal(2, new FilteredElementCollector(model.Doc).OfClass(typeof(ViewPlan)).Count());
+
+            // a base level that no level has: no view is made, the user is told
+            handler.beam_001002.PlotFloorList.Add(new BeamPlotFloorInfo { PlotName = "9F梁平法施工图", BaseLev = "30.000m" });
+            handler.SelectedIndex = 2;
+            // the message box is answered by a timer that runs in its modal loop
+            bool told = false;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (System.Windows.Forms.Form box in System.Windows.Forms.Application.OpenForms)
+                {
+                    told = true;
+                    timer.Stop();
+                    box.Close();
+                    return;
+                }
+            };
+            timer.Start();
+            Run(BeamSeatCheckOperaType.check);
+            Assert.True(told);
+            Assert.Equal(2, new FilteredElementCollector(model.Doc).OfClass(typeof(ViewPlan)).Count());
         }
 
         [Fact]
@@ -90,6 +111,10 @@ namespace BeamDe_EB.Tests
         public void MergeJoinsTwoMarkersAndTheirBeams()
         {
             ShowAll();
+            // a span picked twice stays as it is
+            Run(4, model.Marker(model.B1), model.Marker(model.B1));
+            Assert.NotNull(model.Marker(model.B1));
+
             Run(4, model.Marker(model.B2), model.Marker(model.B1));
 
             FamilyInstance merged = model.Marker(model.B2, model.B1);
@@ -107,6 +132,8 @@ namespace BeamDe_EB.Tests
         [Fact]
         public void BreakSplitsTheSpanAtThePickedPoint()
         {
+            model.B3.get_Parameter(BuiltInParameter.STRUCTURAL_BEAM_END0_ELEVATION).Set(-200 / 304.8);
+            model.B3.get_Parameter(BuiltInParameter.STRUCTURAL_BEAM_END1_ELEVATION).Set(-200 / 304.8);
             ShowAll();
             Run(5, model.Marker(model.B3), model.Pt(2000, 5000));
 
@@ -117,19 +144,35 @@ namespace BeamDe_EB.Tests
             Assert.NotNull(model.Marker(model.B3));
             Assert.NotNull(model.Marker(rest));
             Assert.Equal(7, model.Markers().Length);
+            // both pieces keep the beam's end offsets
+            Assert.Equal(-200 / 304.8, model.B3.get_Parameter(BuiltInParameter.STRUCTURAL_BEAM_END1_ELEVATION).AsDouble(), 6);
+            Assert.Equal(-200 / 304.8, rest.get_Parameter(BuiltInParameter.STRUCTURAL_BEAM_END0_ELEVATION).AsDouble(), 6);
+
+            // B1, B2 and a leg D turning back under B2: a pick on the span's outer end keeps it
+            // whole; a pick on D cuts D, though it lies square to B2's middle
+            FamilyInstance d = model.Beam(12000, 0, 9000, -3000);
+            model.B1.LookupParameter("终点连接_BIMI").Set(model.B2.UniqueId);
+            model.B2.LookupParameter("终点连接_BIMI").Set(d.UniqueId);
+            ShowAll();
+            Run(5, model.Marker(model.B1, model.B2, d), model.Pt(0, 0));
+            Assert.NotNull(model.Marker(model.B1, model.B2, d));
+            Run(5, model.Marker(model.B1, model.B2, d), model.Pt(10500, -1500));
+            Assert.Equal(12000 / 304.8, ((LocationCurve)model.B2.Location).Curve.GetEndPoint(1).X, 6);
+            Assert.Equal(-1500 / 304.8, ((LocationCurve)d.Location).Curve.GetEndPoint(1).Y, 6);
         }
 
         [Fact]
         public void LevelOffsetsRaiseTheWholeSpanOrOneBeamAndTagThem()
         {
             model.B1.LookupParameter("终点连接_BIMI").Set(model.B2.UniqueId);
+            model.B2.LookupParameter("终点连接_BIMI").Set(model.C.UniqueId);
             ShowAll();
             handler.LevelOff = -300;
-            Run(BeamSeatCheckOperaType.allLevelOff, model.Marker(model.B1, model.B2));
+            Run(BeamSeatCheckOperaType.allLevelOff, model.Marker(model.B1, model.B2, model.C));
 
-            FamilyInstance marker = model.Marker(model.B1, model.B2);
+            FamilyInstance marker = model.Marker(model.B1, model.B2, model.C);
             string[] tags = marker.get_Parameter(BuiltInParameter.RBS_BEAM_TYPE_COMMENTS).AsString().Split(',');
-            Assert.Equal(new[] { "null", "null" }, tags.Skip(1));
+            Assert.Equal(new[] { "null", "null", "null" }, tags.Skip(1));
             Element whole = model.Doc.GetElement(new ElementId(Convert.ToInt32(tags[0])));
             Assert.Equal("简洁显示_标高(整体)", whole.Name);
             Assert.Equal(-300 / 304.8, whole.LookupParameter("高差").AsDouble(), 6);
@@ -138,30 +181,34 @@ namespace BeamDe_EB.Tests
             handler.PartLevelOff = 150;
             Run(BeamSeatCheckOperaType.levelOff, marker, model.Pt(9000, 0));
 
-            tags = model.Marker(model.B1, model.B2).get_Parameter(BuiltInParameter.RBS_BEAM_TYPE_COMMENTS).AsString().Split(',');
+            tags = model.Marker(model.B1, model.B2, model.C).get_Parameter(BuiltInParameter.RBS_BEAM_TYPE_COMMENTS).AsString().Split(',');
             Assert.Null(model.Doc.GetElement(whole.Id));
             Assert.Equal("null", tags[0]);
             Element part = model.Doc.GetElement(new ElementId(Convert.ToInt32(tags[2])));
             Assert.Equal("简洁显示_标高(局部)", part.Name);
             Assert.Equal(150 / 304.8, part.LookupParameter("高差").AsDouble(), 6);
             Assert.Equal(-300 / 304.8, model.B1.get_Parameter(BuiltInParameter.INSTANCE_FREE_HOST_OFFSET_PARAM).AsDouble(), 6);
+            // C turns off at B2's end: the pick on B2 does not reach it
+            Assert.Equal(-300 / 304.8, model.C.get_Parameter(BuiltInParameter.INSTANCE_FREE_HOST_OFFSET_PARAM).AsDouble(), 6);
         }
 
         [Fact]
         public void ReinforcementOffThenOnKeepsTheMarkersData()
         {
             model.B1.LookupParameter("梁段类型_BIMI").Set("KL");
+            model.B3.LookupParameter("梁段类型_BIMI").Set("LLK");
             ShowAll();
             string mark = model.Marker(model.B2).LookupParameter("标记").AsString();
-            Run(8, (object)new Element[] { model.Marker(model.B1), model.Marker(model.B2) });
+            Run(8, (object)new Element[] { model.Marker(model.B1), model.Marker(model.B2), model.Marker(model.B3) });
 
             Assert.Equal("简洁显示_关闭", model.Marker(model.B1).Name);
             Assert.Equal("简洁显示_关闭", model.Marker(model.B2).Name);
             Assert.Equal(1, model.B2.LookupParameter("配筋关闭_BIMI").AsInteger());
             Assert.Equal(6200 / 304.8, model.Marker(model.B2).LookupParameter("长度1").AsDouble(), 6);
 
-            Run(16, (object)new Element[] { model.Marker(model.B1), model.Marker(model.B2) });
+            Run(16, (object)new Element[] { model.Marker(model.B1), model.Marker(model.B2), model.Marker(model.B3) });
             Assert.Equal("简洁显示_框架梁", model.Marker(model.B1).Name);
+            Assert.Equal("简洁显示_框连梁", model.Marker(model.B3).Name);
             // a span no type was given to keeps its type
             Assert.Equal("简洁显示_关闭", model.Marker(model.B2).Name);
             Assert.Equal(0, model.B2.LookupParameter("配筋关闭_BIMI").AsInteger());
