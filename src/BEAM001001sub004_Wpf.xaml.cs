@@ -6,7 +6,7 @@ using ProjectPub_EB;
 namespace BeamDe_EB
 {
     /// <summary>
-    /// BEAM001001sub004_Wpf.xaml 的互動邏輯
+    /// BEAM001001sub004_Wpf.xaml 的交互逻辑
     /// </summary>
     public partial class BEAM001001sub004_Wpf : Window
     {

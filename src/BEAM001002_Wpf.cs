@@ -30,7 +30,7 @@ using TaskDialogResult = RevitAPI_Pub.TaskDialogResult;
 namespace BeamDe_EB
 {
     /// <summary>
-    /// beam001002_wpf.xaml 的交互逻辑
+    /// BEAM001002_Wpf.xaml 的交互逻辑
     /// </summary>
     public partial class BEAM001002_Wpf : System.Windows.Window
     {

@@ -13,7 +13,7 @@ using ProjectPub_EB;
 namespace BeamDe_EB
 {
     /// <summary>
-    /// beam002001_wpf.xaml 的交互逻辑
+    /// BEAM002001_Wpf.xaml 的交互逻辑
     /// </summary>
     public partial class BEAM002001_Wpf : System.Windows.Window
     {
