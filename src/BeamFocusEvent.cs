@@ -72,7 +72,7 @@ namespace BeamDe_EB
         public void Execute(RevitAPI_Pub.UIApplication app)
         {            
 
-            if (OperaType == 1)
+            if (OperaType == OperaTypeEnum.COperaType_display)
             {
                 // 修改颜色和视图显示
                 RevitAPI_Pub.Transaction trans = new RevitAPI_Pub.Transaction(doc);
@@ -237,9 +237,9 @@ namespace BeamDe_EB
                     // 调用两次变换到合适的位置
                     ui_view.ZoomAndCenterRectangle(min, max);
                 }
-                OperaType = 0;
+                OperaType = OperaTypeEnum.COperaType_none;
             }
-            else if (OperaType == 2)
+            else if (OperaType == OperaTypeEnum.COperaType_select)
             {
                 RevitAPI_Pub.UIDocument uidoc = app.ActiveUIDocument;
                 if (focusErr.Type == 0)
@@ -332,7 +332,7 @@ namespace BeamDe_EB
                             catch
                             {
                                 flg = false;
-                                OperaType = 0;
+                                OperaType = OperaTypeEnum.COperaType_none;
                                 textBlockStr.Str2 = "点击【关联(+)】或【关联(-)】对该集中标注关联的梁段进行增减";
                             }
                         }
@@ -340,7 +340,7 @@ namespace BeamDe_EB
                     }
                     else
                     {
-                        OperaType = 0;
+                        OperaType = OperaTypeEnum.COperaType_none;
                         textBlockStr.Str2 = "选中的集中标注已被删除";
                     }
                 }
@@ -361,7 +361,7 @@ namespace BeamDe_EB
                         }
                         catch
                         {
-                            OperaType = 0;
+                            OperaType = OperaTypeEnum.COperaType_none;
                             textBlockStr.Str2 = "点击【关联(+)】将指定的集中标注与该梁段进行关联";
                             return;
                         }
@@ -420,19 +420,19 @@ namespace BeamDe_EB
 
                         // Cleared so that this one-shot link does not run again on the next
                         // Execute.
-                        OperaType = 0;// 防止性操作
+                        OperaType = OperaTypeEnum.COperaType_none;// 防止性操作
                         textBlockStr.Str2 = "点击【关联(+)】将指定的集中标注与该梁段进行关联";
 
 
                     }
                     else
                     {
-                        OperaType = 0;
+                        OperaType = OperaTypeEnum.COperaType_none;
                         textBlockStr.Str2 = "选中的梁段已被删除";
                     }
                 }
             }
-            else if (OperaType == 3)
+            else if (OperaType == OperaTypeEnum.COperaType_confirm)
             {
                 RevitAPI_Pub.UIDocument uidoc = app.ActiveUIDocument;
                 if (focusErr.Type == 0)
@@ -522,25 +522,25 @@ namespace BeamDe_EB
                             {
                                 textBlockStr.Str2 = "对应的集中标注已被删除";
                                 flg = false;
-                                OperaType = 0;
+                                OperaType = OperaTypeEnum.COperaType_none;
                             }
                         }
                         catch
                         {
                             flg = false;
-                            OperaType = 0;
+                            OperaType = OperaTypeEnum.COperaType_none;
                             textBlockStr.Str2 = "点击【关联(+)】或【关联(-)】对该集中标注关联的梁段进行增减";
                         }                       
                     }
                 }
                 else
                 {                  
-                    OperaType = 0;
+                    OperaType = OperaTypeEnum.COperaType_none;
                     textBlockStr.Str2 = "点击【关联(+)】将指定的集中标注与该梁段进行关联";
                     System.Windows.Forms.MessageBox.Show("取消关联的操作仅对集中标注有效!");
                 }
             }
-            else if (OperaType == 4)
+            else if (OperaType == OperaTypeEnum.COperaType_add)
             {
                 RevitAPI_Pub.UIDocument uidoc = app.ActiveUIDocument;
                 // The hint texts are saved so that they are shown again after the pick, whether it
@@ -587,13 +587,13 @@ namespace BeamDe_EB
                     BeamFunc.ChangeFocusReleColor(doc, ele.Id, ele.UniqueId, theglinfo, ogs, ogs_dif, ref beamEleIds_old, ref focusId_old, ref beamogs_old, ref focusogs_old);
                     trans.Commit();
 
-                    OperaType = 0;// 防止性操作
+                    OperaType = OperaTypeEnum.COperaType_none;// 防止性操作
                     textBlockStr.Str1 = theold_textstr1;
                     textBlockStr.Str2 = theold_textstr2;
                 }
                 catch
                 {
-                    OperaType = 0;// 防止性操作
+                    OperaType = OperaTypeEnum.COperaType_none;// 防止性操作
                     textBlockStr.Str1 = theold_textstr1;
                     textBlockStr.Str2 = theold_textstr2;
                     // Esc or a failed pick drops the placeholder entry added before this
@@ -601,7 +601,7 @@ namespace BeamDe_EB
                     FocusErrs.RemoveAt(FocusErrs.Count - 1);
                 }
             }
-            else if(OperaType == 5)
+            else if(OperaType == OperaTypeEnum.COpenType_quit)
             {
                 // 无操作：避免集中标注或梁段未选中操作时，会有上一次操作时修改颜信息
                 // 操作恢复原始显示状态，包括打开视图
@@ -620,7 +620,7 @@ namespace BeamDe_EB
                     }
                 }
                 trans.Commit();
-                OperaType = 0;
+                OperaType = OperaTypeEnum.COperaType_none;
             }
         }
     }

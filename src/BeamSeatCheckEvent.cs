@@ -99,49 +99,49 @@ namespace BeamDe_EB
         {
             UIDocument uIDoc = app.ActiveUIDocument;
 
-            if (OperaType == 1) {
+            if (OperaType == BeamSeatCheckOperaType.check) {
                 BeamFunc.ChangeView(doc, uIDoc, beam_001002, SelectedIndex);
                 // Reset before returning so the next raise of the event does not repeat this
                 // action.
-                OperaType = 0;
+                OperaType = BeamSeatCheckOperaType.none;
                 return;
             }
 
-            if (OperaType == 2)
+            if (OperaType == BeamSeatCheckOperaType.showSeats)
             {
                 try
                 {
                     BeamFunc.ShowBeamSpan(commandData, doc, beam_001002, SelectedIndex, familySym_lev1, familySym_lev2, IfShow);
-                    OperaType = 0;
+                    OperaType = BeamSeatCheckOperaType.none;
                     return;
                 }
                 catch
                 {
-                    OperaType = 0;
+                    OperaType = BeamSeatCheckOperaType.none;
                     return;
                 }
             }
 
-            if (OperaType == 3)
+            if (OperaType == BeamSeatCheckOperaType.copyLeft)
             {
                 try
                 {
                     // A null second argument is passed as it stands. What it selects is decided
                     // inside ClearBeamSpanSeat.
                     BeamFunc.ClearBeamSpanSeat(doc,null);
-                    OperaType = 0;
+                    OperaType = BeamSeatCheckOperaType.none;
                     return;
                 }
                 catch
                 {
-                    OperaType = 0;
+                    OperaType = BeamSeatCheckOperaType.none;
                     return;
                 }
             }
 
 
             //梁段合并
-            if (OperaType == 4)      
+            if (OperaType == BeamSeatCheckOperaType.copyRight)      
             {
                 textBlockStr.Str1 = "当前操作:【梁段合并】Esc退出";
                 bool breaker = true;
@@ -177,11 +177,11 @@ namespace BeamDe_EB
 
 
                         //第一段梁段的梁段类型集合，N+2行
-                        string filled_1 = ele.get_Parameter(BuiltInParameter.RBS_BEAM_TYPE_COMMENTS).AsString();
+                        string typeMark = ele.get_Parameter(BuiltInParameter.RBS_BEAM_TYPE_COMMENTS).AsString();
                         // The type comments hold ids of the span's annotation elements. The
                         // literal "null" marks an empty slot, and such slots are skipped when
                         // deleting.
-                        string[] idArr_1 = filled_1.Split(new char[] { ',' },StringSplitOptions.RemoveEmptyEntries);
+                        string[] idArr_1 = typeMark.Split(new char[] { ',' },StringSplitOptions.RemoveEmptyEntries);
 
 
                         //第二段梁段的梁段几何数据，N+2行
@@ -190,8 +190,8 @@ namespace BeamDe_EB
 
 
                         //第二段梁段的梁段类型集合，N+2行
-                        string filled_2 = ele2.get_Parameter(BuiltInParameter.RBS_BEAM_TYPE_COMMENTS).AsString();
-                        string[] idArr2_1 = filled_2.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                        string typeMark2 = ele2.get_Parameter(BuiltInParameter.RBS_BEAM_TYPE_COMMENTS).AsString();
+                        string[] idArr2_1 = typeMark2.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 
 
 
@@ -464,7 +464,7 @@ namespace BeamDe_EB
                         // Reached on Esc or on any failure inside the pass. It stops the loop and
                         // returns the prompts to idle. A failure after a transaction was committed
                         // leaves that transaction's changes in place.
-                        OperaType = 0;
+                        OperaType = BeamSeatCheckOperaType.none;
                         breaker = false;
                         textBlockStr.Str1 = "等待用户选择需要进行的操作......";
                     textBlockStr.Str2 = "";
@@ -472,7 +472,7 @@ namespace BeamDe_EB
                 }
             }
 
-            if (OperaType == 5)     //梁段断开
+            if (OperaType == BeamSeatCheckOperaType.copyBoth)     //梁段断开
             {
                 textBlockStr.Str1 = "当前操作:【梁段断开】Esc退出";
                 // Each pass splits one span at one picked point into an existing part (ids) and a
@@ -800,7 +800,7 @@ namespace BeamDe_EB
                     }
                     catch
                     {
-                        OperaType = 0;
+                        OperaType = BeamSeatCheckOperaType.none;
                         breaker = false;
                         textBlockStr.Str1 = "等待用户选择需要进行的操作......";
                         textBlockStr.Str2 = "";
@@ -808,7 +808,7 @@ namespace BeamDe_EB
                 }
             }
 
-            if (OperaType == 6)  //整体升降
+            if (OperaType == BeamSeatCheckOperaType.allLevelOff)  //整体升降
             {
                 textBlockStr.Str1 = "当前操作:【整体升降】Esc退出";
                 //载入族标高
@@ -939,7 +939,7 @@ namespace BeamDe_EB
                     }
                     catch
                     {
-                        OperaType = 0;
+                        OperaType = BeamSeatCheckOperaType.none;
                         breaker = false;
                         textBlockStr.Str1 = "等待用户选择需要进行的操作......";
                         textBlockStr.Str2 = "";
@@ -949,7 +949,7 @@ namespace BeamDe_EB
                 
             }
 
-            if (OperaType == 7)  //局部升降
+            if (OperaType == BeamSeatCheckOperaType.levelOff)  //局部升降
             {
                 textBlockStr.Str1 = "当前操作:【局部升降】Esc退出";
                 //载入族标高
@@ -1090,7 +1090,7 @@ namespace BeamDe_EB
                     }
                     catch
                     {
-                        OperaType = 0;
+                        OperaType = BeamSeatCheckOperaType.none;
                         breaker = false;
                         textBlockStr.Str1 = "等待用户选择需要进行的操作......";
                         textBlockStr.Str2 = "";
@@ -1100,7 +1100,7 @@ namespace BeamDe_EB
 
             // Each pass takes a rectangle selection and switches every picked span diagram to the
             // "off" type.
-            if (OperaType == 8)  //配筋关闭
+            if (OperaType == BeamSeatCheckOperaType.copySeat)  //配筋关闭
             {
                 FamilySymbol sym = null;
                 using (Transaction transWindow = new Transaction(doc, "梁段关闭"))
@@ -1276,7 +1276,7 @@ namespace BeamDe_EB
                     }
                     catch
                     {
-                        OperaType = 0;
+                        OperaType = BeamSeatCheckOperaType.none;
                         breaker = false;
                         textBlockStr.Str1 = "等待用户选择需要进行的操作......";
                         textBlockStr.Str2 = "";
@@ -1286,7 +1286,7 @@ namespace BeamDe_EB
 
             // One branch serves types 9–15. The type name and the code written to the members come
             // from OperaType.
-            if (OperaType >= 9 && OperaType <= 15)        //更改梁段类型
+            if (OperaType >= BeamSeatCheckOperaType.uniteSeat && OperaType <= BeamSeatCheckOperaType.changeSeat_x_2_x)        //更改梁段类型
             {
                 textBlockStr.Str1 = "当前操作:【类型指定】Esc退出";
                 // Cache indexed directly by OperaType (9–15 fit in 20 slots). Each type is loaded
@@ -1299,39 +1299,39 @@ namespace BeamDe_EB
                     {
                         string typeName = null;
                         string typeAttr = null;
-                        if (OperaType == 9)
+                        if (OperaType == BeamSeatCheckOperaType.uniteSeat)
                         {
                             typeName = "【框架梁】";
                             // This code is written to "梁段类型_BIMI" on every member. Operation 16
                             // reads it back to choose the display type.
                             typeAttr = "KL";
                         }
-                        else if (OperaType == 10)
+                        else if (OperaType == BeamSeatCheckOperaType.changeSeat_0)
                         {
                             typeName = "【屋框梁】";
                             typeAttr = "WKL";
                         }
-                        else if (OperaType == 11)
+                        else if (OperaType == BeamSeatCheckOperaType.changeSeat_1)
                         {
                             typeName = "【框支梁】";
                             typeAttr = "KZL";
                         }
-                        else if (OperaType == 12)
+                        else if (OperaType == BeamSeatCheckOperaType.changeSeat_2)
                         {
                             typeName = "【连梁】";
                             typeAttr = "LL";
                         }
-                        else if (OperaType == 13)
+                        else if (OperaType == BeamSeatCheckOperaType.changeSeat_1_0)
                         {
                             typeName = "【次梁】";
                             typeAttr = "L";
                         }
-                        else if (OperaType == 14)
+                        else if (OperaType == BeamSeatCheckOperaType.changeSeat_x_x_1)
                         {
                             typeName = "【悬挑梁】";
                             typeAttr = "XL";
                         }
-                        else if (OperaType == 15)
+                        else if (OperaType == BeamSeatCheckOperaType.changeSeat_x_2_x)
                         {
                             typeName = "【框连梁】";
                             typeAttr = "LLK";
@@ -1350,31 +1350,31 @@ namespace BeamDe_EB
                         using (Transaction transWindow = new Transaction(doc, "载入族"))
                         {
                             transWindow.Start();
-                            if (OperaType == 9 && syms[OperaType] == null)
+                            if (OperaType == BeamSeatCheckOperaType.uniteSeat && syms[OperaType] == null)
                             {
                                 syms[OperaType] = Function.LoadFamilySym(doc, softPath + "\\Familys_Rev\\梁配筋模块", "简洁显示_框架梁", "简洁显示_框架梁");
                             }
-                            else if (OperaType == 10 && syms[OperaType] == null)
+                            else if (OperaType == BeamSeatCheckOperaType.changeSeat_0 && syms[OperaType] == null)
                             {
                                 syms[OperaType] = Function.LoadFamilySym(doc, softPath + "\\Familys_Rev\\梁配筋模块", "简洁显示_屋框梁", "简洁显示_屋框梁");
                             }
-                            else if (OperaType == 11 && syms[OperaType] == null)
+                            else if (OperaType == BeamSeatCheckOperaType.changeSeat_1 && syms[OperaType] == null)
                             {
                                 syms[OperaType] = Function.LoadFamilySym(doc, softPath + "\\Familys_Rev\\梁配筋模块", "简洁显示_框支梁", "简洁显示_框支梁");
                             }
-                            else if (OperaType == 12 && syms[OperaType] == null)
+                            else if (OperaType == BeamSeatCheckOperaType.changeSeat_2 && syms[OperaType] == null)
                             {
                                 syms[OperaType] = Function.LoadFamilySym(doc, softPath + "\\Familys_Rev\\梁配筋模块", "简洁显示_连梁", "简洁显示_连梁");
                             }
-                            else if (OperaType == 13 && syms[OperaType] == null)
+                            else if (OperaType == BeamSeatCheckOperaType.changeSeat_1_0 && syms[OperaType] == null)
                             {
                                 syms[OperaType] = Function.LoadFamilySym(doc, softPath + "\\Familys_Rev\\梁配筋模块", "简洁显示_次梁", "简洁显示_次梁");
                             }
-                            else if (OperaType == 14 && syms[OperaType] == null)
+                            else if (OperaType == BeamSeatCheckOperaType.changeSeat_x_x_1 && syms[OperaType] == null)
                             {
                                 syms[OperaType] = Function.LoadFamilySym(doc, softPath + "\\Familys_Rev\\梁配筋模块", "简洁显示_悬挑梁", "简洁显示_悬挑梁");
                             }
-                            else if (OperaType == 15 && syms[OperaType] == null)
+                            else if (OperaType == BeamSeatCheckOperaType.changeSeat_x_2_x && syms[OperaType] == null)
                             {
                                 syms[OperaType] = Function.LoadFamilySym(doc, softPath + "\\Familys_Rev\\梁配筋模块", "简洁显示_框连梁", "简洁显示_框连梁");
                             }
@@ -1512,7 +1512,7 @@ namespace BeamDe_EB
                     }
                     catch
                     {
-                        OperaType = 0;
+                        OperaType = BeamSeatCheckOperaType.none;
                         breaker = false;
                         textBlockStr.Str1 = "等待用户选择需要进行的操作......";
                         textBlockStr.Str2 = "";
@@ -1520,7 +1520,7 @@ namespace BeamDe_EB
                 }
             }
 
-            if(OperaType==16)       //配筋开启
+            if(OperaType==BeamSeatCheckOperaType.changeSeat_22)       //配筋开启
             {
                 // Slots 0–6 follow the type codes tested below. A span with no code keeps its
                 // current type.
@@ -1732,7 +1732,7 @@ namespace BeamDe_EB
                     }
                     catch
                     {
-                        OperaType = 0;
+                        OperaType = BeamSeatCheckOperaType.none;
                         breaker = false;
                         textBlockStr.Str1 = "等待用户选择需要进行的操作......";
                         textBlockStr.Str2 = "";
