@@ -29,720 +29,720 @@ namespace BeamDe_EB
                 {
                     // The row index and the width column are kept as they are, so a cell only
                     // moves between tables, never to another position.
-                    string mA1606 = userTable.beamUpStr1[i].BeamW_150;
+                    string str1_150 = userTable.beamUpStr1[i].BeamW_150;
                     // Empty cells and the "!!!!!" marker are skipped, so the matching cell in
                     // every per-diameter table keeps its old content. Only filled cells overwrite
                     // anything.
-                    if (mA1606 != "" && mA1606 != "!!!!!")
+                    if (str1_150 != "" && str1_150 != "!!!!!")
                     {
                         // The diameter decides the single target table. A value whose diameter is
                         // not 14, 16, 18, 20, 22 or 25 matches no branch and is dropped without
                         // notice.
-                        int dia = MyFunction.Function.StringToDia(mA1606, "d");
+                        int dia = MyFunction.Function.StringToDia(str1_150, "d");
                         // Only the table for this diameter is written. For example, a 20 mm value
                         // lands in beamUpStr1_20 at row i, and the cells at row i in the _14, _16,
                         // _18, _22 and _25 tables are not cleared.
                         if (dia == 14)
-                            userTable.beamUpStr1_14[i].BeamW_150 = mA1606;
+                            userTable.beamUpStr1_14[i].BeamW_150 = str1_150;
                         else if (dia == 16)
-                            userTable.beamUpStr1_16[i].BeamW_150 = mA1606;
+                            userTable.beamUpStr1_16[i].BeamW_150 = str1_150;
                         else if (dia == 18)
-                            userTable.beamUpStr1_18[i].BeamW_150 = mA1606;
+                            userTable.beamUpStr1_18[i].BeamW_150 = str1_150;
                         else if (dia == 20)
-                            userTable.beamUpStr1_20[i].BeamW_150 = mA1606;
+                            userTable.beamUpStr1_20[i].BeamW_150 = str1_150;
                         else if (dia == 22)
-                            userTable.beamUpStr1_22[i].BeamW_150 = mA1606;
+                            userTable.beamUpStr1_22[i].BeamW_150 = str1_150;
                         else if (dia == 25)
-                            userTable.beamUpStr1_25[i].BeamW_150 = mA1606;
+                            userTable.beamUpStr1_25[i].BeamW_150 = str1_150;
                     }
 
                     // Same skip rule and routing as BeamW_150, applied to the 180 column.
-                    string mA1607 = userTable.beamUpStr1[i].BeamW_180;
-                    if (mA1607 != "" && mA1607 != "!!!!!")
+                    string str1_180 = userTable.beamUpStr1[i].BeamW_180;
+                    if (str1_180 != "" && str1_180 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1607, "d");
+                        int dia = MyFunction.Function.StringToDia(str1_180, "d");
                         if (dia == 14)
-                            userTable.beamUpStr1_14[i].BeamW_180 = mA1607;
+                            userTable.beamUpStr1_14[i].BeamW_180 = str1_180;
                         else if (dia == 16)
-                            userTable.beamUpStr1_16[i].BeamW_180 = mA1607;
+                            userTable.beamUpStr1_16[i].BeamW_180 = str1_180;
                         else if (dia == 18)
-                            userTable.beamUpStr1_18[i].BeamW_180 = mA1607;
+                            userTable.beamUpStr1_18[i].BeamW_180 = str1_180;
                         else if (dia == 20)
-                            userTable.beamUpStr1_20[i].BeamW_180 = mA1607;
+                            userTable.beamUpStr1_20[i].BeamW_180 = str1_180;
                         else if (dia == 22)
-                            userTable.beamUpStr1_22[i].BeamW_180 = mA1607;
+                            userTable.beamUpStr1_22[i].BeamW_180 = str1_180;
                         else if (dia == 25)
-                            userTable.beamUpStr1_25[i].BeamW_180 = mA1607;
+                            userTable.beamUpStr1_25[i].BeamW_180 = str1_180;
                     }
 
-                    string mA1608 = userTable.beamUpStr1[i].BeamW_200;
-                    if (mA1608 != "" && mA1608 != "!!!!!")
+                    string str1_200 = userTable.beamUpStr1[i].BeamW_200;
+                    if (str1_200 != "" && str1_200 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1608, "d");
+                        int dia = MyFunction.Function.StringToDia(str1_200, "d");
                         if (dia == 14)
-                            userTable.beamUpStr1_14[i].BeamW_200 = mA1608;
+                            userTable.beamUpStr1_14[i].BeamW_200 = str1_200;
                         else if (dia == 16)
-                            userTable.beamUpStr1_16[i].BeamW_200 = mA1608;
+                            userTable.beamUpStr1_16[i].BeamW_200 = str1_200;
                         else if (dia == 18)
-                            userTable.beamUpStr1_18[i].BeamW_200 = mA1608;
+                            userTable.beamUpStr1_18[i].BeamW_200 = str1_200;
                         else if (dia == 20)
-                            userTable.beamUpStr1_20[i].BeamW_200 = mA1608;
+                            userTable.beamUpStr1_20[i].BeamW_200 = str1_200;
                         else if (dia == 22)
-                            userTable.beamUpStr1_22[i].BeamW_200 = mA1608;
+                            userTable.beamUpStr1_22[i].BeamW_200 = str1_200;
                         else if (dia == 25)
-                            userTable.beamUpStr1_25[i].BeamW_200 = mA1608;
+                            userTable.beamUpStr1_25[i].BeamW_200 = str1_200;
                     }
 
-                    string mA1609 = userTable.beamUpStr1[i].BeamW_250;
-                    if (mA1609 != "" && mA1609 != "!!!!!")
+                    string str1_250 = userTable.beamUpStr1[i].BeamW_250;
+                    if (str1_250 != "" && str1_250 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1609, "d");
+                        int dia = MyFunction.Function.StringToDia(str1_250, "d");
                         if (dia == 14)
-                            userTable.beamUpStr1_14[i].BeamW_250 = mA1609;
+                            userTable.beamUpStr1_14[i].BeamW_250 = str1_250;
                         else if (dia == 16)
-                            userTable.beamUpStr1_16[i].BeamW_250 = mA1609;
+                            userTable.beamUpStr1_16[i].BeamW_250 = str1_250;
                         else if (dia == 18)
-                            userTable.beamUpStr1_18[i].BeamW_250 = mA1609;
+                            userTable.beamUpStr1_18[i].BeamW_250 = str1_250;
                         else if (dia == 20)
-                            userTable.beamUpStr1_20[i].BeamW_250 = mA1609;
+                            userTable.beamUpStr1_20[i].BeamW_250 = str1_250;
                         else if (dia == 22)
-                            userTable.beamUpStr1_22[i].BeamW_250 = mA1609;
+                            userTable.beamUpStr1_22[i].BeamW_250 = str1_250;
                         else if (dia == 25)
-                            userTable.beamUpStr1_25[i].BeamW_250 = mA1609;
+                            userTable.beamUpStr1_25[i].BeamW_250 = str1_250;
                     }
 
-                    string mA1610 = userTable.beamUpStr1[i].BeamW_300;
-                    if (mA1610 != "" && mA1610 != "!!!!!")
+                    string str1_300 = userTable.beamUpStr1[i].BeamW_300;
+                    if (str1_300 != "" && str1_300 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1610, "d");
+                        int dia = MyFunction.Function.StringToDia(str1_300, "d");
                         if (dia == 14)
-                            userTable.beamUpStr1_14[i].BeamW_300 = mA1610;
+                            userTable.beamUpStr1_14[i].BeamW_300 = str1_300;
                         else if (dia == 16)
-                            userTable.beamUpStr1_16[i].BeamW_300 = mA1610;
+                            userTable.beamUpStr1_16[i].BeamW_300 = str1_300;
                         else if (dia == 18)
-                            userTable.beamUpStr1_18[i].BeamW_300 = mA1610;
+                            userTable.beamUpStr1_18[i].BeamW_300 = str1_300;
                         else if (dia == 20)
-                            userTable.beamUpStr1_20[i].BeamW_300 = mA1610;
+                            userTable.beamUpStr1_20[i].BeamW_300 = str1_300;
                         else if (dia == 22)
-                            userTable.beamUpStr1_22[i].BeamW_300 = mA1610;
+                            userTable.beamUpStr1_22[i].BeamW_300 = str1_300;
                         else if (dia == 25)
-                            userTable.beamUpStr1_25[i].BeamW_300 = mA1610;
+                            userTable.beamUpStr1_25[i].BeamW_300 = str1_300;
                     }
 
-                    string mA1611 = userTable.beamUpStr1[i].BeamW_350;
-                    if (mA1611 != "" && mA1611 != "!!!!!")
+                    string str1_350 = userTable.beamUpStr1[i].BeamW_350;
+                    if (str1_350 != "" && str1_350 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1611, "d");
+                        int dia = MyFunction.Function.StringToDia(str1_350, "d");
                         if (dia == 14)
-                            userTable.beamUpStr1_14[i].BeamW_350 = mA1611;
+                            userTable.beamUpStr1_14[i].BeamW_350 = str1_350;
                         else if (dia == 16)
-                            userTable.beamUpStr1_16[i].BeamW_350 = mA1611;
+                            userTable.beamUpStr1_16[i].BeamW_350 = str1_350;
                         else if (dia == 18)
-                            userTable.beamUpStr1_18[i].BeamW_350 = mA1611;
+                            userTable.beamUpStr1_18[i].BeamW_350 = str1_350;
                         else if (dia == 20)
-                            userTable.beamUpStr1_20[i].BeamW_350 = mA1611;
+                            userTable.beamUpStr1_20[i].BeamW_350 = str1_350;
                         else if (dia == 22)
-                            userTable.beamUpStr1_22[i].BeamW_350 = mA1611;
+                            userTable.beamUpStr1_22[i].BeamW_350 = str1_350;
                         else if (dia == 25)
-                            userTable.beamUpStr1_25[i].BeamW_350 = mA1611;
+                            userTable.beamUpStr1_25[i].BeamW_350 = str1_350;
                     }
 
-                    string mA1612 = userTable.beamUpStr1[i].BeamW_400;
-                    if (mA1612 != "" && mA1612 != "!!!!!")
+                    string str1_400 = userTable.beamUpStr1[i].BeamW_400;
+                    if (str1_400 != "" && str1_400 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1612, "d");
+                        int dia = MyFunction.Function.StringToDia(str1_400, "d");
                         if (dia == 14)
-                            userTable.beamUpStr1_14[i].BeamW_400 = mA1612;
+                            userTable.beamUpStr1_14[i].BeamW_400 = str1_400;
                         else if (dia == 16)
-                            userTable.beamUpStr1_16[i].BeamW_400 = mA1612;
+                            userTable.beamUpStr1_16[i].BeamW_400 = str1_400;
                         else if (dia == 18)
-                            userTable.beamUpStr1_18[i].BeamW_400 = mA1612;
+                            userTable.beamUpStr1_18[i].BeamW_400 = str1_400;
                         else if (dia == 20)
-                            userTable.beamUpStr1_20[i].BeamW_400 = mA1612;
+                            userTable.beamUpStr1_20[i].BeamW_400 = str1_400;
                         else if (dia == 22)
-                            userTable.beamUpStr1_22[i].BeamW_400 = mA1612;
+                            userTable.beamUpStr1_22[i].BeamW_400 = str1_400;
                         else if (dia == 25)
-                            userTable.beamUpStr1_25[i].BeamW_400 = mA1612;
+                            userTable.beamUpStr1_25[i].BeamW_400 = str1_400;
                     }
 
-                    string mA1613 = userTable.beamUpStr1[i].BeamW_450;
-                    if (mA1613 != "" && mA1613 != "!!!!!")
+                    string str1_450 = userTable.beamUpStr1[i].BeamW_450;
+                    if (str1_450 != "" && str1_450 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1613, "d");
+                        int dia = MyFunction.Function.StringToDia(str1_450, "d");
                         if (dia == 14)
-                            userTable.beamUpStr1_14[i].BeamW_450 = mA1613;
+                            userTable.beamUpStr1_14[i].BeamW_450 = str1_450;
                         else if (dia == 16)
-                            userTable.beamUpStr1_16[i].BeamW_450 = mA1613;
+                            userTable.beamUpStr1_16[i].BeamW_450 = str1_450;
                         else if (dia == 18)
-                            userTable.beamUpStr1_18[i].BeamW_450 = mA1613;
+                            userTable.beamUpStr1_18[i].BeamW_450 = str1_450;
                         else if (dia == 20)
-                            userTable.beamUpStr1_20[i].BeamW_450 = mA1613;
+                            userTable.beamUpStr1_20[i].BeamW_450 = str1_450;
                         else if (dia == 22)
-                            userTable.beamUpStr1_22[i].BeamW_450 = mA1613;
+                            userTable.beamUpStr1_22[i].BeamW_450 = str1_450;
                         else if (dia == 25)
-                            userTable.beamUpStr1_25[i].BeamW_450 = mA1613;
+                            userTable.beamUpStr1_25[i].BeamW_450 = str1_450;
                     }
 
-                    string mA1614 = userTable.beamUpStr1[i].BeamW_500;
-                    if (mA1614 != "" && mA1614 != "!!!!!")
+                    string str1_500 = userTable.beamUpStr1[i].BeamW_500;
+                    if (str1_500 != "" && str1_500 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1614, "d");
+                        int dia = MyFunction.Function.StringToDia(str1_500, "d");
                         if (dia == 14)
-                            userTable.beamUpStr1_14[i].BeamW_500 = mA1614;
+                            userTable.beamUpStr1_14[i].BeamW_500 = str1_500;
                         else if (dia == 16)
-                            userTable.beamUpStr1_16[i].BeamW_500 = mA1614;
+                            userTable.beamUpStr1_16[i].BeamW_500 = str1_500;
                         else if (dia == 18)
-                            userTable.beamUpStr1_18[i].BeamW_500 = mA1614;
+                            userTable.beamUpStr1_18[i].BeamW_500 = str1_500;
                         else if (dia == 20)
-                            userTable.beamUpStr1_20[i].BeamW_500 = mA1614;
+                            userTable.beamUpStr1_20[i].BeamW_500 = str1_500;
                         else if (dia == 22)
-                            userTable.beamUpStr1_22[i].BeamW_500 = mA1614;
+                            userTable.beamUpStr1_22[i].BeamW_500 = str1_500;
                         else if (dia == 25)
-                            userTable.beamUpStr1_25[i].BeamW_500 = mA1614;
+                            userTable.beamUpStr1_25[i].BeamW_500 = str1_500;
                     }
 
-                    string mA1615 = userTable.beamUpStr1[i].BeamW_550;
-                    if (mA1615 != "" && mA1615 != "!!!!!")
+                    string str1_550 = userTable.beamUpStr1[i].BeamW_550;
+                    if (str1_550 != "" && str1_550 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1615, "d");
+                        int dia = MyFunction.Function.StringToDia(str1_550, "d");
                         if (dia == 14)
-                            userTable.beamUpStr1_14[i].BeamW_550 = mA1615;
+                            userTable.beamUpStr1_14[i].BeamW_550 = str1_550;
                         else if (dia == 16)
-                            userTable.beamUpStr1_16[i].BeamW_550 = mA1615;
+                            userTable.beamUpStr1_16[i].BeamW_550 = str1_550;
                         else if (dia == 18)
-                            userTable.beamUpStr1_18[i].BeamW_550 = mA1615;
+                            userTable.beamUpStr1_18[i].BeamW_550 = str1_550;
                         else if (dia == 20)
-                            userTable.beamUpStr1_20[i].BeamW_550 = mA1615;
+                            userTable.beamUpStr1_20[i].BeamW_550 = str1_550;
                         else if (dia == 22)
-                            userTable.beamUpStr1_22[i].BeamW_550 = mA1615;
+                            userTable.beamUpStr1_22[i].BeamW_550 = str1_550;
                         else if (dia == 25)
-                            userTable.beamUpStr1_25[i].BeamW_550 = mA1615;
+                            userTable.beamUpStr1_25[i].BeamW_550 = str1_550;
                     }
 
-                    string mA1616 = userTable.beamUpStr1[i].BeamW_600;
-                    if (mA1616 != "" && mA1616 != "!!!!!")
+                    string str1_600 = userTable.beamUpStr1[i].BeamW_600;
+                    if (str1_600 != "" && str1_600 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1616, "d");
+                        int dia = MyFunction.Function.StringToDia(str1_600, "d");
                         if (dia == 14)
-                            userTable.beamUpStr1_14[i].BeamW_600 = mA1616;
+                            userTable.beamUpStr1_14[i].BeamW_600 = str1_600;
                         else if (dia == 16)
-                            userTable.beamUpStr1_16[i].BeamW_600 = mA1616;
+                            userTable.beamUpStr1_16[i].BeamW_600 = str1_600;
                         else if (dia == 18)
-                            userTable.beamUpStr1_18[i].BeamW_600 = mA1616;
+                            userTable.beamUpStr1_18[i].BeamW_600 = str1_600;
                         else if (dia == 20)
-                            userTable.beamUpStr1_20[i].BeamW_600 = mA1616;
+                            userTable.beamUpStr1_20[i].BeamW_600 = str1_600;
                         else if (dia == 22)
-                            userTable.beamUpStr1_22[i].BeamW_600 = mA1616;
+                            userTable.beamUpStr1_22[i].BeamW_600 = str1_600;
                         else if (dia == 25)
-                            userTable.beamUpStr1_25[i].BeamW_600 = mA1616;
+                            userTable.beamUpStr1_25[i].BeamW_600 = str1_600;
                     }
 
-                    string mA1617 = userTable.beamUpStr1[i].BeamW_650;
-                    if (mA1617 != "" && mA1617 != "!!!!!")
+                    string str1_650 = userTable.beamUpStr1[i].BeamW_650;
+                    if (str1_650 != "" && str1_650 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1617, "d");
+                        int dia = MyFunction.Function.StringToDia(str1_650, "d");
                         if (dia == 14)
-                            userTable.beamUpStr1_14[i].BeamW_650 = mA1617;
+                            userTable.beamUpStr1_14[i].BeamW_650 = str1_650;
                         else if (dia == 16)
-                            userTable.beamUpStr1_16[i].BeamW_650 = mA1617;
+                            userTable.beamUpStr1_16[i].BeamW_650 = str1_650;
                         else if (dia == 18)
-                            userTable.beamUpStr1_18[i].BeamW_650 = mA1617;
+                            userTable.beamUpStr1_18[i].BeamW_650 = str1_650;
                         else if (dia == 20)
-                            userTable.beamUpStr1_20[i].BeamW_650 = mA1617;
+                            userTable.beamUpStr1_20[i].BeamW_650 = str1_650;
                         else if (dia == 22)
-                            userTable.beamUpStr1_22[i].BeamW_650 = mA1617;
+                            userTable.beamUpStr1_22[i].BeamW_650 = str1_650;
                         else if (dia == 25)
-                            userTable.beamUpStr1_25[i].BeamW_650 = mA1617;
+                            userTable.beamUpStr1_25[i].BeamW_650 = str1_650;
                     }
 
-                    string mA1618 = userTable.beamUpStr1[i].BeamW_700;
-                    if (mA1618 != "" && mA1618 != "!!!!!")
+                    string str1_700 = userTable.beamUpStr1[i].BeamW_700;
+                    if (str1_700 != "" && str1_700 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1618, "d");
+                        int dia = MyFunction.Function.StringToDia(str1_700, "d");
                         if (dia == 14)
-                            userTable.beamUpStr1_14[i].BeamW_700 = mA1618;
+                            userTable.beamUpStr1_14[i].BeamW_700 = str1_700;
                         else if (dia == 16)
-                            userTable.beamUpStr1_16[i].BeamW_700 = mA1618;
+                            userTable.beamUpStr1_16[i].BeamW_700 = str1_700;
                         else if (dia == 18)
-                            userTable.beamUpStr1_18[i].BeamW_700 = mA1618;
+                            userTable.beamUpStr1_18[i].BeamW_700 = str1_700;
                         else if (dia == 20)
-                            userTable.beamUpStr1_20[i].BeamW_700 = mA1618;
+                            userTable.beamUpStr1_20[i].BeamW_700 = str1_700;
                         else if (dia == 22)
-                            userTable.beamUpStr1_22[i].BeamW_700 = mA1618;
+                            userTable.beamUpStr1_22[i].BeamW_700 = str1_700;
                         else if (dia == 25)
-                            userTable.beamUpStr1_25[i].BeamW_700 = mA1618;
+                            userTable.beamUpStr1_25[i].BeamW_700 = str1_700;
                     }
 
                     // Row 2 follows the same rules, reading beamUpStr2 and writing only the
                     // beamUpStr2_ tables.
-                    string mA1619 = userTable.beamUpStr2[i].BeamW_150;
-                    if (mA1619 != "" && mA1619 != "!!!!!")
+                    string str2_150 = userTable.beamUpStr2[i].BeamW_150;
+                    if (str2_150 != "" && str2_150 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1619, "d");
+                        int dia = MyFunction.Function.StringToDia(str2_150, "d");
                         if (dia == 14)
-                            userTable.beamUpStr2_14[i].BeamW_150 = mA1619;
+                            userTable.beamUpStr2_14[i].BeamW_150 = str2_150;
                         else if (dia == 16)
-                            userTable.beamUpStr2_16[i].BeamW_150 = mA1619;
+                            userTable.beamUpStr2_16[i].BeamW_150 = str2_150;
                         else if (dia == 18)
-                            userTable.beamUpStr2_18[i].BeamW_150 = mA1619;
+                            userTable.beamUpStr2_18[i].BeamW_150 = str2_150;
                         else if (dia == 20)
-                            userTable.beamUpStr2_20[i].BeamW_150 = mA1619;
+                            userTable.beamUpStr2_20[i].BeamW_150 = str2_150;
                         else if (dia == 22)
-                            userTable.beamUpStr2_22[i].BeamW_150 = mA1619;
+                            userTable.beamUpStr2_22[i].BeamW_150 = str2_150;
                         else if (dia == 25)
-                            userTable.beamUpStr2_25[i].BeamW_150 = mA1619;
+                            userTable.beamUpStr2_25[i].BeamW_150 = str2_150;
                     }
 
-                    string mA1620 = userTable.beamUpStr2[i].BeamW_180;
-                    if (mA1620 != "" && mA1620 != "!!!!!")
+                    string str2_180 = userTable.beamUpStr2[i].BeamW_180;
+                    if (str2_180 != "" && str2_180 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1620, "d");
+                        int dia = MyFunction.Function.StringToDia(str2_180, "d");
                         if (dia == 14)
-                            userTable.beamUpStr2_14[i].BeamW_180 = mA1620;
+                            userTable.beamUpStr2_14[i].BeamW_180 = str2_180;
                         else if (dia == 16)
-                            userTable.beamUpStr2_16[i].BeamW_180 = mA1620;
+                            userTable.beamUpStr2_16[i].BeamW_180 = str2_180;
                         else if (dia == 18)
-                            userTable.beamUpStr2_18[i].BeamW_180 = mA1620;
+                            userTable.beamUpStr2_18[i].BeamW_180 = str2_180;
                         else if (dia == 20)
-                            userTable.beamUpStr2_20[i].BeamW_180 = mA1620;
+                            userTable.beamUpStr2_20[i].BeamW_180 = str2_180;
                         else if (dia == 22)
-                            userTable.beamUpStr2_22[i].BeamW_180 = mA1620;
+                            userTable.beamUpStr2_22[i].BeamW_180 = str2_180;
                         else if (dia == 25)
-                            userTable.beamUpStr2_25[i].BeamW_180 = mA1620;
+                            userTable.beamUpStr2_25[i].BeamW_180 = str2_180;
                     }
 
-                    string mA1621 = userTable.beamUpStr2[i].BeamW_200;
-                    if (mA1621 != "" && mA1621 != "!!!!!")
+                    string str2_200 = userTable.beamUpStr2[i].BeamW_200;
+                    if (str2_200 != "" && str2_200 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1621, "d");
+                        int dia = MyFunction.Function.StringToDia(str2_200, "d");
                         if (dia == 14)
-                            userTable.beamUpStr2_14[i].BeamW_200 = mA1621;
+                            userTable.beamUpStr2_14[i].BeamW_200 = str2_200;
                         else if (dia == 16)
-                            userTable.beamUpStr2_16[i].BeamW_200 = mA1621;
+                            userTable.beamUpStr2_16[i].BeamW_200 = str2_200;
                         else if (dia == 18)
-                            userTable.beamUpStr2_18[i].BeamW_200 = mA1621;
+                            userTable.beamUpStr2_18[i].BeamW_200 = str2_200;
                         else if (dia == 20)
-                            userTable.beamUpStr2_20[i].BeamW_200 = mA1621;
+                            userTable.beamUpStr2_20[i].BeamW_200 = str2_200;
                         else if (dia == 22)
-                            userTable.beamUpStr2_22[i].BeamW_200 = mA1621;
+                            userTable.beamUpStr2_22[i].BeamW_200 = str2_200;
                         else if (dia == 25)
-                            userTable.beamUpStr2_25[i].BeamW_200 = mA1621;
+                            userTable.beamUpStr2_25[i].BeamW_200 = str2_200;
                     }
 
-                    string mA1622 = userTable.beamUpStr2[i].BeamW_250;
-                    if (mA1622 != "" && mA1622 != "!!!!!")
+                    string str2_250 = userTable.beamUpStr2[i].BeamW_250;
+                    if (str2_250 != "" && str2_250 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1622, "d");
+                        int dia = MyFunction.Function.StringToDia(str2_250, "d");
                         if (dia == 14)
-                            userTable.beamUpStr2_14[i].BeamW_250 = mA1622;
+                            userTable.beamUpStr2_14[i].BeamW_250 = str2_250;
                         else if (dia == 16)
-                            userTable.beamUpStr2_16[i].BeamW_250 = mA1622;
+                            userTable.beamUpStr2_16[i].BeamW_250 = str2_250;
                         else if (dia == 18)
-                            userTable.beamUpStr2_18[i].BeamW_250 = mA1622;
+                            userTable.beamUpStr2_18[i].BeamW_250 = str2_250;
                         else if (dia == 20)
-                            userTable.beamUpStr2_20[i].BeamW_250 = mA1622;
+                            userTable.beamUpStr2_20[i].BeamW_250 = str2_250;
                         else if (dia == 22)
-                            userTable.beamUpStr2_22[i].BeamW_250 = mA1622;
+                            userTable.beamUpStr2_22[i].BeamW_250 = str2_250;
                         else if (dia == 25)
-                            userTable.beamUpStr2_25[i].BeamW_250 = mA1622;
+                            userTable.beamUpStr2_25[i].BeamW_250 = str2_250;
                     }
 
-                    string mA1623 = userTable.beamUpStr2[i].BeamW_300;
-                    if (mA1623 != "" && mA1623 != "!!!!!")
+                    string str2_300 = userTable.beamUpStr2[i].BeamW_300;
+                    if (str2_300 != "" && str2_300 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1623, "d");
+                        int dia = MyFunction.Function.StringToDia(str2_300, "d");
                         if (dia == 14)
-                            userTable.beamUpStr2_14[i].BeamW_300 = mA1623;
+                            userTable.beamUpStr2_14[i].BeamW_300 = str2_300;
                         else if (dia == 16)
-                            userTable.beamUpStr2_16[i].BeamW_300 = mA1623;
+                            userTable.beamUpStr2_16[i].BeamW_300 = str2_300;
                         else if (dia == 18)
-                            userTable.beamUpStr2_18[i].BeamW_300 = mA1623;
+                            userTable.beamUpStr2_18[i].BeamW_300 = str2_300;
                         else if (dia == 20)
-                            userTable.beamUpStr2_20[i].BeamW_300 = mA1623;
+                            userTable.beamUpStr2_20[i].BeamW_300 = str2_300;
                         else if (dia == 22)
-                            userTable.beamUpStr2_22[i].BeamW_300 = mA1623;
+                            userTable.beamUpStr2_22[i].BeamW_300 = str2_300;
                         else if (dia == 25)
-                            userTable.beamUpStr2_25[i].BeamW_300 = mA1623;
+                            userTable.beamUpStr2_25[i].BeamW_300 = str2_300;
                     }
 
-                    string mA1624 = userTable.beamUpStr2[i].BeamW_350;
-                    if (mA1624 != "" && mA1624 != "!!!!!")
+                    string str2_350 = userTable.beamUpStr2[i].BeamW_350;
+                    if (str2_350 != "" && str2_350 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1624, "d");
+                        int dia = MyFunction.Function.StringToDia(str2_350, "d");
                         if (dia == 14)
-                            userTable.beamUpStr2_14[i].BeamW_350 = mA1624;
+                            userTable.beamUpStr2_14[i].BeamW_350 = str2_350;
                         else if (dia == 16)
-                            userTable.beamUpStr2_16[i].BeamW_350 = mA1624;
+                            userTable.beamUpStr2_16[i].BeamW_350 = str2_350;
                         else if (dia == 18)
-                            userTable.beamUpStr2_18[i].BeamW_350 = mA1624;
+                            userTable.beamUpStr2_18[i].BeamW_350 = str2_350;
                         else if (dia == 20)
-                            userTable.beamUpStr2_20[i].BeamW_350 = mA1624;
+                            userTable.beamUpStr2_20[i].BeamW_350 = str2_350;
                         else if (dia == 22)
-                            userTable.beamUpStr2_22[i].BeamW_350 = mA1624;
+                            userTable.beamUpStr2_22[i].BeamW_350 = str2_350;
                         else if (dia == 25)
-                            userTable.beamUpStr2_25[i].BeamW_350 = mA1624;
+                            userTable.beamUpStr2_25[i].BeamW_350 = str2_350;
                     }
 
-                    string mA1625 = userTable.beamUpStr2[i].BeamW_400;
-                    if (mA1625 != "" && mA1625 != "!!!!!")
+                    string str2_400 = userTable.beamUpStr2[i].BeamW_400;
+                    if (str2_400 != "" && str2_400 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1625, "d");
+                        int dia = MyFunction.Function.StringToDia(str2_400, "d");
                         if (dia == 14)
-                            userTable.beamUpStr2_14[i].BeamW_400 = mA1625;
+                            userTable.beamUpStr2_14[i].BeamW_400 = str2_400;
                         else if (dia == 16)
-                            userTable.beamUpStr2_16[i].BeamW_400 = mA1625;
+                            userTable.beamUpStr2_16[i].BeamW_400 = str2_400;
                         else if (dia == 18)
-                            userTable.beamUpStr2_18[i].BeamW_400 = mA1625;
+                            userTable.beamUpStr2_18[i].BeamW_400 = str2_400;
                         else if (dia == 20)
-                            userTable.beamUpStr2_20[i].BeamW_400 = mA1625;
+                            userTable.beamUpStr2_20[i].BeamW_400 = str2_400;
                         else if (dia == 22)
-                            userTable.beamUpStr2_22[i].BeamW_400 = mA1625;
+                            userTable.beamUpStr2_22[i].BeamW_400 = str2_400;
                         else if (dia == 25)
-                            userTable.beamUpStr2_25[i].BeamW_400 = mA1625;
+                            userTable.beamUpStr2_25[i].BeamW_400 = str2_400;
                     }
 
-                    string mA1626 = userTable.beamUpStr2[i].BeamW_450;
-                    if (mA1626 != "" && mA1626 != "!!!!!")
+                    string str2_450 = userTable.beamUpStr2[i].BeamW_450;
+                    if (str2_450 != "" && str2_450 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1626, "d");
+                        int dia = MyFunction.Function.StringToDia(str2_450, "d");
                         if (dia == 14)
-                            userTable.beamUpStr2_14[i].BeamW_450 = mA1626;
+                            userTable.beamUpStr2_14[i].BeamW_450 = str2_450;
                         else if (dia == 16)
-                            userTable.beamUpStr2_16[i].BeamW_450 = mA1626;
+                            userTable.beamUpStr2_16[i].BeamW_450 = str2_450;
                         else if (dia == 18)
-                            userTable.beamUpStr2_18[i].BeamW_450 = mA1626;
+                            userTable.beamUpStr2_18[i].BeamW_450 = str2_450;
                         else if (dia == 20)
-                            userTable.beamUpStr2_20[i].BeamW_450 = mA1626;
+                            userTable.beamUpStr2_20[i].BeamW_450 = str2_450;
                         else if (dia == 22)
-                            userTable.beamUpStr2_22[i].BeamW_450 = mA1626;
+                            userTable.beamUpStr2_22[i].BeamW_450 = str2_450;
                         else if (dia == 25)
-                            userTable.beamUpStr2_25[i].BeamW_450 = mA1626;
+                            userTable.beamUpStr2_25[i].BeamW_450 = str2_450;
                     }
 
-                    string mA1627 = userTable.beamUpStr2[i].BeamW_500;
-                    if (mA1627 != "" && mA1627 != "!!!!!")
+                    string str2_500 = userTable.beamUpStr2[i].BeamW_500;
+                    if (str2_500 != "" && str2_500 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1627, "d");
+                        int dia = MyFunction.Function.StringToDia(str2_500, "d");
                         if (dia == 14)
-                            userTable.beamUpStr2_14[i].BeamW_500 = mA1627;
+                            userTable.beamUpStr2_14[i].BeamW_500 = str2_500;
                         else if (dia == 16)
-                            userTable.beamUpStr2_16[i].BeamW_500 = mA1627;
+                            userTable.beamUpStr2_16[i].BeamW_500 = str2_500;
                         else if (dia == 18)
-                            userTable.beamUpStr2_18[i].BeamW_500 = mA1627;
+                            userTable.beamUpStr2_18[i].BeamW_500 = str2_500;
                         else if (dia == 20)
-                            userTable.beamUpStr2_20[i].BeamW_500 = mA1627;
+                            userTable.beamUpStr2_20[i].BeamW_500 = str2_500;
                         else if (dia == 22)
-                            userTable.beamUpStr2_22[i].BeamW_500 = mA1627;
+                            userTable.beamUpStr2_22[i].BeamW_500 = str2_500;
                         else if (dia == 25)
-                            userTable.beamUpStr2_25[i].BeamW_500 = mA1627;
+                            userTable.beamUpStr2_25[i].BeamW_500 = str2_500;
                     }
 
-                    string mA1628 = userTable.beamUpStr2[i].BeamW_550;
-                    if (mA1628 != "" && mA1628 != "!!!!!")
+                    string str2_550 = userTable.beamUpStr2[i].BeamW_550;
+                    if (str2_550 != "" && str2_550 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1628, "d");
+                        int dia = MyFunction.Function.StringToDia(str2_550, "d");
                         if (dia == 14)
-                            userTable.beamUpStr2_14[i].BeamW_550 = mA1628;
+                            userTable.beamUpStr2_14[i].BeamW_550 = str2_550;
                         else if (dia == 16)
-                            userTable.beamUpStr2_16[i].BeamW_550 = mA1628;
+                            userTable.beamUpStr2_16[i].BeamW_550 = str2_550;
                         else if (dia == 18)
-                            userTable.beamUpStr2_18[i].BeamW_550 = mA1628;
+                            userTable.beamUpStr2_18[i].BeamW_550 = str2_550;
                         else if (dia == 20)
-                            userTable.beamUpStr2_20[i].BeamW_550 = mA1628;
+                            userTable.beamUpStr2_20[i].BeamW_550 = str2_550;
                         else if (dia == 22)
-                            userTable.beamUpStr2_22[i].BeamW_550 = mA1628;
+                            userTable.beamUpStr2_22[i].BeamW_550 = str2_550;
                         else if (dia == 25)
-                            userTable.beamUpStr2_25[i].BeamW_550 = mA1628;
+                            userTable.beamUpStr2_25[i].BeamW_550 = str2_550;
                     }
 
-                    string mA1629 = userTable.beamUpStr2[i].BeamW_600;
-                    if (mA1629 != "" && mA1629 != "!!!!!")
+                    string str2_600 = userTable.beamUpStr2[i].BeamW_600;
+                    if (str2_600 != "" && str2_600 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1629, "d");
+                        int dia = MyFunction.Function.StringToDia(str2_600, "d");
                         if (dia == 14)
-                            userTable.beamUpStr2_14[i].BeamW_600 = mA1629;
+                            userTable.beamUpStr2_14[i].BeamW_600 = str2_600;
                         else if (dia == 16)
-                            userTable.beamUpStr2_16[i].BeamW_600 = mA1629;
+                            userTable.beamUpStr2_16[i].BeamW_600 = str2_600;
                         else if (dia == 18)
-                            userTable.beamUpStr2_18[i].BeamW_600 = mA1629;
+                            userTable.beamUpStr2_18[i].BeamW_600 = str2_600;
                         else if (dia == 20)
-                            userTable.beamUpStr2_20[i].BeamW_600 = mA1629;
+                            userTable.beamUpStr2_20[i].BeamW_600 = str2_600;
                         else if (dia == 22)
-                            userTable.beamUpStr2_22[i].BeamW_600 = mA1629;
+                            userTable.beamUpStr2_22[i].BeamW_600 = str2_600;
                         else if (dia == 25)
-                            userTable.beamUpStr2_25[i].BeamW_600 = mA1629;
+                            userTable.beamUpStr2_25[i].BeamW_600 = str2_600;
                     }
 
-                    string mA1630 = userTable.beamUpStr2[i].BeamW_650;
-                    if (mA1630 != "" && mA1630 != "!!!!!")
+                    string str2_650 = userTable.beamUpStr2[i].BeamW_650;
+                    if (str2_650 != "" && str2_650 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1630, "d");
+                        int dia = MyFunction.Function.StringToDia(str2_650, "d");
                         if (dia == 14)
-                            userTable.beamUpStr2_14[i].BeamW_650 = mA1630;
+                            userTable.beamUpStr2_14[i].BeamW_650 = str2_650;
                         else if (dia == 16)
-                            userTable.beamUpStr2_16[i].BeamW_650 = mA1630;
+                            userTable.beamUpStr2_16[i].BeamW_650 = str2_650;
                         else if (dia == 18)
-                            userTable.beamUpStr2_18[i].BeamW_650 = mA1630;
+                            userTable.beamUpStr2_18[i].BeamW_650 = str2_650;
                         else if (dia == 20)
-                            userTable.beamUpStr2_20[i].BeamW_650 = mA1630;
+                            userTable.beamUpStr2_20[i].BeamW_650 = str2_650;
                         else if (dia == 22)
-                            userTable.beamUpStr2_22[i].BeamW_650 = mA1630;
+                            userTable.beamUpStr2_22[i].BeamW_650 = str2_650;
                         else if (dia == 25)
-                            userTable.beamUpStr2_25[i].BeamW_650 = mA1630;
+                            userTable.beamUpStr2_25[i].BeamW_650 = str2_650;
                     }
 
-                    string mA1631 = userTable.beamUpStr2[i].BeamW_700;
-                    if (mA1631 != "" && mA1631 != "!!!!!")
+                    string str2_700 = userTable.beamUpStr2[i].BeamW_700;
+                    if (str2_700 != "" && str2_700 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1631, "d");
+                        int dia = MyFunction.Function.StringToDia(str2_700, "d");
                         if (dia == 14)
-                            userTable.beamUpStr2_14[i].BeamW_700 = mA1631;
+                            userTable.beamUpStr2_14[i].BeamW_700 = str2_700;
                         else if (dia == 16)
-                            userTable.beamUpStr2_16[i].BeamW_700 = mA1631;
+                            userTable.beamUpStr2_16[i].BeamW_700 = str2_700;
                         else if (dia == 18)
-                            userTable.beamUpStr2_18[i].BeamW_700 = mA1631;
+                            userTable.beamUpStr2_18[i].BeamW_700 = str2_700;
                         else if (dia == 20)
-                            userTable.beamUpStr2_20[i].BeamW_700 = mA1631;
+                            userTable.beamUpStr2_20[i].BeamW_700 = str2_700;
                         else if (dia == 22)
-                            userTable.beamUpStr2_22[i].BeamW_700 = mA1631;
+                            userTable.beamUpStr2_22[i].BeamW_700 = str2_700;
                         else if (dia == 25)
-                            userTable.beamUpStr2_25[i].BeamW_700 = mA1631;
+                            userTable.beamUpStr2_25[i].BeamW_700 = str2_700;
                     }
 
                     // Row 3 follows the same rules, reading beamUpStr3 and writing only the
                     // beamUpStr3_ tables.
-                    string mA1632 = userTable.beamUpStr3[i].BeamW_150;
-                    if (mA1632 != "" && mA1632 != "!!!!!")
+                    string str3_150 = userTable.beamUpStr3[i].BeamW_150;
+                    if (str3_150 != "" && str3_150 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1632, "d");
+                        int dia = MyFunction.Function.StringToDia(str3_150, "d");
                         if (dia == 14)
-                            userTable.beamUpStr3_14[i].BeamW_150 = mA1632;
+                            userTable.beamUpStr3_14[i].BeamW_150 = str3_150;
                         else if (dia == 16)
-                            userTable.beamUpStr3_16[i].BeamW_150 = mA1632;
+                            userTable.beamUpStr3_16[i].BeamW_150 = str3_150;
                         else if (dia == 18)
-                            userTable.beamUpStr3_18[i].BeamW_150 = mA1632;
+                            userTable.beamUpStr3_18[i].BeamW_150 = str3_150;
                         else if (dia == 20)
-                            userTable.beamUpStr3_20[i].BeamW_150 = mA1632;
+                            userTable.beamUpStr3_20[i].BeamW_150 = str3_150;
                         else if (dia == 22)
-                            userTable.beamUpStr3_22[i].BeamW_150 = mA1632;
+                            userTable.beamUpStr3_22[i].BeamW_150 = str3_150;
                         else if (dia == 25)
-                            userTable.beamUpStr3_25[i].BeamW_150 = mA1632;
+                            userTable.beamUpStr3_25[i].BeamW_150 = str3_150;
                     }
 
-                    string mA1633 = userTable.beamUpStr3[i].BeamW_180;
-                    if (mA1633 != "" && mA1633 != "!!!!!")
+                    string str3_180 = userTable.beamUpStr3[i].BeamW_180;
+                    if (str3_180 != "" && str3_180 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1633, "d");
+                        int dia = MyFunction.Function.StringToDia(str3_180, "d");
                         if (dia == 14)
-                            userTable.beamUpStr3_14[i].BeamW_180 = mA1633;
+                            userTable.beamUpStr3_14[i].BeamW_180 = str3_180;
                         else if (dia == 16)
-                            userTable.beamUpStr3_16[i].BeamW_180 = mA1633;
+                            userTable.beamUpStr3_16[i].BeamW_180 = str3_180;
                         else if (dia == 18)
-                            userTable.beamUpStr3_18[i].BeamW_180 = mA1633;
+                            userTable.beamUpStr3_18[i].BeamW_180 = str3_180;
                         else if (dia == 20)
-                            userTable.beamUpStr3_20[i].BeamW_180 = mA1633;
+                            userTable.beamUpStr3_20[i].BeamW_180 = str3_180;
                         else if (dia == 22)
-                            userTable.beamUpStr3_22[i].BeamW_180 = mA1633;
+                            userTable.beamUpStr3_22[i].BeamW_180 = str3_180;
                         else if (dia == 25)
-                            userTable.beamUpStr3_25[i].BeamW_180 = mA1633;
+                            userTable.beamUpStr3_25[i].BeamW_180 = str3_180;
                     }
 
-                    string mA1634 = userTable.beamUpStr3[i].BeamW_200;
-                    if (mA1634 != "" && mA1634 != "!!!!!")
+                    string str3_200 = userTable.beamUpStr3[i].BeamW_200;
+                    if (str3_200 != "" && str3_200 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1634, "d");
+                        int dia = MyFunction.Function.StringToDia(str3_200, "d");
                         if (dia == 14)
-                            userTable.beamUpStr3_14[i].BeamW_200 = mA1634;
+                            userTable.beamUpStr3_14[i].BeamW_200 = str3_200;
                         else if (dia == 16)
-                            userTable.beamUpStr3_16[i].BeamW_200 = mA1634;
+                            userTable.beamUpStr3_16[i].BeamW_200 = str3_200;
                         else if (dia == 18)
-                            userTable.beamUpStr3_18[i].BeamW_200 = mA1634;
+                            userTable.beamUpStr3_18[i].BeamW_200 = str3_200;
                         else if (dia == 20)
-                            userTable.beamUpStr3_20[i].BeamW_200 = mA1634;
+                            userTable.beamUpStr3_20[i].BeamW_200 = str3_200;
                         else if (dia == 22)
-                            userTable.beamUpStr3_22[i].BeamW_200 = mA1634;
+                            userTable.beamUpStr3_22[i].BeamW_200 = str3_200;
                         else if (dia == 25)
-                            userTable.beamUpStr3_25[i].BeamW_200 = mA1634;
+                            userTable.beamUpStr3_25[i].BeamW_200 = str3_200;
                     }
 
-                    string mA1635 = userTable.beamUpStr3[i].BeamW_250;
-                    if (mA1635 != "" && mA1635 != "!!!!!")
+                    string str3_250 = userTable.beamUpStr3[i].BeamW_250;
+                    if (str3_250 != "" && str3_250 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1635, "d");
+                        int dia = MyFunction.Function.StringToDia(str3_250, "d");
                         if (dia == 14)
-                            userTable.beamUpStr3_14[i].BeamW_250 = mA1635;
+                            userTable.beamUpStr3_14[i].BeamW_250 = str3_250;
                         else if (dia == 16)
-                            userTable.beamUpStr3_16[i].BeamW_250 = mA1635;
+                            userTable.beamUpStr3_16[i].BeamW_250 = str3_250;
                         else if (dia == 18)
-                            userTable.beamUpStr3_18[i].BeamW_250 = mA1635;
+                            userTable.beamUpStr3_18[i].BeamW_250 = str3_250;
                         else if (dia == 20)
-                            userTable.beamUpStr3_20[i].BeamW_250 = mA1635;
+                            userTable.beamUpStr3_20[i].BeamW_250 = str3_250;
                         else if (dia == 22)
-                            userTable.beamUpStr3_22[i].BeamW_250 = mA1635;
+                            userTable.beamUpStr3_22[i].BeamW_250 = str3_250;
                         else if (dia == 25)
-                            userTable.beamUpStr3_25[i].BeamW_250 = mA1635;
+                            userTable.beamUpStr3_25[i].BeamW_250 = str3_250;
                     }
 
-                    string mA1636 = userTable.beamUpStr3[i].BeamW_300;
-                    if (mA1636 != "" && mA1636 != "!!!!!")
+                    string str3_300 = userTable.beamUpStr3[i].BeamW_300;
+                    if (str3_300 != "" && str3_300 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1636, "d");
+                        int dia = MyFunction.Function.StringToDia(str3_300, "d");
                         if (dia == 14)
-                            userTable.beamUpStr3_14[i].BeamW_300 = mA1636;
+                            userTable.beamUpStr3_14[i].BeamW_300 = str3_300;
                         else if (dia == 16)
-                            userTable.beamUpStr3_16[i].BeamW_300 = mA1636;
+                            userTable.beamUpStr3_16[i].BeamW_300 = str3_300;
                         else if (dia == 18)
-                            userTable.beamUpStr3_18[i].BeamW_300 = mA1636;
+                            userTable.beamUpStr3_18[i].BeamW_300 = str3_300;
                         else if (dia == 20)
-                            userTable.beamUpStr3_20[i].BeamW_300 = mA1636;
+                            userTable.beamUpStr3_20[i].BeamW_300 = str3_300;
                         else if (dia == 22)
-                            userTable.beamUpStr3_22[i].BeamW_300 = mA1636;
+                            userTable.beamUpStr3_22[i].BeamW_300 = str3_300;
                         else if (dia == 25)
-                            userTable.beamUpStr3_25[i].BeamW_300 = mA1636;
+                            userTable.beamUpStr3_25[i].BeamW_300 = str3_300;
                     }
 
-                    string mA1637 = userTable.beamUpStr3[i].BeamW_350;
-                    if (mA1637 != "" && mA1637 != "!!!!!")
+                    string str3_350 = userTable.beamUpStr3[i].BeamW_350;
+                    if (str3_350 != "" && str3_350 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1637, "d");
+                        int dia = MyFunction.Function.StringToDia(str3_350, "d");
                         if (dia == 14)
-                            userTable.beamUpStr3_14[i].BeamW_350 = mA1637;
+                            userTable.beamUpStr3_14[i].BeamW_350 = str3_350;
                         else if (dia == 16)
-                            userTable.beamUpStr3_16[i].BeamW_350 = mA1637;
+                            userTable.beamUpStr3_16[i].BeamW_350 = str3_350;
                         else if (dia == 18)
-                            userTable.beamUpStr3_18[i].BeamW_350 = mA1637;
+                            userTable.beamUpStr3_18[i].BeamW_350 = str3_350;
                         else if (dia == 20)
-                            userTable.beamUpStr3_20[i].BeamW_350 = mA1637;
+                            userTable.beamUpStr3_20[i].BeamW_350 = str3_350;
                         else if (dia == 22)
-                            userTable.beamUpStr3_22[i].BeamW_350 = mA1637;
+                            userTable.beamUpStr3_22[i].BeamW_350 = str3_350;
                         else if (dia == 25)
-                            userTable.beamUpStr3_25[i].BeamW_350 = mA1637;
+                            userTable.beamUpStr3_25[i].BeamW_350 = str3_350;
                     }
 
-                    string mA1638 = userTable.beamUpStr3[i].BeamW_400;
-                    if (mA1638 != "" && mA1638 != "!!!!!")
+                    string str3_400 = userTable.beamUpStr3[i].BeamW_400;
+                    if (str3_400 != "" && str3_400 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1638, "d");
+                        int dia = MyFunction.Function.StringToDia(str3_400, "d");
                         if (dia == 14)
-                            userTable.beamUpStr3_14[i].BeamW_400 = mA1638;
+                            userTable.beamUpStr3_14[i].BeamW_400 = str3_400;
                         else if (dia == 16)
-                            userTable.beamUpStr3_16[i].BeamW_400 = mA1638;
+                            userTable.beamUpStr3_16[i].BeamW_400 = str3_400;
                         else if (dia == 18)
-                            userTable.beamUpStr3_18[i].BeamW_400 = mA1638;
+                            userTable.beamUpStr3_18[i].BeamW_400 = str3_400;
                         else if (dia == 20)
-                            userTable.beamUpStr3_20[i].BeamW_400 = mA1638;
+                            userTable.beamUpStr3_20[i].BeamW_400 = str3_400;
                         else if (dia == 22)
-                            userTable.beamUpStr3_22[i].BeamW_400 = mA1638;
+                            userTable.beamUpStr3_22[i].BeamW_400 = str3_400;
                         else if (dia == 25)
-                            userTable.beamUpStr3_25[i].BeamW_400 = mA1638;
+                            userTable.beamUpStr3_25[i].BeamW_400 = str3_400;
                     }
 
-                    string mA1639 = userTable.beamUpStr3[i].BeamW_450;
-                    if (mA1639 != "" && mA1639 != "!!!!!")
+                    string str3_450 = userTable.beamUpStr3[i].BeamW_450;
+                    if (str3_450 != "" && str3_450 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1639, "d");
+                        int dia = MyFunction.Function.StringToDia(str3_450, "d");
                         if (dia == 14)
-                            userTable.beamUpStr3_14[i].BeamW_450 = mA1639;
+                            userTable.beamUpStr3_14[i].BeamW_450 = str3_450;
                         else if (dia == 16)
-                            userTable.beamUpStr3_16[i].BeamW_450 = mA1639;
+                            userTable.beamUpStr3_16[i].BeamW_450 = str3_450;
                         else if (dia == 18)
-                            userTable.beamUpStr3_18[i].BeamW_450 = mA1639;
+                            userTable.beamUpStr3_18[i].BeamW_450 = str3_450;
                         else if (dia == 20)
-                            userTable.beamUpStr3_20[i].BeamW_450 = mA1639;
+                            userTable.beamUpStr3_20[i].BeamW_450 = str3_450;
                         else if (dia == 22)
-                            userTable.beamUpStr3_22[i].BeamW_450 = mA1639;
+                            userTable.beamUpStr3_22[i].BeamW_450 = str3_450;
                         else if (dia == 25)
-                            userTable.beamUpStr3_25[i].BeamW_450 = mA1639;
+                            userTable.beamUpStr3_25[i].BeamW_450 = str3_450;
                     }
 
-                    string mA1640 = userTable.beamUpStr3[i].BeamW_500;
-                    if (mA1640 != "" && mA1640 != "!!!!!")
+                    string str3_500 = userTable.beamUpStr3[i].BeamW_500;
+                    if (str3_500 != "" && str3_500 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1640, "d");
+                        int dia = MyFunction.Function.StringToDia(str3_500, "d");
                         if (dia == 14)
-                            userTable.beamUpStr3_14[i].BeamW_500 = mA1640;
+                            userTable.beamUpStr3_14[i].BeamW_500 = str3_500;
                         else if (dia == 16)
-                            userTable.beamUpStr3_16[i].BeamW_500 = mA1640;
+                            userTable.beamUpStr3_16[i].BeamW_500 = str3_500;
                         else if (dia == 18)
-                            userTable.beamUpStr3_18[i].BeamW_500 = mA1640;
+                            userTable.beamUpStr3_18[i].BeamW_500 = str3_500;
                         else if (dia == 20)
-                            userTable.beamUpStr3_20[i].BeamW_500 = mA1640;
+                            userTable.beamUpStr3_20[i].BeamW_500 = str3_500;
                         else if (dia == 22)
-                            userTable.beamUpStr3_22[i].BeamW_500 = mA1640;
+                            userTable.beamUpStr3_22[i].BeamW_500 = str3_500;
                         else if (dia == 25)
-                            userTable.beamUpStr3_25[i].BeamW_500 = mA1640;
+                            userTable.beamUpStr3_25[i].BeamW_500 = str3_500;
                     }
 
-                    string mA1641 = userTable.beamUpStr3[i].BeamW_550;
-                    if (mA1641 != "" && mA1641 != "!!!!!")
+                    string str3_550 = userTable.beamUpStr3[i].BeamW_550;
+                    if (str3_550 != "" && str3_550 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1641, "d");
+                        int dia = MyFunction.Function.StringToDia(str3_550, "d");
                         if (dia == 14)
-                            userTable.beamUpStr3_14[i].BeamW_550 = mA1641;
+                            userTable.beamUpStr3_14[i].BeamW_550 = str3_550;
                         else if (dia == 16)
-                            userTable.beamUpStr3_16[i].BeamW_550 = mA1641;
+                            userTable.beamUpStr3_16[i].BeamW_550 = str3_550;
                         else if (dia == 18)
-                            userTable.beamUpStr3_18[i].BeamW_550 = mA1641;
+                            userTable.beamUpStr3_18[i].BeamW_550 = str3_550;
                         else if (dia == 20)
-                            userTable.beamUpStr3_20[i].BeamW_550 = mA1641;
+                            userTable.beamUpStr3_20[i].BeamW_550 = str3_550;
                         else if (dia == 22)
-                            userTable.beamUpStr3_22[i].BeamW_550 = mA1641;
+                            userTable.beamUpStr3_22[i].BeamW_550 = str3_550;
                         else if (dia == 25)
-                            userTable.beamUpStr3_25[i].BeamW_550 = mA1641;
+                            userTable.beamUpStr3_25[i].BeamW_550 = str3_550;
                     }
 
-                    string mA1642 = userTable.beamUpStr3[i].BeamW_600;
-                    if (mA1642 != "" && mA1642 != "!!!!!")
+                    string str3_600 = userTable.beamUpStr3[i].BeamW_600;
+                    if (str3_600 != "" && str3_600 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1642, "d");
+                        int dia = MyFunction.Function.StringToDia(str3_600, "d");
                         if (dia == 14)
-                            userTable.beamUpStr3_14[i].BeamW_600 = mA1642;
+                            userTable.beamUpStr3_14[i].BeamW_600 = str3_600;
                         else if (dia == 16)
-                            userTable.beamUpStr3_16[i].BeamW_600 = mA1642;
+                            userTable.beamUpStr3_16[i].BeamW_600 = str3_600;
                         else if (dia == 18)
-                            userTable.beamUpStr3_18[i].BeamW_600 = mA1642;
+                            userTable.beamUpStr3_18[i].BeamW_600 = str3_600;
                         else if (dia == 20)
-                            userTable.beamUpStr3_20[i].BeamW_600 = mA1642;
+                            userTable.beamUpStr3_20[i].BeamW_600 = str3_600;
                         else if (dia == 22)
-                            userTable.beamUpStr3_22[i].BeamW_600 = mA1642;
+                            userTable.beamUpStr3_22[i].BeamW_600 = str3_600;
                         else if (dia == 25)
-                            userTable.beamUpStr3_25[i].BeamW_600 = mA1642;
+                            userTable.beamUpStr3_25[i].BeamW_600 = str3_600;
                     }
 
-                    string mA1643 = userTable.beamUpStr3[i].BeamW_650;
-                    if (mA1643 != "" && mA1643 != "!!!!!")
+                    string str3_650 = userTable.beamUpStr3[i].BeamW_650;
+                    if (str3_650 != "" && str3_650 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1643, "d");
+                        int dia = MyFunction.Function.StringToDia(str3_650, "d");
                         if (dia == 14)
-                            userTable.beamUpStr3_14[i].BeamW_650 = mA1643;
+                            userTable.beamUpStr3_14[i].BeamW_650 = str3_650;
                         else if (dia == 16)
-                            userTable.beamUpStr3_16[i].BeamW_650 = mA1643;
+                            userTable.beamUpStr3_16[i].BeamW_650 = str3_650;
                         else if (dia == 18)
-                            userTable.beamUpStr3_18[i].BeamW_650 = mA1643;
+                            userTable.beamUpStr3_18[i].BeamW_650 = str3_650;
                         else if (dia == 20)
-                            userTable.beamUpStr3_20[i].BeamW_650 = mA1643;
+                            userTable.beamUpStr3_20[i].BeamW_650 = str3_650;
                         else if (dia == 22)
-                            userTable.beamUpStr3_22[i].BeamW_650 = mA1643;
+                            userTable.beamUpStr3_22[i].BeamW_650 = str3_650;
                         else if (dia == 25)
-                            userTable.beamUpStr3_25[i].BeamW_650 = mA1643;
+                            userTable.beamUpStr3_25[i].BeamW_650 = str3_650;
                     }
 
-                    string mA1644 = userTable.beamUpStr3[i].BeamW_700;
-                    if (mA1644 != "" && mA1644 != "!!!!!")
+                    string str3_700 = userTable.beamUpStr3[i].BeamW_700;
+                    if (str3_700 != "" && str3_700 != "!!!!!")
                     {
-                        int dia = MyFunction.Function.StringToDia(mA1644, "d");
+                        int dia = MyFunction.Function.StringToDia(str3_700, "d");
                         if (dia == 14)
-                            userTable.beamUpStr3_14[i].BeamW_700 = mA1644;
+                            userTable.beamUpStr3_14[i].BeamW_700 = str3_700;
                         else if (dia == 16)
-                            userTable.beamUpStr3_16[i].BeamW_700 = mA1644;
+                            userTable.beamUpStr3_16[i].BeamW_700 = str3_700;
                         else if (dia == 18)
-                            userTable.beamUpStr3_18[i].BeamW_700 = mA1644;
+                            userTable.beamUpStr3_18[i].BeamW_700 = str3_700;
                         else if (dia == 20)
-                            userTable.beamUpStr3_20[i].BeamW_700 = mA1644;
+                            userTable.beamUpStr3_20[i].BeamW_700 = str3_700;
                         else if (dia == 22)
-                            userTable.beamUpStr3_22[i].BeamW_700 = mA1644;
+                            userTable.beamUpStr3_22[i].BeamW_700 = str3_700;
                         else if (dia == 25)
-                            userTable.beamUpStr3_25[i].BeamW_700 = mA1644;
+                            userTable.beamUpStr3_25[i].BeamW_700 = str3_700;
                     }
                 }
                 // The message is shown even if every cell was empty or had an unmatched diameter

@@ -196,8 +196,8 @@ namespace BeamDe_EB
 
             if (index >= 0)
             {
-                BEAM001002sub002_Wpf frm1002_sub1 = new BEAM001002sub002_Wpf(doc, commandData, ref beam_001002, index);
-                frm1002_sub1.Show();
+                BEAM001002sub002_Wpf frm1002_sub2 = new BEAM001002sub002_Wpf(doc, commandData, ref beam_001002, index);
+                frm1002_sub2.Show();
             }
 
         }
@@ -255,8 +255,8 @@ namespace BeamDe_EB
                     {
                         if (index >= 0)
                         {
-                            BEAM001002sub002_Wpf frm1002_sub1 = new BEAM001002sub002_Wpf(doc, commandData, ref beam_001002, index);
-                            frm1002_sub1.Show();
+                            BEAM001002sub002_Wpf frm1002_sub2 = new BEAM001002sub002_Wpf(doc, commandData, ref beam_001002, index);
+                            frm1002_sub2.Show();
                         }
                     }
                 }

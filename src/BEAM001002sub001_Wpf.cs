@@ -100,7 +100,7 @@ namespace BeamDe_EB
         
         BEAM001002 beam_001002 = new BEAM001002();
         int Index = -1;
-        bool Bool = true;
+        bool IfCalFloor = true;
         string fName = null;
         ObservableCollection<ProjectPub_EB.ChoiceFloorInfo> ChoiceFloorList = new ObservableCollection<ProjectPub_EB.ChoiceFloorInfo>();
         /// <summary>
@@ -111,7 +111,7 @@ namespace BeamDe_EB
         public BEAM001002sub001_Wpf(Document Doc, ExternalCommandData CommandData, ref ProjectPub_EB.BEAM001002 beam001002, int PlotIndex,bool bl,string SeedRegulation_F = null, GuiDB.GuiProject gPro = null)
         {
             InitializeComponent();
-            Bool = bl;
+            IfCalFloor = bl;
             fName = SeedRegulation_F;
             if (bl)
             {
@@ -289,7 +289,7 @@ namespace BeamDe_EB
         }
         private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (Bool)
+            if (IfCalFloor)
             {
                 // With no floors read (Index -1) there is nothing to write back.
                 if (Index < 0)
@@ -301,10 +301,10 @@ namespace BeamDe_EB
                 beam_001002.PlotFloorList[Index].CalFloorList.Clear();
                 beam_001002.PlotFloorList[Index].CalFloor = null;
                 string txtValue = null;
-                List<string> floorCount = new List<string>();
+                List<string> floorLevList = new List<string>();
                 int chooseFloorCount = 0;
-                string baseLev = null;
-                string baseLev2 = null;
+                string firstFloor = null;
+                string lastFloor = null;
                 for (var i = 0; i < ChoiceFloorList.Count; i++)
                 {
                     if (ChoiceFloorList[i].IfChoice)
@@ -314,26 +314,26 @@ namespace BeamDe_EB
                         {
                             // CalFloor is null here, so += yields just the first floor number.
                             beam_001002.PlotFloorList[Index].CalFloor += ChoiceFloorList[i].FloorIndex;
-                            baseLev = ChoiceFloorList[i].FloorIndex;
+                            firstFloor = ChoiceFloorList[i].FloorIndex;
                         }
                         else
                         {
                             beam_001002.PlotFloorList[Index].CalFloor += "," + ChoiceFloorList[i].FloorIndex;
-                            baseLev2 = ChoiceFloorList[i].FloorIndex;
+                            lastFloor = ChoiceFloorList[i].FloorIndex;
                         }
 
                         // After the loop, txtValue holds the level of the last checked floor. In
                         // this branch FloorLevel is already in metres, so 7.2 becomes "7.200m".
                         txtValue = ChoiceFloorList[i].FloorLevel.ToString("f3") + "m";
-                        floorCount.Add(txtValue);
+                        floorLevList.Add(txtValue);
                         chooseFloorCount++;
                     }
                 }
                 if (chooseFloorCount > 4)
                 {
                     // More than four floors collapse to a first^last range, for example 1,2,3,4,5
-                    // becomes "1^5". baseLev2 is the last checked floor.
-                    beam_001002.PlotFloorList[Index].CalFloor = baseLev + "^" + baseLev2;
+                    // becomes "1^5". lastFloor is the last checked floor.
+                    beam_001002.PlotFloorList[Index].CalFloor = firstFloor + "^" + lastFloor;
                 }
                 if (beam_001002.PlotFloorList[Index].CalFloor == null)
                 {
@@ -380,12 +380,12 @@ namespace BeamDe_EB
                     else
                     {
                         bool bolValue = false;
-                        for (var j = 0; j < floorCount.Count; j++)
+                        for (var j = 0; j < floorLevList.Count; j++)
                         {
-                            if (beam_001002.PlotFloorList[Index].BaseLev == floorCount[j])
+                            if (beam_001002.PlotFloorList[Index].BaseLev == floorLevList[j])
                             {
                                 bolValue = true;
-                                j = floorCount.Count + 2;
+                                j = floorLevList.Count + 2;
                             }
                         }
                         if (!bolValue)
@@ -431,7 +431,7 @@ namespace BeamDe_EB
         private void checkBox_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             // In base-level mode a single checkbox click is the confirmation.
-            if (!Bool)
+            if (!IfCalFloor)
             {
                 Close();
             }

@@ -127,7 +127,7 @@ namespace BeamDe_EB
                 // The pointer end depends on the drawing scale, so Sc must match the scale the
                 // labels were placed with.
                 CMyPoint staPt = FocusTexts[i].GetFocusPt(Sc);
-                bool b_4 = false;
+                bool ifPtIn = false;
                 // Spans are indexed from 1 up to BeamSpanNum_Rev, and only floor 1 is examined.
                 for (int j = 1; j <= Project.Floor_Rev[1].BeamSpanNum_Rev; j++)
                 {
@@ -140,7 +140,7 @@ namespace BeamDe_EB
                             // FocusIndex records which label points at the span. The relation
                             // check later uses it, so this pass must run first.
                             Project.Floor_Rev[1].BeamSpan_Rev[j].FocusIndex = i;                        
-                            b_4 = true;
+                            ifPtIn = true;
                             // Setting j past the upper bound stops the search at the first span
                             // that contains the point.
                             j = Project.Floor_Rev[1].BeamSpanNum_Rev + 2;
@@ -148,7 +148,7 @@ namespace BeamDe_EB
                     }
                 }
 
-                if (b_4 == false)
+                if (ifPtIn == false)
                 {
                     errorInfo.Add(new BeamFocusErrInfo(FocusTexts[i].FocusNum, "未指向任何梁段", FocusTexts[i].eleId));                  
                 }
