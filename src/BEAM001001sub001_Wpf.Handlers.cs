@@ -109,11 +109,11 @@ namespace BeamDe_EB {
             dialog.Filter = "set文件|*.csv";
             if (dialog.ShowDialog().ToString() == "OK") {
                 if (ifSec == 0) {
-                    userTable.SaveData(commandData, dialog.FileName, (System.IO.StreamWriter)null);
+                    userTable.SaveData(commandData, dialog.FileName, null);
                 } else if (ifSec == 1) {
-                    userTable.SecSaveData(commandData, dialog.FileName, (System.IO.StreamWriter)null);
+                    userTable.SecSaveData(commandData, dialog.FileName, null);
                 } else if (ifSec == 2) {
-                    userTable.ThirSaveData(commandData, dialog.FileName, (System.IO.StreamWriter)null);
+                    userTable.ThirSaveData(commandData, dialog.FileName, null);
                 }
             }
         }
@@ -132,13 +132,13 @@ namespace BeamDe_EB {
                 userTable.beamDownStr1.Clear();
                 userTable.beamDownStr2.Clear();
                 userTable.beamDownStr3.Clear();
-                userTable.LoadData(commandData, dialog.FileName, (System.IO.StreamReader)null);
+                userTable.LoadData(commandData, dialog.FileName, null);
                 ShowMainTable();
                 this.DataContext = userTable;
             } else if (ifSec == 1) {
                 userTable.secbeamUpStr1.Clear();
                 userTable.secbeamDownStr1.Clear();
-                userTable.SecLoadData(commandData, dialog.FileName, (System.IO.StreamReader)null);
+                userTable.SecLoadData(commandData, dialog.FileName, null);
                 ShowSecondaryTable();
                 this.DataContext = userTable;
             } else if (ifSec == 2) {
@@ -160,7 +160,7 @@ namespace BeamDe_EB {
                 userTable.beamUpStr3_20.Clear();
                 userTable.beamUpStr3_22.Clear();
                 userTable.beamUpStr3_25.Clear();
-                userTable.ThirLoadData(commandData, dialog.FileName, (System.IO.StreamReader)null);
+                userTable.ThirLoadData(commandData, dialog.FileName, null);
                 ShowDiameterTable();
                 this.DataContext = userTable;
             }

@@ -171,10 +171,9 @@ namespace BeamDe_EB
             {
                 // The copy takes the selected row's ReinData; the selected row and all rows after
                 // it are then shifted up by one.
-                var curr = userTable.bestDia[k].ReinData;
                 MyClass.BeamStr iter = new MyClass.BeamStr
                 {
-                    ReinData = curr,
+                    ReinData = userTable.bestDia[k].ReinData,
                     BeamW_150 = userTable.bestDia[k].BeamW_150,
                     BeamW_180 = userTable.bestDia[k].BeamW_180,
                     BeamW_200 = userTable.bestDia[k].BeamW_200,

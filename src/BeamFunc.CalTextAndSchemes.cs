@@ -54,8 +54,7 @@ namespace BeamDe_EB
                 // fields colors only the focus beam.
                 for (int i = 2; i < focusInfo.Length; i++)
                 {
-                    string id = focusInfo[i];
-                    Element xx_ele = doc.GetElement(id);
+                    Element xx_ele = doc.GetElement(focusInfo[i]);
                     if (xx_ele != null)
                     {
                         // Takes the first parameter of this name; its comma-separated value must

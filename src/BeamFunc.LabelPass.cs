@@ -72,9 +72,7 @@ namespace BeamDe_EB
             // The progress window is owned by the main window of the host process, so it stays
             // above that window while the work runs.
             cSimProject_Rev.MyWinPro = new MyClass.TheWindows(theWindowRectangle);//进度条线程
-            IntPtr intPtr = System.Diagnostics.Process.GetCurrentProcess().MainWindowHandle;
-            MyClass.WindowWrapper parantWindow = new MyClass.WindowWrapper(intPtr);
-            cSimProject_Rev.MyWinPro.Show(parantWindow);
+            cSimProject_Rev.MyWinPro.Show(new MyClass.WindowWrapper(System.Diagnostics.Process.GetCurrentProcess().MainWindowHandle));
             // Everything in the source stage runs inside this try. Any exception closes the
             // progress window, shows the message and returns before any target view is touched, so
             // no transaction has been started yet.
@@ -270,9 +268,7 @@ namespace BeamDe_EB
             {
                 CSimProject_Rev targetSourceProject_Rev = new CSimProject_Rev(commandData);
                 targetSourceProject_Rev.MyWinPro = new MyClass.TheWindows(theWindowRectangle);//进度条线程
-                IntPtr intPtr1 = System.Diagnostics.Process.GetCurrentProcess().MainWindowHandle;
-                MyClass.WindowWrapper parantWindow1 = new MyClass.WindowWrapper(intPtr1);
-                targetSourceProject_Rev.MyWinPro.Show(parantWindow1);
+                targetSourceProject_Rev.MyWinPro.Show(new MyClass.WindowWrapper(System.Diagnostics.Process.GetCurrentProcess().MainWindowHandle));
                 // An exception for one target closes its window, shows the message and returns.
                 // Any remaining targets are not processed, and an open transaction is rolled back
                 // when it is disposed without a commit.

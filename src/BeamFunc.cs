@@ -577,13 +577,13 @@ namespace BeamDe_EB
                 {
                     // The new segment runs from the break point to the original end, with the same
                     // type and level.
-                    fi = doc.Create.NewFamilyInstance(Line.CreateBound(new XYZ(PtReal.X, PtReal.Y, ztop), ptEnd), symbol, levThis, StructuralType.Beam) as FamilyInstance;
+                    fi = doc.Create.NewFamilyInstance(Line.CreateBound(new XYZ(PtReal.X, PtReal.Y, ztop), ptEnd), symbol, levThis, StructuralType.Beam);
                 }
                 else
                 {
                     XYZ ptArcMid = MyMath.MathCal.GetArcMid(new XYZ(PtReal.X,PtReal.Y, ztop), ptEnd, ptCenter, radius);
                     Arc a = Arc.Create(new XYZ(PtReal.X, PtReal.Y, ztop), ptEnd, new XYZ(ptArcMid.X, ptArcMid.Y, ztop));
-                    fi = doc.Create.NewFamilyInstance(a, symbol, levThis, StructuralType.Beam) as FamilyInstance;
+                    fi = doc.Create.NewFamilyInstance(a, symbol, levThis, StructuralType.Beam);
                 }
                 id2 = fi.Id;
                 int giIdIn1 = -1;
