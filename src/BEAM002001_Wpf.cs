@@ -134,7 +134,7 @@ namespace BeamDe_EB
         {
             if (seatCheckEvent.OperaType == BeamSeatCheckOperaType.none)
             {
-                seatCheckEvent.OperaType = BeamSeatCheckOperaType.copyLeft;
+                seatCheckEvent.OperaType = BeamSeatCheckOperaType.clearSeats;
                 eventHandler.Raise();
             }
             else
@@ -147,7 +147,7 @@ namespace BeamDe_EB
         {
             if (seatCheckEvent.OperaType == BeamSeatCheckOperaType.none)
             {
-                seatCheckEvent.OperaType = BeamSeatCheckOperaType.copyRight;
+                seatCheckEvent.OperaType = BeamSeatCheckOperaType.mergeSpans;
                 eventHandler.Raise();
             }
             else
@@ -160,7 +160,7 @@ namespace BeamDe_EB
         {
             if (seatCheckEvent.OperaType == BeamSeatCheckOperaType.none)
             {
-                seatCheckEvent.OperaType = BeamSeatCheckOperaType.copyBoth;
+                seatCheckEvent.OperaType = BeamSeatCheckOperaType.breakSpan;
                 eventHandler.Raise();
             }
             else
@@ -233,7 +233,7 @@ namespace BeamDe_EB
         {
             if (seatCheckEvent.OperaType == BeamSeatCheckOperaType.none)
             {
-                seatCheckEvent.OperaType = BeamSeatCheckOperaType.copySeat;
+                seatCheckEvent.OperaType = BeamSeatCheckOperaType.reinOff;
                 eventHandler.Raise();
             }
             else
@@ -246,7 +246,7 @@ namespace BeamDe_EB
         {
             if (seatCheckEvent.OperaType == BeamSeatCheckOperaType.none)
             {
-                seatCheckEvent.OperaType = BeamSeatCheckOperaType.uniteSeat;
+                seatCheckEvent.OperaType = BeamSeatCheckOperaType.changeType_KL;
                 eventHandler.Raise();
             }
             else
@@ -260,7 +260,7 @@ namespace BeamDe_EB
         {
             if (seatCheckEvent.OperaType == BeamSeatCheckOperaType.none)
             {
-                seatCheckEvent.OperaType = BeamSeatCheckOperaType.changeSeat_0;
+                seatCheckEvent.OperaType = BeamSeatCheckOperaType.changeType_WKL;
                 eventHandler.Raise();
             }
             else
@@ -273,7 +273,7 @@ namespace BeamDe_EB
         {
             if (seatCheckEvent.OperaType == BeamSeatCheckOperaType.none)
             {
-                seatCheckEvent.OperaType = BeamSeatCheckOperaType.changeSeat_1;
+                seatCheckEvent.OperaType = BeamSeatCheckOperaType.changeType_KZL;
                 eventHandler.Raise();
             }
             else
@@ -286,7 +286,7 @@ namespace BeamDe_EB
         {
             if (seatCheckEvent.OperaType == BeamSeatCheckOperaType.none)
             {
-                seatCheckEvent.OperaType = BeamSeatCheckOperaType.changeSeat_2;
+                seatCheckEvent.OperaType = BeamSeatCheckOperaType.changeType_LL;
                 eventHandler.Raise();
             }
             else
@@ -299,7 +299,7 @@ namespace BeamDe_EB
         {
             if (seatCheckEvent.OperaType == BeamSeatCheckOperaType.none)
             {
-                seatCheckEvent.OperaType = BeamSeatCheckOperaType.changeSeat_1_0;
+                seatCheckEvent.OperaType = BeamSeatCheckOperaType.changeType_L;
                 eventHandler.Raise();
             }
             else
@@ -312,7 +312,7 @@ namespace BeamDe_EB
         {
             if (seatCheckEvent.OperaType == BeamSeatCheckOperaType.none)
             {
-                seatCheckEvent.OperaType = BeamSeatCheckOperaType.changeSeat_x_x_1;
+                seatCheckEvent.OperaType = BeamSeatCheckOperaType.changeType_XL;
                 eventHandler.Raise();
             }
             else
@@ -325,7 +325,7 @@ namespace BeamDe_EB
         {
             if (seatCheckEvent.OperaType == BeamSeatCheckOperaType.none)
             {
-                seatCheckEvent.OperaType = BeamSeatCheckOperaType.changeSeat_x_2_x;
+                seatCheckEvent.OperaType = BeamSeatCheckOperaType.changeType_LLK;
                 eventHandler.Raise();
             }
             else
@@ -338,7 +338,7 @@ namespace BeamDe_EB
         {
             if (seatCheckEvent.OperaType == BeamSeatCheckOperaType.none)
             {
-                seatCheckEvent.OperaType = BeamSeatCheckOperaType.changeSeat_22;
+                seatCheckEvent.OperaType = BeamSeatCheckOperaType.reinOn;
                 eventHandler.Raise();
             }
             else

@@ -122,7 +122,7 @@ namespace BeamDe_EB
                 }
             }
 
-            if (OperaType == BeamSeatCheckOperaType.copyLeft)
+            if (OperaType == BeamSeatCheckOperaType.clearSeats)
             {
                 try
                 {
@@ -141,7 +141,7 @@ namespace BeamDe_EB
 
 
             //梁段合并
-            if (OperaType == BeamSeatCheckOperaType.copyRight)      
+            if (OperaType == BeamSeatCheckOperaType.mergeSpans)      
             {
                 textBlockStr.Str1 = "当前操作:【梁段合并】Esc退出";
                 bool breaker = true;
@@ -472,7 +472,7 @@ namespace BeamDe_EB
                 }
             }
 
-            if (OperaType == BeamSeatCheckOperaType.copyBoth)     //梁段断开
+            if (OperaType == BeamSeatCheckOperaType.breakSpan)     //梁段断开
             {
                 textBlockStr.Str1 = "当前操作:【梁段断开】Esc退出";
                 // Each pass splits one span at one picked point into an existing part (ids) and a
@@ -1100,7 +1100,7 @@ namespace BeamDe_EB
 
             // Each pass takes a rectangle selection and switches every picked span diagram to the
             // "off" type.
-            if (OperaType == BeamSeatCheckOperaType.copySeat)  //配筋关闭
+            if (OperaType == BeamSeatCheckOperaType.reinOff)  //配筋关闭
             {
                 FamilySymbol sym = null;
                 using (Transaction transWindow = new Transaction(doc, "梁段关闭"))
@@ -1286,7 +1286,7 @@ namespace BeamDe_EB
 
             // One branch serves types 9–15. The type name and the code written to the members come
             // from OperaType.
-            if (OperaType >= BeamSeatCheckOperaType.uniteSeat && OperaType <= BeamSeatCheckOperaType.changeSeat_x_2_x)        //更改梁段类型
+            if (OperaType >= BeamSeatCheckOperaType.changeType_KL && OperaType <= BeamSeatCheckOperaType.changeType_LLK)        //更改梁段类型
             {
                 textBlockStr.Str1 = "当前操作:【类型指定】Esc退出";
                 // Cache indexed directly by OperaType (9–15 fit in 20 slots). Each type is loaded
@@ -1299,39 +1299,39 @@ namespace BeamDe_EB
                     {
                         string typeName = null;
                         string typeAttr = null;
-                        if (OperaType == BeamSeatCheckOperaType.uniteSeat)
+                        if (OperaType == BeamSeatCheckOperaType.changeType_KL)
                         {
                             typeName = "【框架梁】";
                             // This code is written to "梁段类型_BIMI" on every member. Operation 16
                             // reads it back to choose the display type.
                             typeAttr = "KL";
                         }
-                        else if (OperaType == BeamSeatCheckOperaType.changeSeat_0)
+                        else if (OperaType == BeamSeatCheckOperaType.changeType_WKL)
                         {
                             typeName = "【屋框梁】";
                             typeAttr = "WKL";
                         }
-                        else if (OperaType == BeamSeatCheckOperaType.changeSeat_1)
+                        else if (OperaType == BeamSeatCheckOperaType.changeType_KZL)
                         {
                             typeName = "【框支梁】";
                             typeAttr = "KZL";
                         }
-                        else if (OperaType == BeamSeatCheckOperaType.changeSeat_2)
+                        else if (OperaType == BeamSeatCheckOperaType.changeType_LL)
                         {
                             typeName = "【连梁】";
                             typeAttr = "LL";
                         }
-                        else if (OperaType == BeamSeatCheckOperaType.changeSeat_1_0)
+                        else if (OperaType == BeamSeatCheckOperaType.changeType_L)
                         {
                             typeName = "【次梁】";
                             typeAttr = "L";
                         }
-                        else if (OperaType == BeamSeatCheckOperaType.changeSeat_x_x_1)
+                        else if (OperaType == BeamSeatCheckOperaType.changeType_XL)
                         {
                             typeName = "【悬挑梁】";
                             typeAttr = "XL";
                         }
-                        else if (OperaType == BeamSeatCheckOperaType.changeSeat_x_2_x)
+                        else if (OperaType == BeamSeatCheckOperaType.changeType_LLK)
                         {
                             typeName = "【框连梁】";
                             typeAttr = "LLK";
@@ -1350,31 +1350,31 @@ namespace BeamDe_EB
                         using (Transaction transWindow = new Transaction(doc, "载入族"))
                         {
                             transWindow.Start();
-                            if (OperaType == BeamSeatCheckOperaType.uniteSeat && syms[OperaType] == null)
+                            if (OperaType == BeamSeatCheckOperaType.changeType_KL && syms[OperaType] == null)
                             {
                                 syms[OperaType] = Function.LoadFamilySym(doc, softPath + "\\Familys_Rev\\梁配筋模块", "简洁显示_框架梁", "简洁显示_框架梁");
                             }
-                            else if (OperaType == BeamSeatCheckOperaType.changeSeat_0 && syms[OperaType] == null)
+                            else if (OperaType == BeamSeatCheckOperaType.changeType_WKL && syms[OperaType] == null)
                             {
                                 syms[OperaType] = Function.LoadFamilySym(doc, softPath + "\\Familys_Rev\\梁配筋模块", "简洁显示_屋框梁", "简洁显示_屋框梁");
                             }
-                            else if (OperaType == BeamSeatCheckOperaType.changeSeat_1 && syms[OperaType] == null)
+                            else if (OperaType == BeamSeatCheckOperaType.changeType_KZL && syms[OperaType] == null)
                             {
                                 syms[OperaType] = Function.LoadFamilySym(doc, softPath + "\\Familys_Rev\\梁配筋模块", "简洁显示_框支梁", "简洁显示_框支梁");
                             }
-                            else if (OperaType == BeamSeatCheckOperaType.changeSeat_2 && syms[OperaType] == null)
+                            else if (OperaType == BeamSeatCheckOperaType.changeType_LL && syms[OperaType] == null)
                             {
                                 syms[OperaType] = Function.LoadFamilySym(doc, softPath + "\\Familys_Rev\\梁配筋模块", "简洁显示_连梁", "简洁显示_连梁");
                             }
-                            else if (OperaType == BeamSeatCheckOperaType.changeSeat_1_0 && syms[OperaType] == null)
+                            else if (OperaType == BeamSeatCheckOperaType.changeType_L && syms[OperaType] == null)
                             {
                                 syms[OperaType] = Function.LoadFamilySym(doc, softPath + "\\Familys_Rev\\梁配筋模块", "简洁显示_次梁", "简洁显示_次梁");
                             }
-                            else if (OperaType == BeamSeatCheckOperaType.changeSeat_x_x_1 && syms[OperaType] == null)
+                            else if (OperaType == BeamSeatCheckOperaType.changeType_XL && syms[OperaType] == null)
                             {
                                 syms[OperaType] = Function.LoadFamilySym(doc, softPath + "\\Familys_Rev\\梁配筋模块", "简洁显示_悬挑梁", "简洁显示_悬挑梁");
                             }
-                            else if (OperaType == BeamSeatCheckOperaType.changeSeat_x_2_x && syms[OperaType] == null)
+                            else if (OperaType == BeamSeatCheckOperaType.changeType_LLK && syms[OperaType] == null)
                             {
                                 syms[OperaType] = Function.LoadFamilySym(doc, softPath + "\\Familys_Rev\\梁配筋模块", "简洁显示_框连梁", "简洁显示_框连梁");
                             }
@@ -1520,7 +1520,7 @@ namespace BeamDe_EB
                 }
             }
 
-            if(OperaType==BeamSeatCheckOperaType.changeSeat_22)       //配筋开启
+            if(OperaType==BeamSeatCheckOperaType.reinOn)       //配筋开启
             {
                 // Slots 0–6 follow the type codes tested below. A span with no code keeps its
                 // current type.

@@ -249,7 +249,7 @@ namespace BeamDe_EB.Tests
             handler.OperaType = operaType;
             handler.focusErr = row;
             handler.Execute(model.App);
-            Assert.Equal(0, handler.OperaType);
+            Assert.Equal(OperaTypeEnum.COperaType_none, handler.OperaType);
         }
 
         BeamFocusEvent FocusEvent()

@@ -33,7 +33,7 @@ namespace BeamDe_EB.Tests
             }
             handler.OperaType = operaType;
             handler.Execute(model.App);
-            Assert.Equal(0, handler.OperaType);
+            Assert.Equal(BeamSeatCheckOperaType.none, handler.OperaType);
         }
 
         /// <summary>Shows the markers of every type, as 显示支座 with all boxes ticked.</summary>
@@ -112,10 +112,10 @@ namespace BeamDe_EB.Tests
         {
             ShowAll();
             // a span picked twice stays as it is
-            Run(4, model.Marker(model.B1), model.Marker(model.B1));
+            Run(BeamSeatCheckOperaType.mergeSpans, model.Marker(model.B1), model.Marker(model.B1));
             Assert.NotNull(model.Marker(model.B1));
 
-            Run(4, model.Marker(model.B2), model.Marker(model.B1));
+            Run(BeamSeatCheckOperaType.mergeSpans, model.Marker(model.B2), model.Marker(model.B1));
 
             FamilyInstance merged = model.Marker(model.B2, model.B1);
             Assert.Equal("简洁显示_框架梁", merged.Name);
@@ -135,7 +135,7 @@ namespace BeamDe_EB.Tests
             model.B3.get_Parameter(BuiltInParameter.STRUCTURAL_BEAM_END0_ELEVATION).Set(-200 / 304.8);
             model.B3.get_Parameter(BuiltInParameter.STRUCTURAL_BEAM_END1_ELEVATION).Set(-200 / 304.8);
             ShowAll();
-            Run(5, model.Marker(model.B3), model.Pt(2000, 5000));
+            Run(BeamSeatCheckOperaType.breakSpan, model.Marker(model.B3), model.Pt(2000, 5000));
 
             FamilyInstance rest = new FilteredElementCollector(model.Doc).OfClass(typeof(FamilyInstance)).Cast<FamilyInstance>()
                 .Single(f => f.Symbol == model.BeamType && f.Id.IntegerValue > model.LL.Id.IntegerValue);
@@ -154,9 +154,9 @@ namespace BeamDe_EB.Tests
             model.B1.LookupParameter("终点连接_BIMI").Set(model.B2.UniqueId);
             model.B2.LookupParameter("终点连接_BIMI").Set(d.UniqueId);
             ShowAll();
-            Run(5, model.Marker(model.B1, model.B2, d), model.Pt(0, 0));
+            Run(BeamSeatCheckOperaType.breakSpan, model.Marker(model.B1, model.B2, d), model.Pt(0, 0));
             Assert.NotNull(model.Marker(model.B1, model.B2, d));
-            Run(5, model.Marker(model.B1, model.B2, d), model.Pt(10500, -1500));
+            Run(BeamSeatCheckOperaType.breakSpan, model.Marker(model.B1, model.B2, d), model.Pt(10500, -1500));
             Assert.Equal(12000 / 304.8, ((LocationCurve)model.B2.Location).Curve.GetEndPoint(1).X, 6);
             Assert.Equal(-1500 / 304.8, ((LocationCurve)d.Location).Curve.GetEndPoint(1).Y, 6);
         }
@@ -199,14 +199,14 @@ namespace BeamDe_EB.Tests
             model.B3.LookupParameter("梁段类型_BIMI").Set("LLK");
             ShowAll();
             string mark = model.Marker(model.B2).LookupParameter("标记").AsString();
-            Run(8, (object)new Element[] { model.Marker(model.B1), model.Marker(model.B2), model.Marker(model.B3) });
+            Run(BeamSeatCheckOperaType.reinOff, (object)new Element[] { model.Marker(model.B1), model.Marker(model.B2), model.Marker(model.B3) });
 
             Assert.Equal("简洁显示_关闭", model.Marker(model.B1).Name);
             Assert.Equal("简洁显示_关闭", model.Marker(model.B2).Name);
             Assert.Equal(1, model.B2.LookupParameter("配筋关闭_BIMI").AsInteger());
             Assert.Equal(6200 / 304.8, model.Marker(model.B2).LookupParameter("长度1").AsDouble(), 6);
 
-            Run(16, (object)new Element[] { model.Marker(model.B1), model.Marker(model.B2), model.Marker(model.B3) });
+            Run(BeamSeatCheckOperaType.reinOn, (object)new Element[] { model.Marker(model.B1), model.Marker(model.B2), model.Marker(model.B3) });
             Assert.Equal("简洁显示_框架梁", model.Marker(model.B1).Name);
             Assert.Equal("简洁显示_框连梁", model.Marker(model.B3).Name);
             // a span no type was given to keeps its type
@@ -218,7 +218,7 @@ namespace BeamDe_EB.Tests
         public void SetTypeChangesTheMarkerAndIsKeptWhenShownAgain()
         {
             ShowAll();
-            Run(13, model.Marker(model.B3));
+            Run(BeamSeatCheckOperaType.changeType_L, model.Marker(model.B3));
 
             Assert.Equal("简洁显示_次梁", model.Marker(model.B3).Name);
             Assert.Equal("L", model.B3.LookupParameter("梁段类型_BIMI").AsString());
@@ -231,10 +231,10 @@ namespace BeamDe_EB.Tests
         {
             ShowAll();
             handler.LevelOff = 100;
-            Run(6, model.Marker(model.C));
+            Run(BeamSeatCheckOperaType.allLevelOff, model.Marker(model.C));
             int before = new FilteredElementCollector(model.Doc).OfClass(typeof(FamilyInstance)).Count();
 
-            Run(3);
+            Run(BeamSeatCheckOperaType.clearSeats);
             Assert.DoesNotContain(new FilteredElementCollector(model.Doc).OfClass(typeof(FamilyInstance)), e => e.Name.StartsWith("简洁显示_"));
             Assert.Equal(before - 7, new FilteredElementCollector(model.Doc).OfClass(typeof(FamilyInstance)).Count());
         }
@@ -243,7 +243,7 @@ namespace BeamDe_EB.Tests
         public void EscEndsThePickAndResetsThePrompts()
         {
             ShowAll();
-            Run(4, model.Marker(model.B1));
+            Run(BeamSeatCheckOperaType.mergeSpans, model.Marker(model.B1));
 
             Assert.Equal("等待用户选择需要进行的操作......", handler.textBlockStr.Str1);
             Assert.Equal("", handler.textBlockStr.Str2);
