@@ -155,7 +155,7 @@ namespace BeamDe_EB
         {
             //梁设置界面出图层信息存储功能
             List<int> index = new List<int>();
-            string massage = "以下出图层未设置对应的计算层，请选择需要进行的操作\n";
+            string message = "以下出图层未设置对应的计算层，请选择需要进行的操作\n";
             // Any row with an empty CalFloorList counts as incomplete; row i is reported as number
             // i + 1.
             for (int i = 0; i < beam_001002.PlotFloorList.Count; i++)
@@ -164,7 +164,7 @@ namespace BeamDe_EB
                 if (beam_001002.PlotFloorList[i].CalFloorList.Count == 0)
                 {
                     index.Add(i);
-                    massage += "    第" + (i + 1).ToString() + "出图层\n";
+                    message += "    第" + (i + 1).ToString() + "出图层\n";
                 }
             }
             if (index.Count > 0)
